@@ -1,0 +1,12 @@
+using System.Windows.Controls;
+
+namespace Bravilio.NH.UserControls
+{
+    public partial class Background : UserControl
+    {
+        public Background()
+        {
+            InitializeComponent();
+        }
+    }
+}

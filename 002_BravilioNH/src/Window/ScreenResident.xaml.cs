@@ -1,0 +1,17 @@
+using System.Windows;
+using System.Windows.Controls;
+using Bravilio.NH.Objects;
+
+namespace Bravilio.NH.Window
+{
+    /// <summary>
+    /// Interaction logic for ScreenResident.xaml
+    /// </summary>
+    public partial class ScreenResident : BaseWindow
+    {
+        public ScreenResident()
+        {
+            this.InitializeComponent();
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using System.Windows.Forms;
+using Infragistics.Win.UltraWinTabControl;
+using Infragistics.Win.UltraWinExplorerBar;
+using Infragistics.Win.UltraWinInkProvider;
+using Infragistics.Win.UltraWinInkProvider.Ink17;
+
+namespace Zallenix.WinformsControls
+{
+    /// <summary>
+    /// Empty internal class that is not used by any of the code here.
+    /// </summary>
+    class Common
+    {
+    }
+}

@@ -280,7 +280,7 @@ namespace Zallenix.MDS30
                         displayName = strNodeName + " - " + ((DateTime)assessRow["TRGT_DT"]).ToShortDateString().ToString() + " - (CCN: " + assessRow["A0100B_CMS_CRTFCTN_NUM"] + ")";
                     }
 
-                    strKey = "AssessmentID:" + assessRow["MDS_ASMT_ID"];
+                    strKey = selNode.Key + "/AssessmentID:" + assessRow["MDS_ASMT_ID"];
                     selNode.Nodes.Add(strKey, displayName);
                 }
             }

@@ -57,7 +57,7 @@ namespace Zallenix.WordProcessing
             string result = "";
             // Without a created control this throws instead of returning the empty default.
             if (this._control.Created)
-                this._control.Save(out result, inFormat);
+                this._control.Save(out result, (TXTextControl.StringStreamType) inFormat);
             else
                 throw new Exception("TXTextControl.TextControl was not instantiated, document could not be read.");
             return result;
@@ -82,7 +82,7 @@ namespace Zallenix.WordProcessing
             if (text == null || text.Length == 0)
                 this._control.Load("", TXTextControl.StringStreamType.PlainText);
             else
-                this._control.Load(text, format);
+                this._control.Load(text, (TXTextControl.StringStreamType) format);
         }
 
         public void Append(string text)
@@ -100,7 +100,7 @@ namespace Zallenix.WordProcessing
             // Null or empty text is skipped and leaves the content unchanged, whereas SetText
             // would clear it.
             if (text != null && text.Length > 0)
-                this._control.Append(text, format, TXTextControl.AppendSettings.AutoParagraph);
+                this._control.Append(text, (TXTextControl.StringStreamType) format, TXTextControl.AppendSettings.AutoParagraph);
         }
     }
 }

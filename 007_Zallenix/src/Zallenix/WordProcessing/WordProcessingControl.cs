@@ -33,7 +33,9 @@ namespace Zallenix.WordProcessing
             /// These values are also compared directly in RepositionToolbars and
             /// _alterDateTimeToolState, where any mode other than Edit counts as a read mode.
             /// </summary>
-            Edit = 1, ReadAndSelect = 2, ReadOnly = 3
+            Edit = 1, ReadAndSelect = 2, ReadOnly = 3,
+            /// <summary>The name 005 uses for a read mode whose selection is read: ReadAndSelect.</summary>
+            NoEdit = ReadAndSelect
         }
 
         /// <summary>
@@ -48,7 +50,9 @@ namespace Zallenix.WordProcessing
             /// </summary>
             PlainText = 16,
             RTF = 8,
-            HTML = 4
+            HTML = 4,
+            /// <summary>The name 005 uses for plain text.</summary>
+            Text = PlainText
         }
 
         [Description("Event fired when contents of the word processing component changes.")]
@@ -747,7 +751,7 @@ namespace Zallenix.WordProcessing
                 case "Right Justify":
                     textControl.Selection.ParagraphFormat.Alignment = TXTextControl.HorizontalAlignment.Right;
                     break;
-                case "Full Alignment":
+                case "Full Justify":
                     textControl.Selection.ParagraphFormat.Alignment = TXTextControl.HorizontalAlignment.Justify;
                     break;
                 case "Bullet List":

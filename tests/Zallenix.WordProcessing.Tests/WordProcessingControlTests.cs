@@ -1,0 +1,54 @@
+using Xunit;
+using Zallenix.WordProcessing;
+using Formats = Zallenix.WordProcessing.WordProcessingControl.TextFormats;
+
+namespace Zallenix.WordProcessing.Tests
+{
+    public class WordProcessingControlTests
+    {
+        [Theory]
+        [InlineData(@"{\rtf1\ansi Hello \b world\b0\par}")]
+        [InlineData("<html><body><p>Hello <b>world</b></p></body></html>")]
+        [InlineData("Hello world")]
+        public void LoadsEachFormatAndSavesEachFormat(string text)
+        {
+            using (var wp = new WordProcessingControl())
+            {
+                wp.SetText(text);
+                Assert.Equal("Hello world", wp.GetText(Formats.PlainText));
+                Assert.StartsWith(@"{\rtf1", wp.GetText(Formats.RTF));
+                Assert.Contains("<html>", wp.GetText(Formats.HTML));
+                Assert.False(wp.IsEmpty());
+            }
+        }
+
+        [Fact]
+        public void BoldFindsTheTextAndSelectsIt()
+        {
+            using (var wp = new WordProcessingControl())
+            {
+                wp.SetText("Hello world, hello World", Formats.Text);
+                wp.bold("World", true);
+                Assert.Equal("World", wp.GetSelectedText(Formats.Text));
+                Assert.Contains(@"\b World", wp.GetSelectedText(Formats.RTF));
+                wp.bold("missing", true);
+                Assert.Equal("World", wp.GetSelectedText(Formats.Text));
+            }
+        }
+
+        [Fact]
+        public void SelectedTextIsReplacedAndAppendedTextIsAdded()
+        {
+            using (var wp = new WordProcessingControl())
+            {
+                wp.SetText("one two", Formats.Text);
+                wp.bold("two", false);
+                wp.SetSelectedText("three");
+                wp.AppendText(@"{\rtf1\ansi four\par}");
+                Assert.Equal("one threefour", wp.GetText(Formats.Text));
+                wp.SetText(null);
+                Assert.True(wp.IsEmpty());
+            }
+        }
+    }
+}

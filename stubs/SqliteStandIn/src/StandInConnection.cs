@@ -66,8 +66,9 @@ namespace SqliteStandIn
 
         public override void Open()
         {
-            if (Inner != null)
+            if (State == ConnectionState.Open)
                 throw new InvalidOperationException("The connection is already open.");
+            Close();
 
             _file = Resolve();
             if (!File.Exists(_file))

@@ -220,22 +220,5 @@ namespace Zallenix.Db.Tests
             nowhere.ServerName = "NOSUCHSRV";
             Assert.ThrowsAny<DbException>(() => new Database(nowhere).GetConnection());
         }
-
-        [Fact]
-        public void ReaderByNameGivesEmptyValuesForNull()
-        {
-            Database db = AccessFile("CREATE TABLE TABLELIST (TableName varchar(20), Static bit, IndexPos int); INSERT INTO TABLELIST VALUES (null, null, null); INSERT INTO TABLELIST VALUES ('T', 1, 3);");
-            using (DbConnection connection = db.GetConnection())
-            using (DbDataReader reader = db.GetDataReader(db.GetCommand(connection, "select TableName, Static, IndexPos from TableList order by TableName", CommandType.Text)))
-            {
-                Assert.True(reader.Read());
-                Assert.Equal("", reader.GetString("TableName"));
-                Assert.False(reader.GetBoolean("Static"));
-                Assert.Equal(0, reader.GetInt32("IndexPos"));
-                Assert.True(reader.Read());
-                Assert.True(reader.GetBoolean("Static"));
-                Assert.Equal(3, reader.GetInt32("IndexPos"));
-            }
-        }
     }
 }

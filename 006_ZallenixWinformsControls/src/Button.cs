@@ -64,7 +64,15 @@ namespace Zallenix.WinformsControls
             Next,
             OK,
             Previous,
-            Refresh
+            Refresh,
+            None,
+            Default,
+            ToolButton,
+            Generic,
+            AcceptButton,
+            CancelButton,
+            Continue,
+            Save
         }
 
     }

@@ -1,8 +1,6 @@
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinTabControl;
 using Infragistics.Win.UltraWinExplorerBar;
-using Infragistics.Win.UltraWinInkProvider;
-using Infragistics.Win.UltraWinInkProvider.Ink17;
 
 namespace Zallenix.WinformsControls
 {

@@ -113,7 +113,7 @@ namespace Zallenix.WinformsControls
             }
         }
 
-        decimal _min;
-        decimal _max;
+        decimal _min = decimal.MinValue;
+        decimal _max = decimal.MinValue;
     }
 }

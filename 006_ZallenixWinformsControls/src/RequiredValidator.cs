@@ -30,7 +30,6 @@ namespace Zallenix.WinformsControls
 
         private void RequiredValidator_ControlValidatingEvent(object sender, CancelEventArgs e)
         {
-            System.Windows.Forms.MessageBox.Show(ControlToValidate.Text + " : " +ControlToValidate.Text.Length.ToString());
             if (ControlToValidate != null)
             {
                 // Whitespace counts as a value; only an exactly empty string is treated as

@@ -332,7 +332,7 @@ namespace Zallenix.WinformsControls
                                     {
                                         // The last leaf itself is taken unless disabled or tagged
                                         // Skipped "True".
-                                        if (prevNodePart.Tag["Skipped"] == null || (prevNodePart.Tag["Skipped"] != null && prevNodePart.Tag["Skipped"].ToString() != "True"))
+                                        if (((System.Collections.Hashtable)prevNodePart.Tag)["Skipped"] == null || (((System.Collections.Hashtable)prevNodePart.Tag)["Skipped"] != null && ((System.Collections.Hashtable)prevNodePart.Tag)["Skipped"].ToString() != "True"))
                                             prevNodePart.Selected = true;
                                         else
                                             PrevEnabledNode(prevNodePart, ((WorkFlowMenuGroup)this.Groups[prevGroupIndex])).Selected = true;
@@ -362,11 +362,11 @@ namespace Zallenix.WinformsControls
             if (thisNode.PrevVisibleNode != null)
             {
                 // Every top-level node's Tag must have a Loaded entry, or ToString fails on null.
-                if (thisNode.PrevVisibleNode.Level == 0 && thisNode.PrevVisibleNode.Tag["Loaded"].ToString() == "FALSE")
+                if (thisNode.PrevVisibleNode.Level == 0 && ((System.Collections.Hashtable)thisNode.PrevVisibleNode.Tag)["Loaded"].ToString() == "FALSE")
                 {
                     Cursor.Current = Cursors.WaitCursor;
                     thisGroup.LoadChildren(thisNode.PrevVisibleNode.Key, thisNode.PrevVisibleNode);
-                    thisNode.PrevVisibleNode.Tag["Loaded"] = "TRUE";
+                    ((System.Collections.Hashtable)thisNode.PrevVisibleNode.Tag)["Loaded"] = "TRUE";
                     RefreshNodeStatus(thisNode.PrevVisibleNode, thisGroup);
                     Cursor.Current = Cursors.Default;
                 }
@@ -376,7 +376,7 @@ namespace Zallenix.WinformsControls
             if (thisNode.PrevVisibleNode != null)
             {
                 if (!thisNode.PrevVisibleNode.Enabled ||
-                      (thisNode.PrevVisibleNode.Tag["Skipped"] != null && thisNode.PrevVisibleNode.Tag["Skipped"].ToString() == "True"))
+                      (((System.Collections.Hashtable)thisNode.PrevVisibleNode.Tag)["Skipped"] != null && ((System.Collections.Hashtable)thisNode.PrevVisibleNode.Tag)["Skipped"].ToString() == "True"))
                     returnNode = PrevEnabledNode(thisNode.PrevVisibleNode, thisGroup);
                 else
                     returnNode = thisNode.PrevVisibleNode;
@@ -391,11 +391,11 @@ namespace Zallenix.WinformsControls
         private UltraTreeNode NextEnabledNode(UltraTreeNode thisNode, WorkFlowMenuGroup thisGroup)
         {
             UltraTreeNode returnNode = null;
-            if (thisNode.Level == 0 && thisNode.Tag["Loaded"].ToString() == "FALSE")
+            if (thisNode.Level == 0 && ((System.Collections.Hashtable)thisNode.Tag)["Loaded"].ToString() == "FALSE")
             {
                 Cursor.Current = Cursors.WaitCursor;
                 thisGroup.LoadChildren(thisNode.Key, thisNode);
-                thisNode.Tag["Loaded"] = "TRUE";
+                ((System.Collections.Hashtable)thisNode.Tag)["Loaded"] = "TRUE";
                 RefreshNodeStatus(thisNode, thisGroup);
                 Cursor.Current = Cursors.Default;
             }
@@ -404,7 +404,7 @@ namespace Zallenix.WinformsControls
             if (thisNode.NextVisibleNode != null)
             {
                 if (!thisNode.NextVisibleNode.Enabled ||
-                   (thisNode.NextVisibleNode.Tag["Skipped"] != null && thisNode.NextVisibleNode.Tag["Skipped"].ToString() == "True"))
+                   (((System.Collections.Hashtable)thisNode.NextVisibleNode.Tag)["Skipped"] != null && ((System.Collections.Hashtable)thisNode.NextVisibleNode.Tag)["Skipped"].ToString() == "True"))
                     returnNode = NextEnabledNode(thisNode.NextVisibleNode, thisGroup);
                 else
                     returnNode = thisNode.NextVisibleNode;

@@ -1,0 +1,17 @@
+using Infragistics.Win.UltraWinEditors;
+
+namespace Zallenix.WinformsControls
+{
+    /// <summary>
+    /// Currency TextBox
+    /// </summary>
+    public class CurrencyTextBox : UltraCurrencyEditor
+    {
+        /// <summary>
+        /// Constructor
+        /// </summary>
+        public CurrencyTextBox()
+        {
+        }
+    }
+}

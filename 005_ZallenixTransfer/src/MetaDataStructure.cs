@@ -278,9 +278,11 @@ namespace Zallenix.Transfer
 
 				// Version stamps are written only on a new database, and only after every table
 				// has been created. The allowed transfer version is copied from the application's
-				// own database.
+				// own database. The stamps update rows, so the new tables get their one row first.
 				if (brandNewDatabase)
 				{
+					inDatabase.Execute(conn, "insert into APPLICATION (CURRENT_VERSION) values (NULL)", CommandType.Text);
+					inDatabase.Execute(conn, "insert into DBINFO (VERSION) values (NULL)", CommandType.Text);
 					BravilioVersion.SetDatabaseVersion(inDatabase, AppData.Instance.ApplicationVersion);
 					BravilioVersion.SetAllowedTransferVersion(inDatabase, BravilioVersion.GetAllowedTransferVersion(AppData.Instance.Database));
 				}

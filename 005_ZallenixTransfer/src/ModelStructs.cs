@@ -8,7 +8,8 @@ namespace Zallenix.Transfer
     public enum GeneralTransferType
     {
         MPORT,
-        XPORT
+        XPORT,
+        Import = MPORT
     }
     /// <summary>
     /// Identifiers carried together for one transfer record.

@@ -4,7 +4,6 @@ using System.Text;
 using System.Data;
 using System.Collections.Specialized;
 using Zallenix.Core.Extensions;
-using Zallenix.Core.Blocks.Metadata.Table;
 
 namespace Zallenix.Transfer
 {

@@ -128,7 +128,7 @@ namespace Zallenix.Transfer
                         newDatabase.Create("Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + _accessFileName + ";Jet OLEDB:Engine Type=5");
                         // Releases the COM catalog and runs finalizers so no handle stays open on
                         // the new file before the Database connection below opens it.
-                        Marshal.FinalReleaseComObject(newDatabase);
+                        if (Marshal.IsComObject(newDatabase)) Marshal.FinalReleaseComObject(newDatabase);
                         GC.Collect();
                         GC.WaitForPendingFinalizers();
                     }

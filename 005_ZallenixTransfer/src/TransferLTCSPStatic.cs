@@ -14,8 +14,6 @@ using System.Windows.Forms;
 using Zallenix.Core;
 using Zallenix.Core.Extensions;
 using Zallenix.Db;
-using Zallenix.Db.Extensions;
-using Zallenix.Db.Transfer;
 using Zallenix.WinformsControls;
 using System.Collections.Specialized;
 

@@ -134,8 +134,8 @@ namespace Zallenix.Transfer
 
                     // The wording follows the transfer direction, so an import of 3 rows reads
                     // Letters import successful. 3 letter(s) imported.
-                    string completionString = "Letters " + (_transferParameters.TransferType == TransferParameters.Directions.Import ? "import" : "export") + " successful.\n" +
-                        letterCount + " letter(s) " + (_transferParameters.TransferType == TransferParameters.Directions.Import ? "imported" : "exported") + ".";
+                    string completionString = "Letters " + (_transferParameters.TransferType == GeneralTransferType.Import ? "import" : "export") + " successful.\n" +
+                        letterCount + " letter(s) " + (_transferParameters.TransferType == GeneralTransferType.Import ? "imported" : "exported") + ".";
                     MessageBox.Show(completionString);
 
 

@@ -12,7 +12,7 @@ namespace Zallenix.Transfer
     /// </summary>
     public class TransferLog
     {
-        public enum LogMessageType : int { CONTEXTUAL, VALUEINSERT, VALUECHANGE, ERROR };
+        public enum LogMessageType : int { CONTEXTUAL, VALUEINSERT, VALUECHANGE, ERROR, Error = ERROR, INFORMATION, INFO = INFORMATION, Information = INFORMATION, WARNING, NOTICE };
         public DataTable _messageTable;
 
         /// <summary>
@@ -57,9 +57,9 @@ namespace Zallenix.Transfer
         {
             foreach (DataRow messageRow in _messageTable.Rows)
             {
-                // Only rows whose stored type converts to the text "Error" are written; the type
-                // column holds whatever ConvertToInt produced from the enum.
-                if ("Error" == TransferHelper.ConvertToString(messageRow["MSGTYPE"]))
+                // Only rows whose stored type is ERROR's number are written; the type column holds
+                // whatever ConvertToInt produced from the enum.
+                if (TransferHelper.ConvertToInt(LogMessageType.ERROR) == TransferHelper.ConvertToInt(messageRow["MSGTYPE"]))
                 {
                     inStream.WriteLine(messageRow["MSGENTRY"].ToString());
                 }

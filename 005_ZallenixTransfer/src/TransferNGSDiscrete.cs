@@ -151,13 +151,15 @@ namespace Zallenix.Transfer
 					{
 						MessageBox.Show("Team Members may only import data files from their Team Leader.", "LTC Survey Data Sharing");
 						// These returns happen after BeginTransaction and outside the catch, so
-						// the open transactions are neither committed nor rolled back here.
+						// each rolls back the open transactions itself.
+						_destination.Transaction.Rollback(); if (sourceT) _source.Transaction.Rollback();
 						return false;
 					}
 					if (true == toLeader && staffList != sourceStaffID)
 					{
 						string err = string.Format("You have surveyor {0} selected on the screen but the selected file is from surveyor {1}", staffList, sourceStaffID);
 						MessageBox.Show(err);
+						_destination.Transaction.Rollback(); if (sourceT) _source.Transaction.Rollback();
 						return false;
 					}
 				}
@@ -206,6 +208,7 @@ namespace Zallenix.Transfer
 							"   OR \n\r" +
 							"   The team member who created the sync file does not have you on their team " );
 						MessageBox.Show(err);
+						_destination.Transaction.Rollback(); if (sourceT) _source.Transaction.Rollback();
 						return false;
 					}
 					if(!toLeader && ldr != staff && staff == currentLoginID)
@@ -218,6 +221,7 @@ namespace Zallenix.Transfer
 							"Please correct the Team Member and Team Leader status on all " +
 							"machines and try sharing your data again.");
 						MessageBox.Show(err);
+						_destination.Transaction.Rollback(); if (sourceT) _source.Transaction.Rollback();
 						return false;
 					}
 					if(!toLeader && ldr != staff)
@@ -233,7 +237,10 @@ namespace Zallenix.Transfer
 						// takes the sender's leader assignment.
 						DialogResult result = MessageBox.Show(err, "LTC Survey Data Sharing", MessageBoxButtons.YesNoCancel);
 						if(DialogResult.No == result)
+						{
+							_destination.Transaction.Rollback(); if (sourceT) _source.Transaction.Rollback();
 							return false;
+						}
 						if(DialogResult.Cancel == result)
 							throw new TransferCancelException();
 					}
@@ -464,6 +471,7 @@ namespace Zallenix.Transfer
 					else
 					{
 						MessageBox.Show("Error trying to determine owners on the machine assigned to surveyor " + staffList + ".", "Data Sharing Error");
+						_destination.Transaction.Rollback(); if (sourceT) _source.Transaction.Rollback();
 						return false;
 					}
 				}
@@ -475,6 +483,7 @@ namespace Zallenix.Transfer
 					else
 					{
 						MessageBox.Show("Error trying to determine owners on the machine assigned to surveyor " + staffList + ".", "Data Sharing Error");
+						_destination.Transaction.Rollback(); if (sourceT) _source.Transaction.Rollback();
 						return false;
 					}
 				}

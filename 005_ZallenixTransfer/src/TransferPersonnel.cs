@@ -187,8 +187,8 @@ namespace Zallenix.Transfer
 					{
                         // The wording follows TransferType: Import gives "imported", anything else
                         // gives "exported".
-                        string msg = "User " + ((TransferType.Import == _transferParameters.TransferType) ? "import" : "export") +
-                            " successful.\n" + userCnt + " users " + ((TransferType.Import == _transferParameters.TransferType) ? "imported" : "exported");
+                        string msg = "User " + ((GeneralTransferType.Import == _transferParameters.TransferType) ? "import" : "export") +
+                            " successful.\n" + userCnt + " users " + ((GeneralTransferType.Import == _transferParameters.TransferType) ? "imported" : "exported");
 
                         MessageBox.Show(msg);
 					}
@@ -326,8 +326,8 @@ namespace Zallenix.Transfer
 
 					TransferParent.HideStatus();
 
-					string msg = "User " + ((TransferType.Import == _transferParameters.TransferType) ? "import" : "export") +
-						" successful.\n" + userCnt + " user(s) " + ((TransferType.Import == _transferParameters.TransferType) ? "imported" : "exported");
+					string msg = "User " + ((GeneralTransferType.Import == _transferParameters.TransferType) ? "import" : "export") +
+						" successful.\n" + userCnt + " user(s) " + ((GeneralTransferType.Import == _transferParameters.TransferType) ? "imported" : "exported");
 
 					MessageBox.Show(msg);
 					_destination.Transaction.Commit();

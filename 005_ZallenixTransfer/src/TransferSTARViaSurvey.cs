@@ -4,8 +4,6 @@ using System.Data;
 using Zallenix.Db;
 using Zallenix.Core;
 using Zallenix.Core.Extensions;
-using Zallenix.Db.Oracle;
-using Zallenix.Core.Extensions.ExceptionExtensions;
 
 namespace Zallenix.Transfer
 {

@@ -817,7 +817,7 @@ internal partial class Module1
         Zallenix.Core.BravilioVersion appVersion = Zallenix.Core.AppData.Instance.ApplicationVersion;
         Zallenix.Core.BravilioVersion minimumVersion = new Zallenix.Core.BravilioVersion("-1.0.0.0");
         Zallenix.Core.BravilioVersion allowedVersion = Zallenix.Core.BravilioVersion.GetAllowedTransferVersion(source.Database);
-        string appVersionText = (string)appVersion;
+        string appVersionText = appVersion == null ? null : (string)appVersion;
         string sourceVersionText = (string)source.Version;
         string allowedVersionText = (string)allowedVersion;
         if (allowedVersion == minimumVersion)
@@ -885,8 +885,8 @@ internal partial class Module1
     internal static bool CheckExportVersion(Zallenix.Core.BravilioVersion destinationVersion)
     {
         Zallenix.Core.BravilioVersion appVersion = Zallenix.Core.AppData.Instance.ApplicationVersion;
-        string destinationVersionText = (string)destinationVersion;
-        string appVersionText = (string)appVersion;
+        string destinationVersionText = destinationVersion == null ? null : (string)destinationVersion;
+        string appVersionText = appVersion == null ? null : (string)appVersion;
         // An export goes ahead only when TransferCompare reports the versions as matching (0). Any
         // other result, including -2, blocks it without offering the user a choice.
         if (0 != Zallenix.Core.BravilioVersion.TransferCompare(destinationVersion, appVersion))

@@ -36,7 +36,7 @@ namespace Zallenix.Core
         System.IO.FileInfo fi;
 
         string simpleName = System.IO.Path.GetFileName(this.LogName);
-        string tempFileName = tmpLocation.Path + "\\" + simpleName;
+        string tempFileName = System.IO.Path.Combine(tmpLocation.Path, simpleName);
         // The temp copy is removed first so that AppendText starts from nothing, or from the
         // unzipped archive contents.
         if (System.IO.File.Exists(tempFileName))

@@ -166,7 +166,7 @@ namespace Zallenix.Core
       string s = "123456789ABCDEFGHIJKLMNOPQRSTUVWXYZ"; // 1 through 9 then A through Z
 
       // Only the upper bound is checked; values below 1 fail when the string is indexed.
-      if (inInt > 34)
+      if (inInt > 35)
       {
         throw new Exception("There is no valid character representation of that EventID sequence");
       }

@@ -86,7 +86,7 @@ namespace Zallenix.Core.Extensions
     /// <param name="inTable"></param>
     /// <param name="inColumnName"></param>
     /// <returns></returns>
-    static public StringCollection InstantiateFromDataTable(DataTable inTable, string inColumnName)
+    static public StringCollection InstantiateFromDataTable(this DataTable inTable, string inColumnName)
     {
       StringCollection stringCollection = new StringCollection();
       stringCollection.ReadDataTable(inTable, inColumnName);

@@ -1,0 +1,46 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Net;
+using System.Threading;
+using InformationService;
+using Xunit;
+using Zallenix.Core.RemoteDatabaseLocator;
+
+namespace Zallenix.Core.Tests
+{
+    public class RemoteDatabaseLocatorTests
+    {
+        [Fact]
+        public void FindsTheDatabasesTheInformationServiceAnnounces()
+        {
+            var databases = new Dictionary<string, string> { { "BRAVILIO_LOCAL", "127.0.0.1" }, { "SURVEYOR2", "127.0.0.2" } };
+            using (var service = new LocatorService(IPAddress.Loopback, 910, "SURVEYOR1", "surveyor", databases))
+            {
+                service.Start();
+
+                Assert.Equal("127.0.0.2", RemoteDatabaseIndex.GetIPByDatabaseName("surveyor2"));
+
+                var found = new List<InfoMessage>();
+                var locator = new Zallenix.Core.RemoteDatabaseLocator.RemoteDatabaseLocator();
+                locator.OnMessageReceived += m => { lock (found) found.Add((InfoMessage)m); };
+                locator.ReturnLocal = true;
+                locator.BroadcastMessage("DBLocate");
+                for (int i = 0; i < 100 && found.Count < 2; i++)
+                    Thread.Sleep(100);
+                locator.Close();
+
+                Assert.Equal(new[] { "BRAVILIO_LOCAL=127.0.0.1", "SURVEYOR2=127.0.0.2" },
+                    found.Select(m => m.DatabaseName + "=" + m.RemoteIP).OrderBy(s => s));
+                Assert.All(found, m => Assert.Equal("surveyor", m.LoginName));
+            }
+        }
+
+        [Fact]
+        public void GetAllIPsMapsEachConnectionToItsFirstAddress()
+        {
+            var ips = BRAVILIOWirelessNetworkManager2.GetAllIPs();
+            Assert.Equal("127.0.0.1", ips["lo"]);
+        }
+    }
+}

@@ -90,7 +90,7 @@ internal partial class Module1
 	internal static unsafe CWnd* cfm(HWND__* hWnd) => (CWnd*)Windows.FromHandle((int)hWnd);
 	internal static unsafe int cdt(CWnd* c, sbyte* lpszText, sbyte* lpszCaption, uint nType) => Windows.MessageBoxAnswer;
 	internal static unsafe int MessageBoxA(HWND__* hWnd, sbyte* lpText, sbyte* lpCaption, uint uType) => Windows.MessageBoxAnswer;
-	internal static unsafe HWND__* GetDesktopWindow() => (HWND__*)*(int*)((nint)Windows.FromHandle(1) + 32);
+	internal static unsafe HWND__* GetDesktopWindow() => (HWND__*)1;
 
 	internal static unsafe int ccy(CWnd* c, sbyte* lpszClassName, sbyte* lpszWindowName, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, uint nID, CCreateContext* pContext)
 	{

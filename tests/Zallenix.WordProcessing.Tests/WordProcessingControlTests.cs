@@ -1,3 +1,4 @@
+using System.Windows.Forms;
 using Xunit;
 using Zallenix.WordProcessing;
 using Formats = Zallenix.WordProcessing.WordProcessingControl.TextFormats;
@@ -34,6 +35,34 @@ namespace Zallenix.WordProcessing.Tests
                 wp.bold("missing", true);
                 Assert.Equal("World", wp.GetSelectedText(Formats.Text));
             }
+        }
+
+        [Fact]
+        public void ToolbarButtonsFormatTheSelection()
+        {
+            using (var wp = new WordProcessingControl())
+            {
+                wp.FontsToolbarVisible = true;
+                wp.AlignmentToolbarVisible = true;
+                wp.SetText("Hello world", Formats.Text);
+                wp.bold("world", false);
+                Click(wp, "Fonts", "Bold");
+                Click(wp, "Alignment", "Full Alignment");
+                var rtf = wp.GetText(Formats.RTF);
+                Assert.Contains(@"\b world", rtf);
+                Assert.Contains(@"\qj", rtf);
+            }
+        }
+
+        private static void Click(WordProcessingControl wp, string toolbar, string caption)
+        {
+            foreach (ToolStripItem item in wp.toolbarsManager.Toolbars[toolbar].Items)
+                if (item.Text == caption)
+                {
+                    item.PerformClick();
+                    return;
+                }
+            Assert.Fail("no tool " + caption + " on " + toolbar);
         }
 
         [Fact]

@@ -1,0 +1,132 @@
+// NHServer (stand-in for the survey server): what each operation does. An operation with a
+// handler of its own name (Handlers*.cs) runs it; the others follow their names: Get/Search read the
+// records of the reply's classes that match the request's values, Save/Add/Update/Set keep the
+// records the request carries, Remove/Delete drop the records the request names.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+
+namespace NHServer
+{
+    public partial class Operations
+    {
+        readonly Store _store;
+        static readonly string[] ReadVerbs = { "Get", "Search", "Find", "Load" };
+        static readonly string[] WriteVerbs = { "Save", "Add", "Update", "Set", "Insert", "Upload" };
+        static readonly string[] RemoveVerbs = { "Remove", "Delete" };
+
+        public Operations(Store store) { _store = store; }
+
+        public object Invoke(Operation op, object request)
+        {
+            MethodInfo handler = GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
+                .FirstOrDefault(m => m.Name == op.Name && m.GetParameters().Length == 1 && m.GetParameters()[0].ParameterType == op.RequestType);
+            try
+            {
+                if (handler != null) return Reply(op, handler.Invoke(this, new[] { request }));
+            }
+            catch (TargetInvocationException ex) { throw ex.InnerException; }
+            if (Verb(op.Name, ReadVerbs) != null) return Read(op.ResponseType, request);
+            if (Verb(op.Name, WriteVerbs) != null) return Write(op, request);
+            if (Verb(op.Name, RemoveVerbs) != null) return Remove(op, request);
+            throw new SoapFaultException("The stand-in does not serve " + op.Port + "." + op.Name);
+        }
+
+        static string Verb(string name, string[] verbs) => verbs.FirstOrDefault(v => name.StartsWith(v, StringComparison.Ordinal));
+
+        /// <summary>A handler may return its reply or any object that its members are copied from.</summary>
+        static object Reply(Operation op, object result) =>
+            result == null || op.ResponseType.IsInstanceOfType(result) ? result : Records.Convert(result, op.ResponseType);
+
+        /// <summary>The request's values and those of the records it carries: the filter of a read.</summary>
+        static List<KeyValuePair<string, object>> Filter(object request)
+        {
+            var filter = Records.Scalars(request);
+            if (request != null)
+                foreach (Member m in Records.Members(request.GetType()).Where(m => Records.IsData(m.Type) && !m.Type.IsArray))
+                    filter.AddRange(Records.Scalars(m.Get(request)).Where(kv => !filter.Any(f => f.Key == kv.Key)));
+            return filter;
+        }
+
+        /// <summary>The stored records of a class that match the request.</summary>
+        protected List<object> Find(Type t, object request, string kind = null)
+        {
+            var filter = Filter(request);
+            return _store.Query(t, o => Records.Matches(o, filter), kind, filter);
+        }
+
+        /// <summary>A reply of type <paramref name="t"/> filled from the stored records.</summary>
+        protected object Read(Type t, object request)
+        {
+            if (t.IsArray) return Records.Convert(Find(t.GetElementType(), request), t);
+            object reply = Activator.CreateInstance(t);
+            foreach (Member m in Records.Members(t))
+            {
+                if (Records.IsData(m.Type))
+                {
+                    var rows = Find(Records.ElementType(m.Type), request);
+                    if (m.Type.IsArray || rows.Count > 0) m.Set(reply, Records.Convert(rows, m.Type));
+                }
+                else if (m.Name == "success" && m.Type == typeof(bool)) m.Set(reply, true);
+            }
+            return reply;
+        }
+
+        /// <summary>Keeps the records a request carries (its own values fill their empty ones); a request that carries none is kept itself.</summary>
+        protected object Write(Operation op, object request)
+        {
+            var saved = new List<object>();
+            var scalars = Records.Scalars(request);
+            foreach (Member m in Records.Members(op.RequestType).Where(m => Records.IsData(m.Type)))
+            {
+                object v = m.Get(request);
+                if (v == null) continue;
+                foreach (object item in v is Array a ? a.Cast<object>() : new[] { v })
+                {
+                    if (item == null) continue;
+                    foreach (var kv in scalars)
+                        if (Records.Find(item.GetType(), kv.Key) != null && !Records.HasValue(Records.Get(item, kv.Key))) Records.Set(item, kv.Key, kv.Value);
+                    // The request's ids that the record cannot hold scope it (settings of one staff member).
+                    saved.Add(_store.Put(item, null, scalars.Where(kv => Records.IsIdName(kv.Key) && Records.Find(item.GetType(), kv.Key) == null)));
+                }
+            }
+            if (saved.Count == 0) saved.Add(_store.Put(request, Noun(op.Name, WriteVerbs)));
+            object reply = Activator.CreateInstance(op.ResponseType);
+            foreach (Member m in Records.Members(op.ResponseType))
+            {
+                if (m.Name == "success" && m.Type == typeof(bool)) { m.Set(reply, true); continue; }
+                if (Records.IsData(m.Type))
+                {
+                    var same = saved.Where(s => s.GetType().Name == Records.ElementType(m.Type).Name).ToList();
+                    if (same.Count > 0) m.Set(reply, Records.Convert(same, m.Type));
+                }
+                else if (Records.IsScalar(m.Type))
+                {
+                    object v = saved.Select(s => Records.Get(s, m.Name)).FirstOrDefault(Records.HasValue) ?? Records.Get(request, m.Name);
+                    if (v != null) Records.Set(reply, m.Name, v);
+                }
+            }
+            return reply;
+        }
+
+        /// <summary>Drops the records of the class the operation names that match the request's ids.</summary>
+        protected object Remove(Operation op, object request)
+        {
+            string noun = Noun(op.Name, RemoveVerbs);
+            Type t = op.RequestType.Assembly.GetTypes().FirstOrDefault(x => x.Name == noun && x.Namespace == op.RequestType.Namespace)
+                ?? throw new SoapFaultException("No record class " + noun + " for " + op.Name);
+            var ids = Filter(request).Where(kv => Records.IsIdName(kv.Key)).ToList();
+            if (ids.Count == 0) throw new SoapFaultException(op.Name + " names no record");
+            _store.Delete(t, o => Records.Matches(o, ids), null, ids);
+            object reply = Activator.CreateInstance(op.ResponseType);
+            Records.Set(reply, "success", true);
+            return reply;
+        }
+
+        static string Noun(string name, string[] verbs) => name.Substring(Verb(name, verbs)?.Length ?? 0);
+
+        /// <summary>Body elements of Async port methods that carry no [XmlSerializerFormat]; null when none fits.</summary>
+        public string AnswerDataContract(System.Xml.XmlElement root) => null;
+    }
+}

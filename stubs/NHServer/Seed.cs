@@ -1,0 +1,42 @@
+// NHServer (stand-in for the survey server): the records a new database starts with, read from
+// seed.xml beside the program. Each element names a proxy class; its attributes are member values,
+// and a child element named after a member of record type adds one record to that member.
+using System;
+using System.Linq;
+using System.Xml.Linq;
+
+namespace NHServer
+{
+    public static class Seed
+    {
+        public static void Load(Store store, string file)
+        {
+            foreach (XElement e in XDocument.Load(file).Root.Elements())
+            {
+                Type t = ClassFor(e.Name.LocalName, e);
+                if (t == null) throw new InvalidOperationException("seed.xml: no proxy class " + e.Name.LocalName);
+                store.Put(Build(e, t));
+            }
+        }
+
+        /// <summary>The proxy class of that name that has the most of the element's members.</summary>
+        static Type ClassFor(string name, XElement e) =>
+            typeof(Seed).Assembly.GetTypes().Where(t => t.Name == name && t.IsClass && t.Namespace != typeof(Seed).Namespace)
+                .OrderByDescending(t => e.Attributes().Count(a => Records.Find(t, a.Name.LocalName) != null)).FirstOrDefault();
+
+        static object Build(XElement e, Type t)
+        {
+            object o = Activator.CreateInstance(t);
+            foreach (XAttribute a in e.Attributes())
+                if (Records.Find(t, a.Name.LocalName) != null) Records.Set(o, a.Name.LocalName, a.Value);
+            foreach (var group in e.Elements().GroupBy(c => c.Name.LocalName))
+            {
+                Member m = Records.Find(t, group.Key);
+                if (m == null || !Records.IsData(m.Type)) continue;
+                var items = group.Select(c => Build(c, Records.ElementType(m.Type))).ToList();
+                m.Set(o, Records.Convert(items, m.Type));
+            }
+            return o;
+        }
+    }
+}

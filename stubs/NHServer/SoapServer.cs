@@ -1,0 +1,112 @@
+// NHServer (stand-in for the survey server): HTTP listener and SOAP 1.1 envelopes.
+// A body element namespace-qualified (.NET Framework's client) or not (Mono's) is read, and the
+// answer is written in the same form.
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Text;
+using System.Threading;
+using System.Xml;
+
+namespace NHServer
+{
+    public class SoapServer : IDisposable
+    {
+        const string SoapNs = "http://schemas.xmlsoap.org/soap/envelope/";
+        readonly HttpListener _listener = new HttpListener();
+        readonly Operations _operations;
+        Thread _thread;
+
+        public SoapServer(int port, Store store)
+        {
+            _listener.Prefixes.Add($"http://127.0.0.1:{port}/");
+            _operations = new Operations(store);
+        }
+
+        public void Start()
+        {
+            _listener.Start();
+            _thread = new Thread(Loop) { IsBackground = true, Name = "NHServer" };
+            _thread.Start();
+        }
+
+        void Loop()
+        {
+            while (_listener.IsListening)
+            {
+                HttpListenerContext ctx;
+                try { ctx = _listener.GetContext(); }
+                catch (Exception) { return; }
+                ThreadPool.QueueUserWorkItem(_ => Serve(ctx));
+            }
+        }
+
+        void Serve(HttpListenerContext ctx)
+        {
+            string reply;
+            int status = 200;
+            try
+            {
+                var doc = new XmlDocument { PreserveWhitespace = false };
+                using (var reader = new StreamReader(ctx.Request.InputStream, Encoding.UTF8))
+                    doc.LoadXml(reader.ReadToEnd());
+                XmlElement body = doc.DocumentElement.ChildNodes.OfType<XmlElement>().First(e => e.LocalName == "Body");
+                XmlElement root = body.ChildNodes.OfType<XmlElement>().First();
+                reply = Answer(root, ctx.Request.Url.AbsolutePath);
+                if (Environment.GetEnvironmentVariable("NHSERVER_TRACE") != null) Console.Error.WriteLine(root.OuterXml + "\n=> " + reply);
+            }
+            catch (Exception ex)
+            {
+                status = 500;
+                Console.Error.WriteLine("NHServer: " + ex);
+                reply = Fault(ex is SoapFaultException ? ex.Message : ex.GetBaseException().Message);
+            }
+            byte[] bytes = Encoding.UTF8.GetBytes(reply);
+            ctx.Response.StatusCode = status;
+            ctx.Response.ContentType = "text/xml; charset=utf-8";
+            ctx.Response.ContentLength64 = bytes.Length;
+            ctx.Response.OutputStream.Write(bytes, 0, bytes.Length);
+            ctx.Response.Close();
+        }
+
+        string Answer(XmlElement root, string path)
+        {
+            Operation op = Contracts.Find(root.LocalName, path);
+            if (op == null)
+            {
+                // Async port methods without [XmlSerializerFormat] arrive DataContract-style.
+                string element = _operations.AnswerDataContract(root);
+                if (element == null) throw new SoapFaultException("No operation reads the body element " + root.LocalName);
+                return Envelope(element);
+            }
+            object request = ((object[])op.Serializer(true, root.NamespaceURI).Deserialize(new XmlNodeReader(root)))[0];
+            object response = _operations.Invoke(op, request);
+            string ns = root.NamespaceURI.Length == 0 ? "" : op.ResponseNamespace;
+            var sb = new StringBuilder();
+            using (var w = XmlWriter.Create(sb, new XmlWriterSettings { OmitXmlDeclaration = true, ConformanceLevel = ConformanceLevel.Auto }))
+                op.Serializer(false, ns).Serialize(w, new[] { response });
+            return Envelope(sb.ToString());
+        }
+
+        static string Envelope(string body) =>
+            "<?xml version=\"1.0\" encoding=\"utf-8\"?><s:Envelope xmlns:s=\"" + SoapNs + "\"><s:Body>" + body + "</s:Body></s:Envelope>";
+
+        static string Fault(string message) =>
+            Envelope("<s:Fault><faultcode>s:Server</faultcode><faultstring>" + SecurityElementEscape(message) + "</faultstring></s:Fault>");
+
+        static string SecurityElementEscape(string s) => System.Security.SecurityElement.Escape(s ?? "");
+
+        public void Dispose()
+        {
+            if (_listener.IsListening) _listener.Stop();
+            _listener.Close();
+        }
+    }
+
+    /// <summary>An error the server reports to the client as a SOAP Fault.</summary>
+    public class SoapFaultException : Exception
+    {
+        public SoapFaultException(string message) : base(message) { }
+    }
+}

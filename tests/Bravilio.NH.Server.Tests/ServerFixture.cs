@@ -1,0 +1,53 @@
+using System;
+using System.Configuration;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Net.Sockets;
+using System.ServiceModel.Configuration;
+using System.Threading;
+using Xunit;
+
+namespace Bravilio.NH.Server.Tests
+{
+    /// <summary>Starts stubs/NHServer on the port the clients' endpoints name, with an empty database.</summary>
+    public sealed class ServerFixture : IDisposable
+    {
+        readonly Process _server;
+        readonly string _db = Path.Combine(Path.GetTempPath(), "nhserver-tests-" + Guid.NewGuid().ToString("N") + ".sqlite");
+
+        public ServerFixture()
+        {
+            var client = (ClientSection)ConfigurationManager.GetSection("system.serviceModel/client");
+            int port = client.Endpoints.Cast<ChannelEndpointElement>().First().Address.Port;
+            string dir = Path.GetDirectoryName(typeof(ServerFixture).Assembly.Location);
+            string exe = Path.GetFullPath(Path.Combine(dir, "../../../../../stubs/NHServer/bin/Release/net48/NHServer.exe"));
+            bool mono = Type.GetType("Mono.Runtime") != null;
+            var psi = new ProcessStartInfo(mono ? "mono" : exe, (mono ? "\"" + exe + "\" " : "") + $"--port {port} --db \"{_db}\"")
+            {
+                UseShellExecute = false,
+                RedirectStandardOutput = true,
+                RedirectStandardError = true
+            };
+            _server = Process.Start(psi);
+            _server.ErrorDataReceived += (s, e) => { if (e.Data != null) Console.Error.WriteLine(e.Data); };
+            _server.BeginErrorReadLine();
+            _server.StandardOutput.ReadLine(); // "NHServer listening on …"
+            for (int i = 0; i < 50; i++)
+            {
+                try { using (new TcpClient("127.0.0.1", port)) return; }
+                catch (SocketException) { Thread.Sleep(100); }
+            }
+        }
+
+        public void Dispose()
+        {
+            if (!_server.HasExited) _server.Kill();
+            _server.WaitForExit(5000);
+            File.Delete(_db);
+        }
+    }
+
+    [CollectionDefinition("server")]
+    public class ServerCollection : ICollectionFixture<ServerFixture> { }
+}

@@ -278,13 +278,15 @@ namespace Zallenix.Transfer
 
 				// Version stamps are written only on a new database, and only after every table
 				// has been created. The allowed transfer version is copied from the application's
-				// own database. The stamps update rows, so the new tables get their one row first.
+				// own database (read first, as that may be this one). The stamps update rows, so the
+				// new tables get their one row first.
 				if (brandNewDatabase)
 				{
+					BravilioVersion allowedTransferVersion = BravilioVersion.GetAllowedTransferVersion(AppData.Instance.Database);
 					inDatabase.Execute(conn, "insert into APPLICATION (CURRENT_VERSION) values (NULL)", CommandType.Text);
 					inDatabase.Execute(conn, "insert into DBINFO (VERSION) values (NULL)", CommandType.Text);
 					BravilioVersion.SetDatabaseVersion(inDatabase, AppData.Instance.ApplicationVersion);
-					BravilioVersion.SetAllowedTransferVersion(inDatabase, BravilioVersion.GetAllowedTransferVersion(AppData.Instance.Database));
+					BravilioVersion.SetAllowedTransferVersion(inDatabase, allowedTransferVersion);
 				}
 			}
 			catch (Exception thisEx)

@@ -92,7 +92,8 @@ namespace Zallenix.Transfer
 		}
 
 		/// <summary>
-		/// The open transaction, or null once it was committed or rolled back.
+		/// The open transaction, or null once it was committed or rolled back (a completed
+		/// transaction has no connection).
 		/// </summary>
 		protected DbTransaction OpenTransaction
 		{
@@ -141,15 +142,12 @@ namespace Zallenix.Transfer
 		}
 
 		/// <summary>
-		/// Rolls back a transaction still open, and closes the connection so the store is free.
+		/// Ends a transaction still open, and closes the connection so the store is free.
 		/// </summary>
 		protected void CloseAllConnections()
 		{
 			_semaphores.ClearAll();
-			if (OpenTransaction != null)
-			{
-				_transaction.Rollback();
-			}
+			// Disposing a transaction still open rolls it back.
 			if (_transaction != null)
 			{
 				_transaction.Dispose();

@@ -15,6 +15,7 @@ insert into TableList values ('DBINFO', 0, 0, 0, 'Database information', '', '')
 insert into ColumnList values ('DBINFO', 'VERSION', 'VARCHAR(20)', '', 0, '', '', 0, 0, 0, '', '');
 insert into ColumnList values ('DBINFO', 'NGS_STF_ID', 'VARCHAR(10)', '', 0, '', '', 0, 0, 0, '', '');
 insert into ColumnList values ('DBINFO', 'NGS_IS_LDR_IND', 'CHAR(1)', '', 0, '', '', 0, 0, 0, '', '');
+insert into ColumnList values ('DBINFO', 'ALOWD_IMPRT_VRSN', 'VARCHAR(20)', '', 0, '', '', 0, 0, 0, '', '');
 
 insert into TableList values ('REGS', 1, 0, 0, 'Regulation sets', '', '');
 insert into ColumnList values ('REGS', 'REGSETID', 'VARCHAR(10)', '', 1, '', '', 0, 1, 0, '', '');

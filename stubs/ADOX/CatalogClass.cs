@@ -1,6 +1,7 @@
 // Stand-in for ADOX's CatalogClass (decision 9 of the shared notes): Create makes a new, empty
-// database file at the connection string's "Data Source" through the file kind's provider (on
-// this machine the SQLite stand-in), and refuses a file that already exists, as Jet does.
+// database file at the connection string's "Data Source" and opens it through the file kind's
+// provider (on this machine the SQLite stand-in); it refuses a file that already exists, as Jet
+// does.
 using System;
 using System.Data.Common;
 using System.IO;
@@ -23,19 +24,13 @@ namespace ADOX
                 throw new IOException("Database already exists.");
             }
 
+            // An empty file is an empty SQLite database; opening it through the file kind's
+            // provider checks that the stand-in takes it.
+            File.WriteAllBytes(fileName, new byte[0]);
             AccessConnectionInfo connectionInfo = new AccessConnectionInfo();
             connectionInfo.DatabaseFileName = fileName;
-            Database database = new Database(connectionInfo);
-            DbConnection connection = database.GetConnection();
-            try
-            {
-                // Writing the header makes the file a database even before it holds a table.
-                database.Execute(connection, "PRAGMA user_version = 0", System.Data.CommandType.Text);
-            }
-            finally
-            {
-                connection.Close();
-            }
+            DbConnection connection = new Database(connectionInfo).GetConnection();
+            connection.Close();
             return connection;
         }
     }

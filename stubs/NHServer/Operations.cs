@@ -125,8 +125,5 @@ namespace NHServer
         }
 
         static string Noun(string name, string[] verbs) => name.Substring(Verb(name, verbs)?.Length ?? 0);
-
-        /// <summary>Body elements of Async port methods that carry no [XmlSerializerFormat]; null when none fits.</summary>
-        public string AnswerDataContract(System.Xml.XmlElement root) => null;
     }
 }

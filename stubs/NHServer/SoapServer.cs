@@ -5,6 +5,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Runtime.Serialization;
 using System.Text;
 using System.Threading;
 using System.Xml;
@@ -53,8 +54,9 @@ namespace NHServer
                     doc.LoadXml(reader.ReadToEnd());
                 XmlElement body = doc.DocumentElement.ChildNodes.OfType<XmlElement>().First(e => e.LocalName == "Body");
                 XmlElement root = body.ChildNodes.OfType<XmlElement>().First();
+                if (Environment.GetEnvironmentVariable("NHSERVER_TRACE") != null) Console.Error.WriteLine(ctx.Request.Url.AbsolutePath + " " + root.OuterXml);
                 reply = Answer(root, ctx.Request.Url.AbsolutePath);
-                if (Environment.GetEnvironmentVariable("NHSERVER_TRACE") != null) Console.Error.WriteLine(root.OuterXml + "\n=> " + reply);
+                if (Environment.GetEnvironmentVariable("NHSERVER_TRACE") != null) Console.Error.WriteLine("=> " + reply);
             }
             catch (Exception ex)
             {
@@ -73,19 +75,38 @@ namespace NHServer
         string Answer(XmlElement root, string path)
         {
             Operation op = Contracts.Find(root.LocalName, path);
-            if (op == null)
-            {
-                // Async port methods without [XmlSerializerFormat] arrive DataContract-style.
-                string element = _operations.AnswerDataContract(root);
-                if (element == null) throw new SoapFaultException("No operation reads the body element " + root.LocalName);
-                return Envelope(element);
-            }
+            if (op == null) throw new SoapFaultException("No operation reads the body element " + root.LocalName);
+            if (root.ChildNodes.OfType<XmlElement>().Any(e => e.NamespaceURI.StartsWith(DataContractNs)))
+                return AnswerDataContract(op, root);
             object request = ((object[])op.Serializer(true, root.NamespaceURI).Deserialize(new XmlNodeReader(root)))[0];
             object response = _operations.Invoke(op, request);
             string ns = root.NamespaceURI.Length == 0 ? "" : op.ResponseNamespace;
             var sb = new StringBuilder();
             using (var w = XmlWriter.Create(sb, new XmlWriterSettings { OmitXmlDeclaration = true, ConformanceLevel = ConformanceLevel.Auto }))
                 op.Serializer(false, ns).Serialize(w, new[] { response });
+            return Envelope(sb.ToString());
+        }
+
+        const string DataContractNs = "http://schemas.datacontract.org/2004/07/";
+
+        /// <summary>
+        /// The Task-returning port methods carry no [XmlSerializerFormat], so Mono's client sends them
+        /// DataContract-style (the request class's fields in the DataContract namespace) and waits for
+        /// "&lt;Operation&gt;AsyncResponse" around the reply written the same way.
+        /// </summary>
+        string AnswerDataContract(Operation op, XmlElement root)
+        {
+            object request = new DataContractSerializer(op.RequestType, root.LocalName, root.NamespaceURI).ReadObject(new XmlNodeReader(root));
+            object response = _operations.Invoke(op, request);
+            var sb = new StringBuilder();
+            using (var w = XmlWriter.Create(sb, new XmlWriterSettings { OmitXmlDeclaration = true, ConformanceLevel = ConformanceLevel.Fragment }))
+            {
+                w.WriteStartElement(op.Name + "AsyncResponse", op.ContractNamespace);
+                object contract = Activator.CreateInstance(op.ResponseContract);
+                op.ResponseField.SetValue(contract, response);
+                new DataContractSerializer(op.ResponseContract, op.Name + "AsyncResult", op.ContractNamespace).WriteObject(w, contract);
+                w.WriteEndElement();
+            }
             return Envelope(sb.ToString());
         }
 

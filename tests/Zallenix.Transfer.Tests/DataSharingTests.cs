@@ -14,7 +14,9 @@ namespace Zallenix.Transfer.Tests
         {
             Database db = folder.AppDatabase(inName, true);
             Insert(db, "NGS_SRVY", "EVNT_ID", EventID, "SMPL_STUS_CD", "N", "VRSN_NUM", "1", "ENTRNC_CNFRNC_NOTES_CLOB", "");
-            Insert(db, "NGS_SRVY_TEAM", "EVNT_ID", EventID, "STF_ID", Leader, "USE_MACH_SW", "0", "SRVYR_LDR_SW", "1", "LAST_UPDT_DT", "", "NOTES_CLOB", "");
+            // Each machine marks its own surveyor as the one using it.
+            Insert(db, "NGS_SRVY_TEAM", "EVNT_ID", EventID, "STF_ID", Leader, "USE_MACH_SW", inName.StartsWith("leader") ? "1" : "0",
+                "SRVYR_LDR_SW", "1", "LAST_UPDT_DT", "", "NOTES_CLOB", "");
             Insert(db, "NGS_SRVY_TEAM", "EVNT_ID", EventID, "STF_ID", Member, "USE_MACH_SW", inName.StartsWith("member") ? "1" : "0",
                 "SRVYR_LDR_SW", "0", "LAST_UPDT_DT", "", "NOTES_CLOB", "");
             Insert(db, "SURVTEAM", "EVENTID", EventID, "STAFFID", Leader, "STAFFNM", "Lee Leader", "LLEADER", 1, "SRVYR_NOTE_TXT", "");
@@ -61,10 +63,10 @@ namespace Zallenix.Transfer.Tests
                 string toLeaderFile = folder.FileName("member.zip");
                 using (var src = TransferDatasource.InstantiateFromDatabase(member))
                 using (var dest = new TransferFileDatasource(toLeaderFile, true))
-                    Assert.True(Share(src, dest, false, true, Member, Member, false, true));
+                    Assert.True(Share(src, dest, false, true, Member, Member, false, true), "member to file: " + string.Join("; ", dialogs.Unexpected));
                 using (var src = new TransferFileDatasource(toLeaderFile, false))
                 using (var dest = TransferDatasource.InstantiateFromDatabase(leader))
-                    Assert.True(Share(src, dest, true, false, Member, Leader, true, true));
+                    Assert.True(Share(src, dest, true, false, Member, Leader, true, true), "file to leader: " + string.Join("; ", dialogs.Unexpected));
 
                 Assert.Equal(Member, Value(leader, "select STF_ID from NGS_RSDNT where NGS_RSDNT_ID = 'R-1'"));
                 Assert.Equal("Mo Member", Value(leader, "select STAFFNM from PERSONNEL where STAFFID = 'S0002'"));
@@ -74,10 +76,10 @@ namespace Zallenix.Transfer.Tests
                 string toMemberFile = folder.FileName("leader.zip");
                 using (var src = TransferDatasource.InstantiateFromDatabase(leader))
                 using (var dest = new TransferFileDatasource(toMemberFile, true))
-                    Assert.True(Share(src, dest, false, true, Member, Leader, true, false));
+                    Assert.True(Share(src, dest, false, true, Member, Leader, true, false), "leader to file: " + string.Join("; ", dialogs.Unexpected));
                 using (var src = new TransferFileDatasource(toMemberFile, false))
                 using (var dest = TransferDatasource.InstantiateFromDatabase(member))
-                    Assert.True(Share(src, dest, true, false, Member, Member, false, false));
+                    Assert.True(Share(src, dest, true, false, Member, Member, false, false), "file to member: " + string.Join("; ", dialogs.Unexpected));
 
                 Assert.Equal("1", Value(member, "select CITE_SW from NGS_PTNTL_CITE where TAG_ID = 'F0880'"));
                 Assert.Equal(Member, Value(member, "select STF_ID from NGS_RSDNT where NGS_RSDNT_ID = 'R-1'"));

@@ -8,9 +8,10 @@ using System.Windows.Controls.Primitives;
 namespace Bravilio.Common.Controls
 {
     /// <summary>
-    /// Drop-down list of check boxes. ItemsSource maps each description to its value; SelectedItems
-    /// holds the ticked ones; Text shows their descriptions ("All" when every item is ticked).
-    /// MCBSelectionChanged is raised when the user ticks or clears an item.
+    /// Drop-down list of check boxes. ItemsSource maps each description to its value; a value may
+    /// carry flags after '~' ("code~1" marks an item the user cannot change). SelectedItems holds
+    /// the ticked ones, description to code; Text shows their descriptions ("All" when every item
+    /// is ticked). MCBSelectionChanged is raised when the user ticks or clears an item.
     /// </summary>
     public class MultiSelectComboBox : UserControl
     {
@@ -71,7 +72,8 @@ namespace Bravilio.Common.Controls
             {
                 foreach (var item in ItemsSource)
                 {
-                    var box = new CheckBox { Content = item.Key, Tag = item.Key, Margin = new Thickness(2) };
+                    string[] parts = (item.Value?.ToString() ?? "").Split('~');
+                    var box = new CheckBox { Content = item.Key, Tag = item.Key, Margin = new Thickness(2), IsEnabled = !(parts.Length > 1 && parts[1] == "1") };
                     box.Checked += OnItemToggled;
                     box.Unchecked += OnItemToggled;
                     list.Children.Add(box);
@@ -103,7 +105,7 @@ namespace Bravilio.Common.Controls
             if (updating) return;
             var selected = new Dictionary<string, object>();
             foreach (var box in Boxes.Where(b => b.IsChecked == true))
-                selected[(string)box.Tag] = ItemsSource[(string)box.Tag];
+                selected[(string)box.Tag] = (ItemsSource[(string)box.Tag]?.ToString() ?? "").Split('~')[0];
             SetCurrentValue(SelectedItemsProperty, selected);
             MCBSelectionChanged?.Invoke(this, EventArgs.Empty);
         }

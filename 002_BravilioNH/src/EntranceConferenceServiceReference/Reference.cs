@@ -23,6 +23,9 @@ namespace Bravilio.NH.EntranceConferenceServiceReference {
         
         /// <remarks/>
         HEADER,
+        
+        /// <remarks/>
+        SINGLE_MULTIPLE,
     }
     
     /// <remarks/>

@@ -52,7 +52,7 @@ namespace Bravilio.NH.Model
                 // Any document type other than these two shows as "Unknown".
                 if (_SOAPObject.docType == DocumentationType.FacTask)
                     return "Facility Task";
-                if (_SOAPObject.docType == DocumentationType.Investigation)
+                if (_SOAPObject.docType == DocumentationType.Invest)
                     return "Investigation";
                 return "Unknown";
             }

@@ -1,8 +1,6 @@
 using System;
 using Microsoft.Practices.ServiceLocation;
 using Bravilio.NH;
-using Bravilio.NH.Contract.Data;
-using Bravilio.NH.Menu;
 using Bravilio.NH.Service;
 
 namespace Bravilio.NH.Model

@@ -1,4 +1,4 @@
-using Bravilio.NH.Window.WeightCalculator;
+using static Bravilio.NH.Window.WeightCalculator;
 using System;
 using System.Collections.ObjectModel;
 using System.Linq;

@@ -576,6 +576,30 @@ namespace Bravilio.NH.ResidentServiceReference {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true)]
     public partial class DeleteResidentResponse : AbstractResidentIdobjEntity {
+        
+        private bool successField;
+        
+        private string messageField;
+        
+        /// <remarks/>
+        public bool success {
+            get {
+                return this.successField;
+            }
+            set {
+                this.successField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string message {
+            get {
+                return this.messageField;
+            }
+            set {
+                this.messageField = value;
+            }
+        }
     }
     
     /// <remarks/>

@@ -901,6 +901,25 @@ namespace Bravilio.NH.Service
         }
 
         /// <summary>
+        /// Stores the completion switch of an investigation and returns the server's copy
+        /// converted to the app model.
+        /// </summary>
+        public InvestigateModel SetInvestigationCompletionSwitch(string inEventId, string inInvstId,
+                               string inResidentId, string inStaffId, string inCompletionSwitch)
+        {
+            SetInvestigationCompletionSwitchRequest req = new SetInvestigationCompletionSwitchRequest();
+            req.eventId = inEventId;
+            req.investId = inInvstId;
+            req.staffId = inStaffId;
+            req.ngsResidentId = inResidentId;
+            req.completionSwitch = inCompletionSwitch;
+
+            SetInvestigationCompletionSwitchResponse resp = _m_investPortClient.SetInvestigationCompletionSwitch(req);
+
+            return Marshal(resp.investigation);
+        }
+
+        /// <summary>
         /// Asks the service to delete the investigation, with a reason, and returns the service's
         /// message text as it is.
         /// </summary>

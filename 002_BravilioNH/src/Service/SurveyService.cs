@@ -5,9 +5,6 @@
  * closed on Dispose.
  */
 using Bravilio.NH.Model;
-using Zallenix.Core.Exceptions;
-using Zallenix.Core.Interfaces;
-using Zallenix.Core.Logging;
 using System;
 
 namespace Bravilio.NH.Service {

@@ -6,7 +6,6 @@
  * success. All requests take the event id from App.EventId.
  */
 using Bravilio.NH.Model;
-using Zallenix.Core.Logging;
 using System;
 using System.Collections.Generic;
 

@@ -26,6 +26,9 @@ namespace Bravilio.NH.TeamMeetingServiceReference
         
         /// <remarks/>
         YESNOTEXT,
+        
+        /// <remarks/>
+        SUPERVISOR,
     }
     
     

@@ -10,10 +10,9 @@ using Bravilio.Common;
 using Bravilio.Common.Controls;
 using Bravilio.NH.Service;
 using GalaSoft.MvvmLight.Messaging;
-using Bravilio.NH.Messages;
 using Bravilio.NH.Model;
 using Microsoft.Practices.ServiceLocation;
-using Bravilio.NH.Model.NgsLogging;
+using static Bravilio.NH.Model.NgsLogging;
 using RichTextBox = Bravilio.Common.Controls.RichTextBox;
 
 namespace Bravilio.NH.View

@@ -17,7 +17,7 @@ namespace Bravilio.NH.View
 		private void HomView_Loaded(object sender, RoutedEventArgs e)
 		{
 			facilityName.Focus();
-			((MainWindow)Window.GetWindow(this)).ShowMenu();
+			((MainWindow)System.Windows.Window.GetWindow(this)).ShowMenu();
 		}
 	}
 }

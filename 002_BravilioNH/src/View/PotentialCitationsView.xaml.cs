@@ -136,7 +136,7 @@ namespace Bravilio.NH.View
                 if (result != null && result.Value) //OK Selected
                 {
                     openingStmtRTE.InsertText(" " + "Resident # " + resPickerDlg.SelectedResident.SurveyResidentNum + " ");
-                    ResidentPickerViewModel.SetOnReportFlag(resPickerDlg.SelectedResident);
+                    ResidentPickerViewModel.SetOnReportFlag(new[] { resPickerDlg.SelectedResident });
                     // When accessibility is on, a message box reports the result so the change
                     // does not happen without notice.
                     if (App.IsAccessibilityEnabled)

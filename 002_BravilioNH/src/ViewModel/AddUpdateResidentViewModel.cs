@@ -8,12 +8,9 @@ using System.Windows;
 using System.Windows.Input;
 using System.Windows.Controls;
 
-using Bravilio.NH.Data;
 using Bravilio.NH.Model;
 using Bravilio.NH.Service;
-using Bravilio.Service;
 using Bravilio.NH.Window;
-using Bravilio.NH.Command;
 using Bravilio.Common.Controls;
 using Bravilio.NH.ResidentServiceReference;
 using MvvmValidation;
@@ -90,7 +87,7 @@ namespace Bravilio.NH.ViewModel
                 }
             }
             allInterviewReasons = new Dictionary<string, Object>();
-            List<LookupValueModel> interviewReasons = ServiceLocator.Current.GetInstance<ILookupValueService>().GetLookupValuesForTableAndColumnAndAllowedType("NGS_RSDNT_INTRVW_RSN", "RSN_INTRVW_CD");
+            var interviewReasons = ServiceLocator.Current.GetInstance<ILookupValueService>().GetLookupValuesForTableAndColumnAndAllowedType("NGS_RSDNT_INTRVW_RSN", "RSN_INTRVW_CD");
             foreach (LookupValueModel lvm in interviewReasons)
             {
                 // Each value packs the reason code with flags split by "~": most codes get "~0~0",
@@ -117,7 +114,7 @@ namespace Bravilio.NH.ViewModel
             // "U" stands in for a null initial pool status so the combo has something to show;
             // InitialPoolStus maps it back to null.
             ipStusList.Add("U", "Unknown");
-            List<LookupValueModel> ipStusArr = ServiceLocator.Current.GetInstance<ILookupValueService>().GetLookupValuesForTableAndColumnAndAllowedType("NGS_RSDNT", "INITL_POOL_STUS_CD");
+            var ipStusArr = ServiceLocator.Current.GetInstance<ILookupValueService>().GetLookupValuesForTableAndColumnAndAllowedType("NGS_RSDNT", "INITL_POOL_STUS_CD");
             foreach (LookupValueModel lvm in ipStusArr)
             {
                 ipStusList.Add(lvm.Value, lvm.ValDesc);

@@ -228,9 +228,9 @@ namespace Bravilio.NH.ViewModel
             Boolean blNoResults = false;
 
 
-            Dictionary<String, NgsSampleResults> results = ServiceLocator.Current.GetInstance<IInvestigateService>()
+            string results = ServiceLocator.Current.GetInstance<IInvestigateService>()
                 .TriggerClosedRecordInvestigations(App.EventId);
-            // Finalizing only succeeds when the trigger returns null. Any returned result set is
+            // Finalizing only succeeds when the trigger returns null. Any returned error text is
             // reported as a failure and the status stays unchanged.
             if (results == null)
             {

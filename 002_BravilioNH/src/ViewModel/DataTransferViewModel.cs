@@ -20,11 +20,9 @@ namespace Bravilio.NH.ViewModel {
     using Zallenix.Core;
     using Zallenix.Core.RemoteDatabaseLocator;
     using Zallenix.Db;
-    using Zallenix.Model;
     using Zallenix.Transfer;
     using GalaSoft.MvvmLight.Command;
     using GalaSoft.MvvmLight.Messaging;
-    using BRAVILIO.Model.SwitchRireplace;
     using Bravilio.NH.Model;
     using Bravilio.NH.Service;
     using Microsoft.Practices.ServiceLocation;

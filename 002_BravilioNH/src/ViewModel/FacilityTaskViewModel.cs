@@ -13,7 +13,6 @@ using Bravilio.NH.Model;
 using Bravilio.NH.Service;
 using Bravilio.NH.View;
 using Bravilio.NH.Window;
-using Bravilio.NH.Model.Connected;
 using GalaSoft.MvvmLight.Messaging;
 using Zallenix.Core;
 using Zallenix.Transfer;

@@ -1,14 +1,8 @@
 using System.Collections.ObjectModel;
 
 using Bravilio.NH.DocumentationServiceReference;
-using Bravilio.NH.EdFacilityServiceReference;
-using Bravilio.NH.FacilityServiceReference;
-using Bravilio.NH.FloridaServiceReference;
 using Bravilio.NH.Model;
-using Bravilio.NH.MovementServiceReference;
-using Bravilio.NH.RequestProcessingServiceReference;
 using Bravilio.NH.ResidentServiceReference;
-using Bravilio.NH.SecurityServiceReference;
 using Bravilio.NH.Service;
 using GalaSoft.MvvmLight;
 using GalaSoft.MvvmLight.Command;

@@ -5,7 +5,6 @@ using GalaSoft.MvvmLight;
 using Microsoft.Practices.ServiceLocation;
 using System.Collections.Generic;
 using Bravilio.NH.Model;
-using Bravilio.NH.Report;
 
 
 namespace Bravilio.NH.ViewModel

@@ -9,7 +9,6 @@ using Bravilio.NH.Model;
 using Bravilio.NH.Helpers;
 using Zallenix.Encryption;
 using Zallenix.Core;
-using Bravilio.NH.Service.Security;
 using System;
 using System.Windows.Interactivity;
 using System.Windows.Controls;

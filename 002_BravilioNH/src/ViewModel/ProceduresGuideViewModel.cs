@@ -1,13 +1,10 @@
 using Zallenix.Core;
-using Zallenix.Core.Helpers;
 
-using Bravilio.Common.ViewModel;
 using Bravilio.NH.Model;
 using Bravilio.NH.PotentialCitationServiceReference;
 using Bravilio.NH.Service;
 
 using GalaSoft.MvvmLight.Command;
-using GalaSoft.MvvmLight.Extras;
 using GalaSoft.MvvmLight.Messaging;
 
 using Microsoft.Practices.ServiceLocation;

@@ -4,7 +4,6 @@ using System.Data;
 using System.Linq;
 using System.Windows;
 using System.Windows.Input;
-using Zallenix.Data;
 using Bravilio.NH.TagsServiceReference;
 using Bravilio.NH.Service;
 using Bravilio.NH.Model;
@@ -640,7 +639,7 @@ namespace Bravilio.NH.ViewModel {
             listOfTags = new List<string>();
 
             //list of tags that are associated with this event plus direct tags
-            TagsServiceReference.Tag[] _tagList = ServiceLocator.Current.GetInstance<ITagsService>().GetUnmappedTags(App.EventId);
+            TagsServiceReference.Tag[] _tagList = ServiceLocator.Current.GetInstance<ITagsService>().GetUnmappedTags(App.EventId).ToArray();
 
 
             foreach (TagsServiceReference.Tag t in _tagList) {

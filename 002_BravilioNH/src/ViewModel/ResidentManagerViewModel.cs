@@ -11,13 +11,11 @@ using System.Windows.Input;
 using GalaSoft.MvvmLight;
 using Microsoft.Practices.ServiceLocation;
 using Bravilio.NH.Service;
-using Bravilio.NH.Utils;
 using Bravilio.NH.Window;
 using Bravilio.NH.Model;
 using Bravilio.NH.Helpers;
 using Bravilio.Common.Controls;
 using Bravilio.NH.InterviewServiceReference;
-using Bravilio.NH.Utils.Threading;
 using Bravilio.NH.TagsServiceReference;
 using System.ComponentModel;
 
@@ -357,7 +355,7 @@ namespace Bravilio.NH.ViewModel
             ipStusList = new Dictionary<string, string>();
             ipStusList.Add("U", "Unknown");
 
-            List<LookupValueModel> list = ServiceLocator.Current.GetInstance<ILookupValueService>().GetLookupValuesForTableAndColumnAndAllowedType("NGS_RSDNT", "INITL_POOL_STUS_CD", null);
+            var list = ServiceLocator.Current.GetInstance<ILookupValueService>().GetLookupValuesForTableAndColumnAndAllowedType("NGS_RSDNT", "INITL_POOL_STUS_CD", null);
             foreach (LookupValueModel lv in list)
             {
                 ipStusList.Add(lv.Value, lv.ValDesc);

@@ -2,9 +2,6 @@
  * Holds a download service client in the DesignTime namespace and closes it on Dispose;
  * GetDocuments makes no service call.
  */
-using Zallenix.Core.Exceptions;
-using Zallenix.Core.Interfaces;
-using Zallenix.Core.Logging;
 using System;
 
 namespace Bravilio.NH.Service.DesignTime {

@@ -22,5 +22,18 @@ namespace Bravilio.NH.Service.DesignTime
         {
             return "";
         }
+    
+        private EntranceConferenceModel entranceConference;
+
+        public EntranceConferenceModel GetEntranceConference(string eventId)
+        {
+            return entranceConference != null && entranceConference.EventID == eventId ? entranceConference : null;
+        }
+
+        public string AddEntranceConference(EntranceConferenceModel entConf)
+        {
+            entranceConference = entConf;
+            return entConf.EventID;
+        }
     }
 }

@@ -72,5 +72,15 @@ namespace Bravilio.NH.Service.DesignTime
                                     LastUpdatedBy = "ZALLENIX"
                                 });
         }
+    
+        /// <summary>
+        /// Replaces the stored survey of the same event and returns it.
+        /// </summary>
+        public NgsSurveyModel SaveNgsSurvey(NgsSurveyModel inNgsSurvey)
+        {
+            ngssurvey.RemoveAll(s => s.EventId == inNgsSurvey.EventId);
+            ngssurvey.Add(inNgsSurvey);
+            return inNgsSurvey;
+        }
     }
 }

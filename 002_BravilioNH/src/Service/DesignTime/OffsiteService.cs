@@ -116,5 +116,37 @@ namespace Bravilio.NH.Service.DesignTime
                 Complaints = myComplaints
             });
         }
+    
+        /// <summary>
+        /// Design-time data holds no complaint sample to check: no message.
+        /// </summary>
+        public string ValidateComplaintSample()
+        {
+            return "";
+        }
+
+        /// <summary>
+        /// Replaces the stored survey of the same event and returns it.
+        /// </summary>
+        public OffsiteModel SaveSurvey(OffsiteModel inSurvey)
+        {
+            survey.RemoveAll(s => s.EventId == inSurvey.EventId);
+            survey.Add(inSurvey);
+            return inSurvey;
+        }
+
+        public OffsiteStaffConcernModel SaveOffsiteStaffConcern(OffsiteStaffConcernModel inConcern)
+        {
+            var mySurvey = GetSurvey(inConcern.EventId);
+            if (mySurvey != null && !mySurvey.OffsiteStaffConcerns.Contains(inConcern))
+                mySurvey.OffsiteStaffConcerns.Add(inConcern);
+            return inConcern;
+        }
+
+        public bool RemoveOffsiteStaffConcern(OffsiteStaffConcernModel inConcern)
+        {
+            var mySurvey = GetSurvey(inConcern.EventId);
+            return mySurvey != null && mySurvey.OffsiteStaffConcerns.Remove(inConcern);
+        }
     }
 }

@@ -1,9 +1,8 @@
 // Stand-in for the TX Text Control library: the current selection of a TextControl. Reading a
-// character format gives the format of the first selected character (of the input position when
-// nothing is selected); setting one changes every selected character, or the input format.
-// Paragraph formats act on every paragraph the selection touches.
+// character format gives the format of the first selected character (the input format when nothing
+// is selected); setting one changes every selected character, or the input format. Paragraph formats
+// act on every paragraph the selection touches.
 using System;
-using System.Drawing;
 
 namespace TXTextControl
 {
@@ -29,7 +28,7 @@ namespace TXTextControl
 
         public int Length
         {
-            get { return _control.SelectionLength; }
+            get { return _control.SelectionEnd - _control.SelectionStart; }
         }
 
         public string Text
@@ -39,109 +38,84 @@ namespace TXTextControl
 
         public bool Bold
         {
-            get { return CurrentFont.Bold; }
-            set { SetStyle(FontStyle.Bold, value); }
+            get { return Current.Bold; }
+            set { Change(f => { f.Bold = value; }); }
         }
 
         public bool Italic
         {
-            get { return CurrentFont.Italic; }
-            set { SetStyle(FontStyle.Italic, value); }
+            get { return Current.Italic; }
+            set { Change(f => { f.Italic = value; }); }
         }
 
         public bool Strikeout
         {
-            get { return CurrentFont.Strikeout; }
-            set { SetStyle(FontStyle.Strikeout, value); }
+            get { return Current.Strikeout; }
+            set { Change(f => { f.Strikeout = value; }); }
         }
 
         public FontUnderlineStyle Underline
         {
-            get { return CurrentFont.Underline ? FontUnderlineStyle.Single : FontUnderlineStyle.None; }
-            set { SetStyle(FontStyle.Underline, value != FontUnderlineStyle.None); }
+            get { return Current.Underline ? FontUnderlineStyle.Single : FontUnderlineStyle.None; }
+            set { Change(f => { f.Underline = value != FontUnderlineStyle.None; }); }
         }
 
         public string FontName
         {
-            get { return CurrentFont.Name; }
-            set { ChangeFonts(f => new Font(value, f.SizeInPoints, f.Style, GraphicsUnit.Point)); }
+            get { return Current.FontName; }
+            set { Change(f => { f.FontName = value; }); }
         }
 
         /// <summary>Font size in twips (twentieths of a point).</summary>
         public int FontSize
         {
-            get { return (int)Math.Round(CurrentFont.SizeInPoints * 20); }
-            set { ChangeFonts(f => new Font(f.Name, value / 20f, f.Style, GraphicsUnit.Point)); }
+            get { return (int)Math.Round(Current.Size * 20); }
+            set { Change(f => { f.Size = value / 20f; }); }
         }
 
         public void Load(string text, StringStreamType type)
         {
-            _control.Replace(_control.SelectionStart, _control.SelectionLength, TextControl.Parse(text, type), false);
+            _control.Replace(_control.SelectionStart, Length, TextControl.Parse(text, type), false);
         }
 
         public void Save(out string text, StringStreamType type)
         {
-            text = TextControl.Format(_control.ReadDocument(_control.SelectionStart, _control.SelectionLength), type);
+            text = TextControl.Format(_control.ReadDocument(_control.SelectionStart, Length), type);
         }
 
-        /// <summary>True when every selected character has one font name (or size).</summary>
+        /// <summary>True when every selected character (line ends aside) has one font name (or size).</summary>
         public bool IsCommonValueSelected(Attribute attribute)
         {
-            return _control.Inspect(() =>
+            string text;
+            var start = _control.SelectionStart;
+            var formats = _control.FormatsIn(start, _control.SelectionEnd, out text);
+            Run first = null;
+            for (var i = 0; i < formats.Count; i++)
             {
-                var start = _control.SelectionStart;
-                var end = start + _control.SelectionLength;
-                string first = null;
-                for (var c = start; c < end; c++)
-                {
-                    _control.Select(c, 1);
-                    if (_control.Text[c] == '\n')
-                        continue;
-                    var f = _control.SelectionFont ?? _control.Font;
-                    var value = attribute == Attribute.FontName ? f.Name : f.SizeInPoints.ToString();
-                    if (first == null)
-                        first = value;
-                    else if (first != value)
-                        return false;
-                }
-                return true;
-            });
-        }
-
-        private Font CurrentFont
-        {
-            get
-            {
-                return _control.Inspect(() =>
-                {
-                    _control.Select(_control.SelectionStart, _control.SelectionLength > 0 ? 1 : 0);
-                    return _control.SelectionFont ?? _control.Font;
-                });
+                if (text[start + i] == '\n')
+                    continue;
+                var f = formats[i];
+                if (first == null)
+                    first = f;
+                else if (attribute == Attribute.FontName ? f.FontName != first.FontName : f.Size != first.Size)
+                    return false;
             }
+            return true;
         }
 
-        private void SetStyle(FontStyle style, bool on)
+        private Run Current
         {
-            ChangeFonts(f => new Font(f.Name, f.SizeInPoints, on ? f.Style | style : f.Style & ~style, GraphicsUnit.Point));
+            get { return Length > 0 ? _control.FormatAt(_control.SelectionStart) : _control.InputFormat(_control.SelectionStart); }
         }
 
-        private void ChangeFonts(Func<Font, Font> change)
+        private void Change(Action<Run> change)
         {
-            _control.Inspect(() =>
+            _control.ChangeFormats(_control.SelectionStart, _control.SelectionEnd, f =>
             {
-                var start = _control.SelectionStart;
-                var length = _control.SelectionLength;
-                if (length == 0 || _control.SelectionFont != null)
-                    _control.SelectionFont = change(_control.SelectionFont ?? _control.Font);
-                else
-                    for (var c = start; c < start + length; c++)
-                    {
-                        _control.Select(c, 1);
-                        _control.SelectionFont = change(_control.SelectionFont ?? _control.Font);
-                    }
-                return 0;
+                var changed = f.CloneFormat("");
+                change(changed);
+                return changed;
             });
-            _control.OnChanged();
         }
     }
 
@@ -163,7 +137,7 @@ namespace TXTextControl
                 {
                     var start = _control.SelectionStart;
                     var first = _control.ParagraphAt(start);
-                    var formats = _control.ParagraphFormats(start, start + _control.SelectionLength);
+                    var formats = _control.ParagraphFormats(start, _control.SelectionEnd);
                     for (var n = 0; n < formats.Count; n++)
                     {
                         formats[n].Alignment = value;
@@ -190,7 +164,7 @@ namespace TXTextControl
             get { return _control.ParagraphFormats(_control.SelectionStart, _control.SelectionStart)[0].List; }
             set
             {
-                foreach (var p in _control.ParagraphFormats(_control.SelectionStart, _control.SelectionStart + _control.SelectionLength))
+                foreach (var p in _control.ParagraphFormats(_control.SelectionStart, _control.SelectionEnd))
                     p.List = value;
                 _control.OnChanged();
             }

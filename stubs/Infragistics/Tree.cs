@@ -393,7 +393,7 @@ namespace Infragistics.Win.UltraWinTree
         public UltraTreeNode ActiveNode
         {
             get { return _active; }
-            set { _active = value; if (value != null) { _internalSelect = true; base.SelectedNode = value; _internalSelect = false; } }
+            set { _active = value; }
         }
 
         public new UltraTreeNode TopNode
@@ -474,9 +474,6 @@ namespace Infragistics.Win.UltraWinTree
             if (!additive) _selected.Clear();
             _selected.Add(node);
             _active = node;
-            _internalSelect = true;
-            try { base.SelectedNode = node; }
-            finally { _internalSelect = false; }
             if (AfterSelect != null) AfterSelect(this, new SelectEventArgs(next));
             return true;
         }

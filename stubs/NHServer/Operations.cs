@@ -53,8 +53,11 @@ namespace NHServer
         protected List<object> Find(Type t, object request, string kind = null)
         {
             var filter = Filter(request);
-            return _store.Query(t, o => Records.Matches(o, filter), kind, filter);
+            return _store.Query(t, o => Records.Matches(o, filter), kind ?? Kind(t), filter);
         }
+
+        /// <summary>The kind a class is kept under: "XThin", the short form of X, reads X's records.</summary>
+        static string Kind(Type t) => t.Name.EndsWith("Thin") ? t.Name.Substring(0, t.Name.Length - 4) : t.Name;
 
         /// <summary>A reply of type <paramref name="t"/> filled from the stored records.</summary>
         protected object Read(Type t, object request)
@@ -87,11 +90,12 @@ namespace NHServer
                     if (item == null) continue;
                     foreach (var kv in scalars)
                         if (Records.Find(item.GetType(), kv.Key) != null && !Records.HasValue(Records.Get(item, kv.Key))) Records.Set(item, kv.Key, kv.Value);
+                    KeepOwnId(item);
                     // The request's ids that the record cannot hold scope it (settings of one staff member).
-                    saved.Add(_store.Put(item, null, scalars.Where(kv => Records.IsIdName(kv.Key) && Records.Find(item.GetType(), kv.Key) == null)));
+                    saved.Add(_store.Put(item, Kind(item.GetType()), scalars.Where(kv => Records.IsIdName(kv.Key) && Records.Find(item.GetType(), kv.Key) == null)));
                 }
             }
-            if (saved.Count == 0) saved.Add(_store.Put(request, Noun(op.Name, WriteVerbs)));
+            if (saved.Count == 0) saved.AddRange(SetValues(op, request));
             object reply = Activator.CreateInstance(op.ResponseType);
             foreach (Member m in Records.Members(op.ResponseType))
             {
@@ -108,6 +112,39 @@ namespace NHServer
                 }
             }
             return reply;
+        }
+
+        /// <summary>A record saved without its own id takes the id of the stored record that its other ids name (one team member per event and staff id).</summary>
+        void KeepOwnId(object item)
+        {
+            Type t = item.GetType();
+            Member own = Records.OwnId(t, Records.KeyMembers(t));
+            if (own == null || Records.HasValue(own.Get(item))) return;
+            var others = Records.Scalars(item).Where(kv => Records.IsIdName(kv.Key) && kv.Key != own.Name).ToList();
+            if (others.Count == 0) return;
+            object old = _store.Query(t, o => Records.Matches(o, others), Kind(t)).FirstOrDefault();
+            if (old != null) own.Set(item, own.Get(old));
+        }
+
+        /// <summary>
+        /// A save that carries values, not records (SaveNgsSrvyNotes: eventId, staffId, notes), sets them on the
+        /// stored records of the port's class that has them all and that its ids name; with none such it is kept itself.
+        /// </summary>
+        List<object> SetValues(Operation op, object request)
+        {
+            var values = Records.Scalars(request, false);
+            var ids = values.Where(kv => Records.IsIdName(kv.Key) && Records.HasValue(kv.Value)).ToList();
+            var changed = new List<object>();
+            foreach (Type t in op.RequestType.Assembly.GetTypes().Where(x => x.Namespace == op.RequestType.Namespace && x.IsClass
+                && !x.Name.EndsWith("Request") && !x.Name.EndsWith("Response") && !x.Name.EndsWith("Request1") && !x.Name.EndsWith("Response1")
+                && values.All(kv => Records.Find(x, kv.Key) != null)))
+                foreach (object rec in _store.Query(t, o => ids.Count > 0 && Records.Matches(o, ids), Kind(t)))
+                {
+                    foreach (var kv in values) Records.Set(rec, kv.Key, kv.Value);
+                    changed.Add(_store.Put(rec, Kind(t)));
+                }
+            if (changed.Count == 0) changed.Add(_store.Put(request, Noun(op.Name, WriteVerbs)));
+            return changed;
         }
 
         /// <summary>Drops the records of the class the operation names that match the request's ids.</summary>

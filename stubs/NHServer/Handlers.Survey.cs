@@ -1,0 +1,187 @@
+// NHServer (stand-in for the survey server): NgsSrvyTeam, NgsSurvey, TeamMeeting, Tags, Report and
+// Download ports: the answers put together or computed from the stored records.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text;
+
+namespace NHServer
+{
+    public partial class Operations
+    {
+        static Type PType(string port, string name) => typeof(Operations).Assembly.GetType("Bravilio.NH." + port + "ServiceReference." + name, true);
+        static dynamic PNew(string port, string name) => Activator.CreateInstance(PType(port, name));
+        static object PArray(string port, string name, IEnumerable<object> items) => Records.Convert(items.ToList(), PType(port, name).MakeArrayType());
+        List<dynamic> PAll(string port, string name, Func<dynamic, bool> where = null, string kind = null) =>
+            _store.Query(PType(port, name), null, kind ?? Kind(PType(port, name))).Cast<dynamic>().Where(o => where == null || (bool)where(o)).ToList();
+
+        /// <summary>Each team member of the event with the residents, investigations and facility tasks assigned to them.</summary>
+        object GetNgsSrvyTeamWorkloadForEventId(Bravilio.NH.NgsSrvyTeamServiceReference.GetNgsSrvyTeamWorkloadForEventIdRequest request)
+        {
+            string eventId = ((dynamic)request).eventId;
+            var invs = Investigations((object)eventId);
+            var surveyors = IAll("InvestigationSurveyor", s => Eq(s.eventId, eventId));
+            var residents = _store.Query(typeof(object), o => Eq(Records.Get(o, "eventId"), eventId), "Resident");
+            var tasks = _store.Query(typeof(object), o => Eq(Records.Get(o, "eventId"), eventId), "FacilityTask");
+            return PArray("NgsSrvyTeam", "NgsSurveyTeamWorkload", PAll("NgsSrvyTeam", "NgsSrvyTeam", t => Eq(t.eventId, eventId)).Select(member =>
+            {
+                string staffId = member.staffId;
+                var mine = invs.Where(i => surveyors.Any(s => SameInvest(s, i) && Eq(s.staffId, staffId))).ToList();
+                var myTasks = tasks.Where(t => Records.Text(Records.Get(t, "assignedSurveyors")).Split(',').Any(id => Eq(id.Trim(), staffId))
+                    || Eq(Records.Get(t, "staffId"), staffId)).ToList();
+                dynamic w = PNew("NgsSrvyTeam", "NgsSurveyTeamWorkload");
+                w.ngsSrvyTeam = member;
+                w.residentCount = residents.Count(r => Eq(Records.Get(r, "assignedSurveyor"), staffId));
+                w.investigationCount = mine.Count;
+                w.facilityTaskCount = myTasks.Count;
+                w.investigations = (dynamic)PArray("NgsSrvyTeam", "WorkloadInvestigation", mine.Select(i =>
+                {
+                    dynamic res = ResidentOf((object)i.eventId, (object)i.ngsResidentId);
+                    dynamic wi = PNew("NgsSrvyTeam", "WorkloadInvestigation");
+                    wi.resident = ResidentLabel((object)res);
+                    wi.room = res?.roomNumber;
+                    wi.investigationArea = i.investigationName;
+                    return (object)wi;
+                }));
+                w.facilityTasks = myTasks.Select(t => Records.Text(Records.Get(t, "taskName") ?? Records.Get(t, "facilityTaskId"))).ToArray();
+                return (object)w;
+            }));
+        }
+
+        /// <summary>What the program sets up a survey with: the event's NgsSurvey and Survey records (facility, version, category, related survey).</summary>
+        object GetNgsSurveyStartup(Bravilio.NH.NgsSurveyServiceReference.GetNgsSurveyStartupRequest request)
+        {
+            string eventId = ((dynamic)request).eventId;
+            dynamic resp = PNew("NgsSurvey", "GetNgsSurveyStartupResponse");
+            foreach (string kind in new[] { "Survey", "NgsSurvey", "Facility" })
+                foreach (object rec in _store.Query(typeof(object), o => Records.Find(o.GetType(), "eventId") == null || Eq(Records.Get(o, "eventId"), eventId), kind))
+                    Records.CopyInto(rec, resp, true);
+            Records.Set(resp, "success", true);
+            return resp;
+        }
+
+        /// <summary>The meeting's questions (records without an event) with the event's answers and notes.</summary>
+        object GetTeamMeeting(Bravilio.NH.TeamMeetingServiceReference.GetTeamMeetingRequest request)
+        {
+            string eventId = ((dynamic)request).eventId;
+            var answers = PAll("TeamMeeting", "TeamMeetingQuestionResponses", a => Eq(a.eventId, eventId));
+            var questions = PAll("TeamMeeting", "QuestionAndAnswer", q => Records.Find(q.GetType(), "eventId") == null || Blank(Records.Get(q, "eventId")))
+                .OrderBy(q => (int)q.questionNum).ToList();
+            foreach (dynamic q in questions)
+            {
+                dynamic a = answers.LastOrDefault(x => Eq(x.questionNum, q.questionNum));
+                if (a == null) continue;
+                q.responseSwitch = a.responseSwitch;
+                q.responseText = a.responseText;
+            }
+            dynamic resp = PNew("TeamMeeting", "GetTeamMeetingResponse");
+            dynamic meeting = Activator.CreateInstance(Records.Find(resp.GetType(), "teamMeeting").Type);
+            meeting.questionAndAnswer = (dynamic)PArray("TeamMeeting", "QuestionAndAnswer", questions.Cast<object>());
+            meeting.teamMeetingNotes = _store.Query(typeof(object), o => Eq(Records.Get(o, "eventId"), eventId), "TeamMeetingNotes")
+                .Select(o => Records.Text(Records.Get(o, "teamMeetingNotes"))).LastOrDefault();
+            Records.Set(meeting, "eventId", eventId);
+            resp.teamMeeting = meeting;
+            resp.success = true;
+            return resp;
+        }
+
+        object SaveTeamMeetingQuestionResponses(Bravilio.NH.TeamMeetingServiceReference.SaveTeamMeetingQuestionResponsesRequest request)
+        {
+            dynamic a = ((dynamic)request).teamMeetingQuestionResponses;
+            _store.Delete(a.GetType(), (Func<object, bool>)(o => Eq(((dynamic)o).eventId, a.eventId) && Eq(((dynamic)o).questionNum, a.questionNum)));
+            _store.Put((object)a);
+            dynamic resp = PNew("TeamMeeting", "SaveTeamMeetingQuestionResponsesResponse");
+            resp.success = true;
+            return resp;
+        }
+
+        object SaveTeamMeetingNotes(Bravilio.NH.TeamMeetingServiceReference.SaveTeamMeetingNotesRequest request)
+        {
+            string eventId = ((dynamic)request).eventId;
+            _store.Delete(request.GetType(), o => Eq(Records.Get(o, "eventId"), eventId), "TeamMeetingNotes");
+            _store.Put(request, "TeamMeetingNotes");
+            dynamic resp = PNew("TeamMeeting", "SaveTeamMeetingNotesResponse");
+            resp.success = true;
+            return resp;
+        }
+
+        /// <summary>The tags whose id, title or text holds the search text.</summary>
+        object SearchTags(Bravilio.NH.TagsServiceReference.SearchTagsRequest request)
+        {
+            string text = ((dynamic)request).searchText ?? "";
+            return PArray("Tags", "Tag", PAll("Tags", "Tag", t => Records.Scalars((object)t).Any(kv => kv.Value is string v && v.IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0)).Cast<object>());
+        }
+
+        /// <summary>The tags no investigation question leads to (no template answer lists them).</summary>
+        object GetUnmappedTags(Bravilio.NH.TagsServiceReference.GetUnmappedTagsRequest request)
+        {
+            var mapped = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+            foreach (dynamic ce in IAll("InvestigationCE"))
+                foreach (object r in (Array)ce.responses ?? new object[0])
+                    foreach (object id in (Records.Get(r, "tagIds") as Array) ?? new object[0]) mapped.Add(Records.Text(id));
+            return PArray("Tags", "Tag", PAll("Tags", "Tag", t => !mapped.Contains((string)t.tag)).Cast<object>());
+        }
+
+        /// <summary>The reports offered for a survey type: those whose survey types name it, or name none.</summary>
+        object ReportList(Bravilio.NH.ReportServiceReference.ReportListRequest request)
+        {
+            string type = ((dynamic)request).SurveyType ?? "";
+            dynamic resp = PNew("Report", "ReportListResponse");
+            resp.report = (dynamic)PArray("Report", "ReportMetadata", PAll("Report", "ReportMetadata", r =>
+            {
+                string types = Records.Text(Records.Get(r, "surveyTypes"));
+                return types.Length == 0 || type.Length == 0 || types.IndexOf(type, StringComparison.OrdinalIgnoreCase) >= 0;
+            }).Cast<object>());
+            Records.Set(resp, "success", true);
+            return resp;
+        }
+
+        /// <summary>A report produced from the stored records: an HTML page with the records of the kinds the report lists, for the event its parameters name.</summary>
+        object Report(Bravilio.NH.ReportServiceReference.ReportRequest request)
+        {
+            dynamic r = request;
+            dynamic meta = PAll("Report", "ReportMetadata", m => Eq(m.id, r.reportId)).FirstOrDefault()
+                ?? throw new SoapFaultException("No report " + r.reportId);
+            var prms = ((Array)r.@params ?? new object[0]).Cast<object>().ToDictionary(p => Records.Text(Records.Get(p, "key")), p => Records.Text(Records.Get(p, "value")), StringComparer.OrdinalIgnoreCase);
+            var html = new StringBuilder("<html><head><meta charset=\"utf-8\"><title>" + Esc(meta.name) + "</title></head><body><h1>" + Esc(meta.name) + "</h1><p>" + Esc(meta.description) + "</p>");
+            foreach (var p in prms) html.Append("<div>" + Esc(p.Key) + ": " + Esc(p.Value) + "</div>");
+            foreach (string kind in Records.Text(Records.Get(meta, "contract")).Split(new[] { ',', ';', ' ' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                var rows = _store.Query(typeof(object), o => prms.All(p => Records.Find(o.GetType(), p.Key) == null || Eq(Records.Get(o, p.Key), p.Value)), kind);
+                html.Append("<h2>" + Esc(kind) + " (" + rows.Count + ")</h2><table border=\"1\">");
+                if (rows.Count > 0)
+                {
+                    var cols = Records.Scalars(rows[0], false).Select(kv => kv.Key).ToList();
+                    html.Append("<tr>" + string.Concat(cols.Select(c => "<th>" + Esc(c) + "</th>")) + "</tr>");
+                    foreach (object row in rows)
+                        html.Append("<tr>" + string.Concat(cols.Select(c => "<td>" + Esc(Records.Text(Records.Get(row, c))) + "</td>")) + "</tr>");
+                }
+                html.Append("</table>");
+            }
+            html.Append("</body></html>");
+            dynamic report = Activator.CreateInstance(Records.Find(PType("Report", "ReportResponse"), "report").Type);
+            Records.CopyInto(meta, report, true);
+            report.reportDocument = Encoding.UTF8.GetBytes(html.ToString());
+            report.extensionCode = "html";
+            dynamic resp = PNew("Report", "ReportResponse");
+            resp.report = report;
+            Records.Set(resp, "success", true);
+            return resp;
+        }
+
+        static string Esc(object s) => System.Security.SecurityElement.Escape(Records.Text(s));
+
+        /// <summary>The reference documents are up to date when every resources report's file is in the server's documents folder.</summary>
+        object GetPdfFiles(Bravilio.NH.DownloadServiceReference.GetPdfFilesRequest request)
+        {
+            string folder = System.Configuration.ConfigurationManager.AppSettings["Documents"] ?? Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "documents");
+            var missing = PAll("Report", "ReportMetadata", m => Eq(m.context, "Resources") && !Blank(m.fileName) && !File.Exists(Path.Combine(folder, (string)m.fileName)))
+                .Select(m => (string)m.fileName).ToList();
+            dynamic resp = PNew("Download", "GetPdfFilesResponse");
+            resp.success = missing.Count == 0;
+            resp.errorMessage = missing.Count == 0 ? null : "Not in " + folder + ": " + string.Join(", ", missing);
+            return resp;
+        }
+    }
+}

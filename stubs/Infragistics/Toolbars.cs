@@ -117,6 +117,7 @@ namespace Infragistics.Win.UltraWinToolbars
             Item.ToolTipText = sp.ToolTipText ?? Item.Text.Replace("&", "");
             Appearance app = sp.AppearancesSmall.Appearance ?? sp.AppearancesLarge.Appearance;
             Image img = app == null ? null : app.GetImage();
+            if (img != null && !Shows(img)) img = null;
             if (img != null) Item.Image = img;
             ToolStripMenuItem mi = Item as ToolStripMenuItem;
             if (mi != null && sp.Shortcut != Shortcut.None) mi.ShortcutKeys = (Keys)sp.Shortcut;
@@ -124,6 +125,22 @@ namespace Infragistics.Win.UltraWinToolbars
                 Item.DisplayStyle = img != null ? ToolStripItemDisplayStyle.Image : ToolStripItemDisplayStyle.Text;
             if (Separator != null) Separator.Visible = InstanceProps.IsFirstInGroup && sp.Visible;
             if (InstanceProps.Width > 0 && !(Item is ToolStripMenuItem)) { Item.AutoSize = false; Item.Width = InstanceProps.Width; }
+        }
+
+        private static readonly Dictionary<Image, bool> _shows = new Dictionary<Image, bool>();
+
+        /// <summary>Whether the image has a pixel that can be seen (a fully transparent one shows nothing).</summary>
+        private static bool Shows(Image image)
+        {
+            bool shows;
+            if (_shows.TryGetValue(image, out shows)) return shows;
+            Bitmap bmp = image as Bitmap;
+            shows = bmp == null;
+            for (int x = 0; bmp != null && !shows && x < bmp.Width; x++)
+                for (int y = 0; y < bmp.Height && !shows; y++)
+                    shows = bmp.GetPixel(x, y).A != 0;
+            _shows[image] = shows;
+            return shows;
         }
 
         protected void RaiseClick()

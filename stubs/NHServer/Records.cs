@@ -152,7 +152,7 @@ namespace NHServer
         }
 
         public static bool IsIdName(string n) =>
-            n.EndsWith("Id", StringComparison.Ordinal) || n.EndsWith("ID", StringComparison.Ordinal) || n == "id" || n.EndsWith("Key", StringComparison.Ordinal);
+            n.EndsWith("Id", StringComparison.Ordinal) || n.EndsWith("ID", StringComparison.Ordinal) || n == "id" || n.EndsWith("_id", StringComparison.Ordinal) || n.EndsWith("Key", StringComparison.Ordinal);
 
         /// <summary>The members that name a record: its own id with the event, else every id it holds, else every value.</summary>
         public static List<Member> KeyMembers(Type t)

@@ -43,9 +43,12 @@ namespace Zallenix.Transfer
 			get { return _database; }
 		}
 
+		/// <summary>
+		/// Names the datasource in titles and messages: the server's name, or "Database".
+		/// </summary>
 		public virtual string Description
 		{
-			get { return _database.DatabaseType.ToString() + " Database"; }
+			get { return string.IsNullOrEmpty(_database.ConnectionInfo.ServerName) ? "Database" : _database.ConnectionInfo.ServerName; }
 		}
 
 		/// <summary>

@@ -14,6 +14,9 @@ namespace Zallenix.Host
         static readonly IHostCommand[] Commands =
         {
             new Mds30Command(),
+            new TransferSchemaCommand(),
+            new TransferSurveyCommand(),
+            new TransferShareCommand(),
         };
 
         [STAThread]

@@ -297,11 +297,28 @@ namespace Infragistics.Win.UltraWinTree
             UltraTree tree = Control;
             Image img = _leftImages != null && _leftImages.Count > 0 ? _leftImages[0] as Image : null;
             if (tree == null || tree.ImageList == null) return;
-            if (img == null) { ImageIndex = -1; return; }
-            string key = "left:" + img.GetHashCode();
-            if (!tree.ImageList.Images.ContainsKey(key)) tree.ImageList.Images.Add(key, img);
-            ImageKey = key;
-            SelectedImageKey = key;
+            if (img == null) { ImageIndex = -1; SelectedImageIndex = -1; return; }
+            int index = IndexOfSame(tree.ImageList, img);
+            if (index < 0) { tree.ImageList.Images.Add(img); index = tree.ImageList.Images.Count - 1; }
+            ImageIndex = index;
+            SelectedImageIndex = index;
+        }
+
+        /// <summary>Index of the list's image with the same pixels as the image (the list hands out copies), or -1.</summary>
+        private static int IndexOfSame(ImageList list, Image image)
+        {
+            Bitmap b = image as Bitmap;
+            for (int i = 0; b != null && i < list.Images.Count; i++)
+            {
+                Bitmap a = list.Images[i] as Bitmap;
+                if (a == null || a.Size != b.Size) continue;
+                bool same = true;
+                for (int x = 0; x < a.Width && same; x++)
+                    for (int y = 0; y < a.Height && same; y++)
+                        same = a.GetPixel(x, y) == b.GetPixel(x, y);
+                if (same) return i;
+            }
+            return -1;
         }
 
         /// <summary>Shows the selection, enabled state and node appearance.</summary>

@@ -119,7 +119,7 @@ namespace Bravilio.NH.Service
 			// A survey category containing a C anywhere in the string marks the survey as
 			// comparative. ReportService.GetReportList reads this flag, so this call must come
 			// first for the report list to reflect it.
-			App.IsROComparativeSurvey = soapResponse.survCateg.Contains("C");
+			App.IsROComparativeSurvey = soapResponse.survCateg != null && soapResponse.survCateg.Contains("C");
 			App.RelatedSurveyID = soapResponse.relatedSurveyId;
 			App.RelatedSurveyExitDate = soapResponse.relatedSurveyExitDate;
 		}

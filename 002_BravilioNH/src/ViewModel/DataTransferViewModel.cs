@@ -172,6 +172,13 @@ namespace Bravilio.NH.ViewModel {
 
         #region Events
         /// <summary>
+        /// Leaving the page keeps the database locator open for the next visit; the "CleanUp"
+        /// message closes it.
+        /// </summary>
+        public override void OnNavigateAway(ViewModelParameters parameters) {
+        }
+
+        /// <summary>
         /// Closes the remote locator and nulls it, so a later LoadServers call fails inside its try
         /// block and shows a message box.
         /// </summary>

@@ -27,7 +27,7 @@ namespace Bravilio.NH.Service.DesignTime
 
         public EntranceConferenceModel GetEntranceConference(string eventId)
         {
-            return entranceConference != null && entranceConference.EventID == eventId ? entranceConference : null;
+            return entranceConference != null && entranceConference.EventID == eventId ? entranceConference : new EntranceConferenceModel { EventID = eventId };
         }
 
         public string AddEntranceConference(EntranceConferenceModel entConf)

@@ -32,6 +32,25 @@ namespace Zallenix.Transfer.Tests
         }
     }
 
+    public class TransferLogTests
+    {
+        [Fact]
+        public void OnlyErrorsAreWrittenAsErrors()
+        {
+            var log = new TransferLog();
+            log.Add(TransferLog.LogMessageType.CONTEXTUAL, "Transferring table SURVEY");
+            log.Add(TransferLog.LogMessageType.Error, "Photo was missing from the transfer file");
+            log.Add(TransferLog.LogMessageType.INFO, "Table X does not exist");
+            using (var writer = new StreamWriter(new MemoryStream()))
+            {
+                log.OutputErrorsToStream(writer);
+                writer.Flush();
+                writer.BaseStream.Position = 0;
+                Assert.Equal("Photo was missing from the transfer file", new StreamReader(writer.BaseStream).ReadToEnd().Trim());
+            }
+        }
+    }
+
     public class SurveyTransferTests
     {
         const string EventID = "AB1C11";

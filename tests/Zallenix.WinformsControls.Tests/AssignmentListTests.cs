@@ -92,5 +92,28 @@ namespace Zallenix.WinformsControls.Tests
             Assert.Equal("T1", rows.Rows[0]["ParentKey"]);
             Assert.Equal("T1", list.GetDestinationKey());
         }
+            [Fact]
+        public void CreateTree_KeepsExpandedNodesExpandedOnRebuild()
+        {
+            AssignmentList list = new AssignmentList();
+            list.SourceLevels = new[]
+            {
+                new AssignmentListLevel { Key = "TEAM_ID", Text = "TEAM_NM" },
+                new AssignmentListLevel { Key = "RES_ID", Text = "RES_NM" },
+            };
+            DataSet source = Teams("U", "Unassigned", "r1");
+            DataTable teams = source.Tables["TEAM"];
+            teams.Rows.Add("V", "Visitors");
+            source.Tables["RESIDENT"].Rows.Add("V", "r9", "Resident r9");
+            list.CreateTree(TargetTypes.Source, teams);
+            list.ExpandNode(TargetTypes.Source, "U", false);
+
+            list.CreateTree(TargetTypes.Source, teams);
+
+            UltraTree tree = Field<UltraTree>(list, "SourceTree");
+            Assert.True(tree.GetNodeByKey("U").Expanded);
+            Assert.False(tree.GetNodeByKey("V").Expanded);
+            Assert.Equal("Unassigned (Remaining Total = 1)", tree.GetNodeByKey("U").Text);
+        }
     }
 }

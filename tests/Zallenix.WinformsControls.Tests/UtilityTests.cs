@@ -37,5 +37,23 @@ namespace Zallenix.WinformsControls.Tests
             Assert.False(name.ReadOnly);
             Assert.True(save.Enabled);
         }
+            [Fact]
+        public void DisposeControl_DisposesOnlyInfragisticsBasedControls()
+        {
+            System.Windows.Forms.Panel root = new System.Windows.Forms.Panel();
+            System.Windows.Forms.Panel inner = new System.Windows.Forms.Panel();
+            TextBox box = new TextBox();
+            System.Windows.Forms.Label plain = new System.Windows.Forms.Label();
+            inner.Controls.Add(box);
+            inner.Controls.Add(plain);
+            root.Controls.Add(inner);
+
+            Utility.DisposeControl(root);
+
+            Assert.True(box.IsDisposed);
+            Assert.False(plain.IsDisposed);
+            Assert.False(inner.IsDisposed);
+            Assert.False(root.IsDisposed);
+        }
     }
 }

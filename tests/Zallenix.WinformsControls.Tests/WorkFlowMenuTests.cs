@@ -111,5 +111,31 @@ namespace Zallenix.WinformsControls.Tests
             Assert.False(tree.GetNodeByKey("E").Enabled);
             Assert.True(tree.GetNodeByKey("A").Enabled);
         }
+            [Fact]
+        public void MoveNext_PastTheLastStep_GoesToTheNextGroupsFirstStep()
+        {
+            WorkFlowMenu menu = new WorkFlowMenu();
+            menu._mb_DependOff = true;
+            menu.AccessibleSet = true;
+            DataSet steps = Steps(new[] { "A", "G1" }, new[] { "B", "G1" }, new[] { "D", "G2" }, new[] { "E", "G2" });
+            WorkFlowMenuGroup first = new WorkFlowMenuGroup { GroupID = "G1" };
+            WorkFlowMenuGroup second = new WorkFlowMenuGroup { GroupID = "G2" };
+            first.GroupData = steps;
+            second.GroupData = steps;
+            menu.Groups.Add(first);
+            menu.Groups.Add(second);
+            menu.AddTopDown(new FixedStatus());
+
+            menu.MoveNext();
+            menu.MoveNext();
+            Assert.Equal("B", first._mUltraTree.SelectedNodes[0].Key);
+            menu.MoveNext();
+
+            Assert.True(second.Expanded);
+            Assert.True(second.isActiveGroup);
+            Assert.False(first.isActiveGroup);
+            Assert.Equal(0, first._mUltraTree.SelectedNodes.Count);
+            Assert.Equal("D", second._mUltraTree.SelectedNodes[0].Key);
+        }
     }
 }

@@ -56,34 +56,37 @@ namespace NHServer
         }
 
         /// <summary>
-        /// The formal documentation of the event: one entry per tag a surveyor cited for a resident in an
-        /// investigation, its informal part the surveyors' notes on the questions that led to the tag,
-        /// with what was saved for it (formal text, resident notes) laid over.
+        /// The formal documentation of the event: one entry per resident and investigation in which surveyors
+        /// cited tags, listing the questions that led to each tag; its informal part is the surveyors' notes on
+        /// those questions. What was saved for an entry (formal text, resident notes) is laid over it.
         /// </summary>
         object GetDocumentation(Bravilio.NH.DocumentationServiceReference.GetDocumentationRequest request)
         {
             string eventId = ((dynamic)request).eventId;
             Type docType = PType("Documentation", "Documentation");
-            var saved = _store.Query(docType, o => Eq(Records.Get(o, "eventId"), eventId) || Records.Find(docType, "eventId") == null);
+            var saved = _store.Query(docType, null, null, Scope("eventId", eventId));
             var docs = new List<object>();
             var live = Investigations((object)eventId);
             var notes = IAll("InvestigationCENotes", n => Eq(n.eventId, eventId));
-            var ces = IAll("InvestigationCE", c => Blank(Records.Get(c, "eventId")));
             foreach (var g in IAll("InvestigationCEResponseTag", t => Eq(t.eventId, eventId) && live.Any(i => SameInvest(i, t)))
-                .GroupBy(t => (string)t.ngsResidentId + "|" + (string)t.tagId))
+                .GroupBy(t => (string)t.ngsResidentId + "|" + (string)t.investId))
             {
                 dynamic first = g.First();
                 dynamic inv = Investigation((object)first);
-                var ceIds = g.Select(t => (string)t.ceId).Distinct().ToList();
+                var questions = _store.Query(IType("InvestigationCE"), null, null, Scope("investId", (object)first.investId)).Cast<dynamic>().ToList();
                 dynamic doc = Activator.CreateInstance(docType);
-                Records.Set(doc, "eventId", eventId);
                 Records.Set(doc, "docType", "Invest");
                 doc.residentID = first.ngsResidentId;
-                doc.tagId = first.tagId;
                 doc.description = inv?.investigationName;
-                doc.ceQuestionText = string.Join("\n", ces.Where(c => ceIds.Contains((string)c.ceId) && Eq(c.investId, first.investId)).Select(c => (string)c.ceQuestionText));
+                doc.CEs = (dynamic)PArray("Documentation", "CE", g.GroupBy(t => (string)t.ceId + "|" + (string)t.tagId).Select(c =>
+                {
+                    dynamic ce = PNew("Documentation", "CE");
+                    ce.tagId = c.First().tagId;
+                    ce.ceQuestionText = questions.Where(q => Eq(q.ceId, c.First().ceId)).Select(q => (string)q.ceQuestionText).FirstOrDefault();
+                    return (object)ce;
+                }));
                 doc.informalDocumentation = AllNotes(notes.Where(n => g.Any(t => SameInvest(n, t) && Eq(n.ceId, t.ceId))), n => n.answerNotes);
-                object mine = saved.FirstOrDefault(s => Eq(Records.Get(s, "residentID"), first.ngsResidentId) && Eq(Records.Get(s, "tagId"), first.tagId));
+                object mine = saved.FirstOrDefault(s => SameDoc(s, doc));
                 if (mine != null)
                 {
                     doc.formalDocumentation = Records.Get(mine, "formalDocumentation");
@@ -96,49 +99,58 @@ namespace NHServer
             return Records.Convert(docs, docType.MakeArrayType());
         }
 
+        static bool SameDoc(object a, object b) => Eq(Records.Get(a, "residentID"), Records.Get(b, "residentID"))
+            && Eq(Records.Get(a, "description"), Records.Get(b, "description")) && Eq(Records.Get(a, "docType"), Records.Get(b, "docType"));
+
         object SaveDocumentation(Bravilio.NH.DocumentationServiceReference.SaveDocumentationRequest request) =>
             KeepDocumentation(((dynamic)request).Documentation, PType("Documentation", "SaveDocumentationResponse"));
 
         object SaveResidentNotes(Bravilio.NH.DocumentationServiceReference.SaveResidentNotesRequest request) =>
             KeepDocumentation(((dynamic)request).Documentation, PType("Documentation", "SaveResidentNotesResponse"));
 
-        /// <summary>Keeps a documentation entry (one per resident and tag) and what it replaced as its history.</summary>
-        object KeepDocumentation(dynamic doc, Type responseType)
+        /// <summary>
+        /// Keeps a documentation entry (one per resident, investigation and kind) under the event of the one
+        /// saving it (App.EventId is not in the entry: the event is the one whose list it came from), and
+        /// what it replaced as history: parent table "Documentation", field, record "resident|description".
+        /// </summary>
+        object KeepDocumentation(object doc, Type responseType)
         {
-            Func<dynamic, bool> same = o => Eq(Records.Get(o, "eventId"), Records.Get(doc, "eventId")) && Eq(o.residentID, doc.residentID) && Eq(o.tagId, doc.tagId);
-            dynamic old = _store.Query(((object)doc).GetType()).Cast<dynamic>().FirstOrDefault(o => (bool)same(o));
+            var all = _store.Query(doc.GetType());
+            object old = all.FirstOrDefault(o => SameDoc(o, doc));
             foreach (string field in new[] { "formalDocumentation", "residentNotes" })
                 if (old != null && !Eq(Records.Get(old, field), Records.Get(doc, field)) && !Blank(Records.Get(old, field)))
                 {
                     dynamic h = PNew("DocumentHistory", "DocumentHistory");
                     h.ngsDocHstryId = Guid.NewGuid().ToString();
-                    Records.Set(h, "eventId", Records.Get(doc, "eventId"));
-                    Records.Set(h, "staffId", Records.Get(old, "lastUpdatedBy"));
-                    h.parentTableName = "Documentation";
-                    h.parentFieldName = field;
-                    h.parentRecordId = doc.residentID + "|" + doc.tagId;
-                    h.document = Records.Get(old, field);
-                    Records.Set(h, "createdDate", DateTime.Now);
-                    _store.Put((object)h);
+                    h.document = Records.Text(Records.Get(old, field));
+                    _store.Put((object)h, null, new List<KeyValuePair<string, object>>
+                    {
+                        new KeyValuePair<string, object>("parentTableName", "Documentation"),
+                        new KeyValuePair<string, object>("parentFieldName", field),
+                        new KeyValuePair<string, object>("parentRecordId", Records.Text(Records.Get(doc, "residentID")) + "|" + Records.Text(Records.Get(doc, "description")))
+                    });
                 }
             Records.Set(doc, "modifiedFlag", false);
-            Replace((object)doc, same);
+            _store.Delete(doc.GetType(), o => SameDoc(o, doc));
+            _store.Put(doc);
             dynamic resp = Activator.CreateInstance(responseType);
-            resp.Documentation = doc;
+            resp.Documentation = (dynamic)doc;
             Records.Set(resp, "success", true);
             return resp;
         }
 
-        /// <summary>The history entries of the given parent tables, fields and (optionally) records.</summary>
+        /// <summary>The history entries of a parent table, field and (optionally) record.</summary>
         object GetDocumentHistoryListByEventIdStaffIdAndParentInfo(Bravilio.NH.DocumentHistoryServiceReference.GetDocumentHistoryListByEventIdStaffIdAndParentInfoRequest request)
         {
             dynamic r = request;
-            Func<object, object, bool> within = (list, v) => list == null || ((Array)list).Length == 0 || ((Array)list).Cast<object>().Any(x => Eq(x, v));
+            var values = new List<KeyValuePair<string, object>>();
+            foreach (string name in new[] { "parentTableName", "parentFieldName", "parentRecordId" })
+            {
+                var list = (string[])Records.Get(request, name);
+                if (list != null && list.Length > 0) values.Add(new KeyValuePair<string, object>(name, list[0]));
+            }
             dynamic resp = PNew("DocumentHistory", "GetDocumentHistoryListByEventIdStaffIdAndParentInfoResponse");
-            resp.documentHistoryList = (dynamic)PArray("DocumentHistory", "DocumentHistory", PAll("DocumentHistory", "DocumentHistory", h =>
-                (Blank(r.eventId) || Eq(Records.Get(h, "eventId"), r.eventId))
-                && within(r.parentTableName, h.parentTableName) && within(r.parentFieldName, h.parentFieldName) && within(r.parentRecordId, h.parentRecordId)).Cast<object>());
-            Records.Set(resp, "success", true);
+            resp.documentHistoryList = (dynamic)PArray("DocumentHistory", "DocumentHistory", _store.Query(PType("DocumentHistory", "DocumentHistory"), null, null, values));
             return resp;
         }
     }

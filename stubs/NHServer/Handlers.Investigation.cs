@@ -28,6 +28,8 @@ namespace NHServer
             _store.Put(record, kind);
         }
 
+        static List<KeyValuePair<string, object>> Scope(string name, object value) => new List<KeyValuePair<string, object>> { new KeyValuePair<string, object>(name, value) };
+
         static bool SameInvest(dynamic a, dynamic b) => Eq(a.eventId, b.eventId) && Eq(a.investId, b.investId) && Eq(a.ngsResidentId, b.ngsResidentId);
 
         List<dynamic> Investigations(object eventId, bool withDeleted = false) =>
@@ -52,7 +54,7 @@ namespace NHServer
         dynamic Full(object invObj, object staffId = null)
         {
             dynamic inv = invObj;
-            inv.assignedSurveyors = (dynamic)IArray("InvestigationSurveyor", (object)(Surveyors(inv)));
+            inv.assignedSurveyors = (dynamic)IArray("InvestigationSurveyor", (object)(Surveyors((object)inv)));
             dynamic res = ResidentOf((object)inv.eventId, (object)inv.ngsResidentId);
             if (res != null)
             {
@@ -102,7 +104,7 @@ namespace NHServer
             s.eventId = inv.eventId;
             s.investId = inv.investId;
             s.ngsResidentId = inv.ngsResidentId;
-            s.staffId = staffId;
+            s.staffId = Records.Text(staffId);
             s.surveyorName = SurveyorName((object)inv.eventId, (object)staffId);
             _store.Put(s);
         }
@@ -142,7 +144,7 @@ namespace NHServer
             {
                 dynamic grp = INew("ResidentGroup");
                 grp.resident = ResidentOf(r.eventId, g.Key) ?? NewResident(r.eventId, g.Key);
-                grp.investigations = (dynamic)IArray("Investigation", g.Select(i => (object)Full(i)));
+                grp.investigations = (dynamic)IArray("Investigation", g.Select(i => (object)Full((object)i)));
                 return (object)grp;
             })));
         }
@@ -150,23 +152,23 @@ namespace NHServer
         static dynamic NewResident(object eventId, object id)
         {
             dynamic res = INew("Resident");
-            res.eventId = eventId;
-            res.ngsResidentId = id;
+            Records.Set(res, "eventId", eventId);
+            Records.Set(res, "ngsResidentId", id);
             return res;
         }
 
         object GetInvestigationsByInvestId(GetInvestigationsByInvestIdRequest request)
         {
             dynamic r = request;
-            return IArray("InvestigationGroup", (object)(Investigations((object)r.eventId).GroupBy(i => (string)i.investId).Select(g => (object)Group(r.eventId, g.Key, g.First().investigationName, g.Select(i => (object)Full(i))))));
+            return IArray("InvestigationGroup", (object)(Investigations((object)r.eventId).GroupBy(i => (string)i.investId).Select(g => (object)Group(r.eventId, g.Key, g.First().investigationName, g.Select(i => (object)Full((object)i))))));
         }
 
         static dynamic Group(object eventId, object investId, object name, object invs)
         {
             dynamic grp = INew("InvestigationGroup");
-            grp.eventId = eventId;
-            grp.investId = investId;
-            grp.investigationName = name;
+            Records.Set(grp, "eventId", eventId);
+            Records.Set(grp, "investId", investId);
+            Records.Set(grp, "investigationName", name);
             grp.investigations = (dynamic)IArray("Investigation", (object)invs);
             return grp;
         }
@@ -217,8 +219,7 @@ namespace NHServer
             detail.surveyorNotes = surveyors.Where(s => Eq(s.staffId, r.staffId)).Select(s => (string)s.notes).FirstOrDefault();
             detail.allSurveyorsNotes = AllNotes(surveyors, s => s.notes);
             detail.investigationCEs = (dynamic)IArray("InvestigationCE", (object)(CEs((object)inv, (object)r.staffId).Cast<object>()));
-            detail.instrucations = (dynamic)IArray("InvestigationCEInstruction",
-                (object)(_store.Query(IType("InvestigationCEInstruction"), o => Blank(Records.Get(o, "investId")) || Eq(Records.Get(o, "investId"), inv.investId))));
+            detail.instrucations = (dynamic)IArray("InvestigationCEInstruction", _store.Query(IType("InvestigationCEInstruction"), null, null, Scope("investId", inv.investId)));
             detail.associatedInvestIdGroup = Group((object)inv.eventId, (object)inv.investId, (object)inv.investigationName,
                 (object)(Investigations((object)inv.eventId).Where(i => Eq(i.investId, inv.investId) && !Eq(i.ngsResidentId, inv.ngsResidentId)).Select(i => (object)i)));
             dynamic rg = INew("ResidentGroup");
@@ -242,7 +243,7 @@ namespace NHServer
             var tags = IAll("InvestigationCEResponseTag", t => SameInvest(t, inv));
             var notes = IAll("InvestigationCENotes", n => SameInvest(n, inv));
             var ces = new List<dynamic>();
-            foreach (dynamic ce in IAll("InvestigationCE", c => Eq(c.investId, inv.investId) && Blank(Records.Get(c, "eventId"))))
+            foreach (dynamic ce in _store.Query(IType("InvestigationCE"), null, null, Scope("investId", inv.investId)))
             {
                 var ceAnswers = answers.Where(a => Eq(a.ceId, ce.ceId)).ToList();
                 var ceTags = tags.Where(t => Eq(t.ceId, ce.ceId)).ToList();
@@ -396,7 +397,7 @@ namespace NHServer
                     Replace((object)s, o => SameInvest(o, s) && Eq(o.staffId, s.staffId));
                 }
             dynamic resp = INew("SaveInvestigationAssignedSurveyorsResponse");
-            resp.investigationSurveyors = (dynamic)IArray("InvestigationSurveyor", (object)(Surveyors(r).Cast<object>()));
+            resp.investigationSurveyors = (dynamic)IArray("InvestigationSurveyor", (object)(Surveyors((object)r).Cast<object>()));
             Records.Set(resp, "success", true);
             return resp;
         }

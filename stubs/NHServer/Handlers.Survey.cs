@@ -49,15 +49,16 @@ namespace NHServer
             }));
         }
 
-        /// <summary>What the program sets up a survey with: the event's NgsSurvey and Survey records (facility, version, category, related survey).</summary>
+        /// <summary>What the program sets up a survey with: the facility's start-up record of the event, with the version and category of its NgsSurvey and Survey records.</summary>
         object GetNgsSurveyStartup(Bravilio.NH.NgsSurveyServiceReference.GetNgsSurveyStartupRequest request)
         {
             string eventId = ((dynamic)request).eventId;
             dynamic resp = PNew("NgsSurvey", "GetNgsSurveyStartupResponse");
-            foreach (string kind in new[] { "Survey", "NgsSurvey", "Facility" })
-                foreach (object rec in _store.Query(typeof(object), o => Records.Find(o.GetType(), "eventId") == null || Eq(Records.Get(o, "eventId"), eventId), kind))
+            foreach (object rec in _store.Query(resp.GetType(), null, null, Scope("eventId", eventId)))
+                Records.CopyInto(rec, resp, true);
+            foreach (string kind in new[] { "Survey", "NgsSurvey" })
+                foreach (object rec in _store.Query(typeof(object), o => Eq(Records.Get(o, "eventId"), eventId), kind))
                     Records.CopyInto(rec, resp, true);
-            Records.Set(resp, "success", true);
             return resp;
         }
 

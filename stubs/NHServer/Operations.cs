@@ -26,7 +26,7 @@ namespace NHServer
             {
                 if (handler != null) return Reply(op, handler.Invoke(this, new[] { request }));
             }
-            catch (TargetInvocationException ex) { throw ex.InnerException; }
+            catch (TargetInvocationException ex) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw(); }
             if (Verb(op.Name, ReadVerbs) != null) return Read(op.ResponseType, request);
             if (Verb(op.Name, WriteVerbs) != null) return Write(op, request);
             if (Verb(op.Name, RemoveVerbs) != null) return Remove(op, request);

@@ -160,16 +160,19 @@ namespace NHServer
             var scalars = Members(t).Where(m => IsScalar(m.Type) && m.Type != typeof(byte[]) && !m.Name.EndsWith("Specified")).ToList();
             var ids = scalars.Where(m => m.Type != typeof(bool) && IsIdName(m.Name)).ToList();
             Member own = OwnId(t, ids);
+            if (own != null && !ids.Contains(own)) ids.Add(own);
             if (own == null) return ids.Count > 0 ? ids : scalars;
             var key = ids.Where(m => m != own && string.Equals(m.Name, "eventId", StringComparison.OrdinalIgnoreCase)).ToList();
             key.Add(own);
             return key;
         }
 
-        /// <summary>A record's own id: "&lt;Type&gt;Id", "id", or an id whose name shares a word with the class name (ngsWritingDocId of HandwritingDoc).</summary>
+        /// <summary>A record's own id: the member named as its class (tag of Tag), "&lt;Type&gt;Id", "id", or an id whose name shares a word with the class name (ngsWritingDocId of HandwritingDoc).</summary>
         public static Member OwnId(Type t, List<Member> ids)
         {
             var words = System.Text.RegularExpressions.Regex.Matches(t.Name, "[A-Z][a-z]{2,}").Cast<System.Text.RegularExpressions.Match>().Select(x => x.Value).ToList();
+            Member named = Members(t).FirstOrDefault(m => m.Type == typeof(string) && string.Equals(m.Name, t.Name, StringComparison.OrdinalIgnoreCase));
+            if (named != null) return named;
             return ids.FirstOrDefault(m => string.Equals(m.Name, t.Name + "Id", StringComparison.OrdinalIgnoreCase)
                     || string.Equals(m.Name, "ngs" + t.Name + "Id", StringComparison.OrdinalIgnoreCase))
                 ?? ids.FirstOrDefault(m => string.Equals(m.Name, "id", StringComparison.OrdinalIgnoreCase))

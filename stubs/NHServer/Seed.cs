@@ -1,7 +1,9 @@
 // NHServer (stand-in for the survey server): the records a new database starts with, read from
-// seed.xml beside the program. Each element names a proxy class; its attributes are member values,
-// and a child element named after a member of record type adds one record to that member.
+// seed.xml beside the program. Each element names a proxy class; its attributes are member values
+// (one the class lacks scopes the record), and a child element named after a member of record type
+// adds one record to that member.
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Linq;
 
@@ -15,7 +17,9 @@ namespace NHServer
             {
                 Type t = ClassFor(e.Name.LocalName, e);
                 if (t == null) throw new InvalidOperationException("seed.xml: no proxy class " + e.Name.LocalName);
-                store.Put(Build(e, t));
+                // Attributes the class lacks scope the record (the investigation a question belongs to).
+                store.Put(Build(e, t), null, e.Attributes().Where(a => Records.Find(t, a.Name.LocalName) == null)
+                    .Select(a => new KeyValuePair<string, object>(a.Name.LocalName, a.Value)).ToList());
             }
         }
 
@@ -28,7 +32,12 @@ namespace NHServer
         {
             object o = Activator.CreateInstance(t);
             foreach (XAttribute a in e.Attributes())
-                if (Records.Find(t, a.Name.LocalName) != null) Records.Set(o, a.Name.LocalName, a.Value);
+            {
+                Member m = Records.Find(t, a.Name.LocalName);
+                if (m == null) continue;
+                // A list of values (tagIds="F689,F697") is written with commas.
+                Records.Set(o, m.Name, m.Type.IsArray && m.Type != typeof(byte[]) ? (object)a.Value.Split(',') : a.Value);
+            }
             foreach (var group in e.Elements().GroupBy(c => c.Name.LocalName))
             {
                 Member m = Records.Find(t, group.Key);

@@ -20,6 +20,7 @@ namespace Bravilio.NH.Server.Tests
         {
             var client = (ClientSection)ConfigurationManager.GetSection("system.serviceModel/client");
             int port = client.Endpoints.Cast<ChannelEndpointElement>().First().Address.Port;
+            if (Answers(port)) return; // a server already running (started by hand) is used as it is
             string dir = Path.GetDirectoryName(typeof(ServerFixture).Assembly.Location);
             string exe = Path.GetFullPath(Path.Combine(dir, "../../../../../stubs/NHServer/bin/Release/net48/NHServer.exe"));
             bool mono = Type.GetType("Mono.Runtime") != null;
@@ -33,15 +34,18 @@ namespace Bravilio.NH.Server.Tests
             _server.ErrorDataReceived += (s, e) => { if (e.Data != null) Console.Error.WriteLine(e.Data); };
             _server.BeginErrorReadLine();
             _server.StandardOutput.ReadLine(); // "NHServer listening on …"
-            for (int i = 0; i < 50; i++)
-            {
-                try { using (new TcpClient("127.0.0.1", port)) return; }
-                catch (SocketException) { Thread.Sleep(100); }
-            }
+            for (int i = 0; i < 50 && !Answers(port); i++) Thread.Sleep(100);
+        }
+
+        static bool Answers(int port)
+        {
+            try { using (new TcpClient("127.0.0.1", port)) return true; }
+            catch (SocketException) { return false; }
         }
 
         public void Dispose()
         {
+            if (_server == null) return;
             if (!_server.HasExited) _server.Kill();
             _server.WaitForExit(5000);
             File.Delete(_db);

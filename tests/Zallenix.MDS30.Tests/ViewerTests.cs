@@ -137,6 +137,7 @@ namespace Zallenix.MDS30.Tests
             ((TabControl)Field<Zallenix.WinformsControls.TabControl>("TabViewAssessment")).SelectedIndex = 1;
 
             Assert.Equal(new[] { "Assessment Type", "Target Date", "B0100 Comatose" }, ShownColumns());
+            Assert.Equal(Color.Red, Field<UltraGrid>("GridAssessment").Rows[1].Cells["B0100"].Appearance.ForeColor);
             LocalReport report = Field<Microsoft.Reporting.WinForms.ReportViewer>("rptViewer").LocalReport;
             Assert.EndsWith("Section_B.rdlc", report.ReportEmbeddedResource);
             ReportDataSource source = report.DataSources.Single();

@@ -89,8 +89,8 @@ namespace NHServer
                 object mine = saved.FirstOrDefault(s => SameDoc(s, doc));
                 if (mine != null)
                 {
-                    doc.formalDocumentation = Records.Get(mine, "formalDocumentation");
-                    doc.residentNotes = Records.Get(mine, "residentNotes");
+                    doc.formalDocumentation = (string)Records.Get(mine, "formalDocumentation");
+                    doc.residentNotes = (string)Records.Get(mine, "residentNotes");
                     saved.Remove(mine);
                 }
                 docs.Add(doc);

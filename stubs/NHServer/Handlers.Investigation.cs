@@ -201,7 +201,7 @@ namespace NHServer
                 dynamic inv = template == null ? INew("Investigation") : Records.Convert(template, IType("Investigation"));
                 inv.eventId = r.eventId;
                 inv.investId = r.investId;
-                inv.ngsResidentId = Records.Get(res, "ngsResidentId");
+                inv.ngsResidentId = Records.Text(Records.Get(res, "ngsResidentId"));
                 inv.residentInfo = (dynamic)res;
                 inv.residentLabel = ResidentLabel((object)res);
                 return (object)inv;
@@ -265,7 +265,7 @@ namespace NHServer
                     {
                         dynamic p = INew("TagAndSeverityPair");
                         p.tagId = g.Key;
-                        p.severity = g.Select(t => (string)Records.Text(t.severity)).Max();
+                        Records.Set(p, "severity", g.Select(t => (object)t.severity).OrderBy(v => Records.Text(v).PadLeft(10)).Last());
                         return (object)p;
                     }).ToList();
                     resp.highestSeverityByAll = pairs.Count == 0 ? null : (dynamic)IArray("TagAndSeverityPair", (object)pairs);

@@ -54,5 +54,31 @@ namespace Bravilio.NH.Server.Tests
             Assert.Equal("1", status);
             Assert.True(string.IsNullOrEmpty(removed.message));
         }
+    
+
+        [Fact]
+        public void Residents_indicators_trigger_investigations_and_the_event_views_are_computed_from_them()
+        {
+            var client = new InvestigationPortClient();
+            Assert.True(client.InvestigationsTrigger(new InvestigationsTriggerRequest { eventId = "E1" }).success);
+            var absent = client.GetAbsentInvestigationsByResident(new GetAbsentInvestigationsByResidentRequest { eventId = "E1", ngsResidentId = "R1" });
+            var notYet = client.GetAbsentInvestigationsByInvestId(new GetAbsentInvestigationsByInvestIdRequest { eventId = "E1", investId = "INV_FALL" });
+            client.AddInvestigation(new AddInvestigationRequest { eventId = "E1", investId = "INV_FALL", ngsResidentId = "R2", staffId = "S1", isComplaint = true });
+            client.SaveInvestigationCEResponseTag(new SaveInvestigationCEResponseTagRequest { investigationCEResponseTag = new InvestigationCEResponseTag { eventId = "E1", investId = "INV_FALL", ngsResidentId = "R2", staffId = "S1", ceId = "1", responseCd = "N", tagId = "F689", severity = 3 } });
+            var count = client.GetCountOfComplaintInvestigationsforResidentEvent(new GetCountOfComplaintInvestigationsforResidentEventRequest { eventId = "E1", ngsResidentId = "R2" });
+            var tags = client.GetCurrentTags(new GetCurrentTagsRequest { eventId = "E1" });
+            var assignments = client.GetInvestigationAssignments(new GetInvestigationAssignmentsRequest { eventId = "E1" });
+            client.MoveInvestigationsToNewResident(new MoveInvestigationsToNewResidentRequest { eventId = "E1", investId = "INV_FALL", staffId = "S1", OldResident = "R2", newResident = "R3" });
+            var byInvest = client.GetInvestigationsByInvestId(new GetInvestigationsByInvestIdRequest { eventId = "E1" });
+            client.Close();
+
+            Assert.DoesNotContain(absent.Single().investigations, i => i.investId == "INV_PAIN");   // triggered by R1's pain indicator
+            Assert.Contains(notYet.Single().investigations, i => i.ngsResidentId == "R2");
+            Assert.Equal("1", count.count);
+            Assert.Contains(tags.currentTagList, t => t.tagId == "F689" && t.ngsResidentId == "R2" && t.staffId == "S1");
+            var fall = assignments.Single(a => a.investId == "INV_FALL" && a.ngsResidentId == "R2");
+            Assert.Equal(new[] { "S1", "Stone, Carl (102)", "1" }, new[] { fall.primaryStaffId, fall.residentName, fall.complaintSwitch });
+            Assert.Equal(new[] { "R3" }, byInvest.Single(g => g.investId == "INV_FALL").investigations.Where(i => i.ngsResidentId != "R1").Select(i => i.ngsResidentId));
+        }
     }
 }

@@ -7,7 +7,7 @@ namespace Bravilio.NH.Server.Tests
     public class MainPortTests
     {
         [Fact]
-        public void GetResourcesMenu_answers_the_menu_of_the_event()
+        public void GetResourcesMenu_lists_the_resources_reports_in_order()
         {
             MainPortClient client = new MainPortClient();
             GetResourcesMenuRequest reqest = new GetResourcesMenuRequest();
@@ -15,7 +15,8 @@ namespace Bravilio.NH.Server.Tests
             var reqResponse = client.GetResourcesMenu(reqest);
             client.Close();
             Assert.True(reqResponse.success);
-            Assert.NotNull(reqResponse.resourcesMenuList);
+            Assert.Equal(new[] { "1:Procedures Guide:2", "2:Psychosocial Outcome Guide:3" },
+                System.Array.ConvertAll(reqResponse.resourcesMenuList, m => m.sortOrder + ":" + m.displayText + ":" + m.reportId));
         }
     }
 }

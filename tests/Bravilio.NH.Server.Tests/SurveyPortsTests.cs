@@ -1,0 +1,51 @@
+using System.Linq;
+using Xunit;
+using Team = Bravilio.NH.NgsSrvyTeamServiceReference;
+using Ngs = Bravilio.NH.NgsSurveyServiceReference;
+using Srv = Bravilio.NH.SurveyServiceReference;
+
+namespace Bravilio.NH.Server.Tests
+{
+    /// <summary>The survey record, its header and its team, as the program reads them at start and on the team screens.</summary>
+    [Collection("server")]
+    public class SurveyPortsTests
+    {
+        [Fact]
+        public void NgsSrvyTeam_notes_saved_are_read_back_and_the_workload_counts_assigned_investigations()
+        {
+            var client = new Team.NgsSrvyTeamPortClient();
+            client.SaveNgsSrvyNotes(new Team.SaveNgsSrvyNotesRequest { eventId = "E1", staffId = "S2", notes = "Kitchen at noon" });
+            var full = client.GetNgsSrvyTeam(new Team.GetNgsSrvyTeamRequest { eventId = "E1", staffId = "S2" }).ngsSrvyTeam;
+            var thin = client.GetNgsSrvyTeamForEventIdThin(new Team.GetNgsSrvyTeamForEventIdThinRequest { eventId = "E1" });
+            new Bravilio.NH.InvestigationServiceReference.InvestigationPortClient().AddInvestigation(
+                new Bravilio.NH.InvestigationServiceReference.AddInvestigationRequest { eventId = "E1", investId = "INV_PAIN", ngsResidentId = "R1", staffId = "S2" });
+            var workload = client.GetNgsSrvyTeamWorkloadForEventId(new Team.GetNgsSrvyTeamWorkloadForEventIdRequest { eventId = "E1" });
+            client.Close();
+
+            Assert.Equal("Kitchen at noon", full.notes);
+            Assert.Equal(new[] { "S1", "S2" }, thin.Select(t => t.staffId).OrderBy(s => s));
+            var s2 = workload.Single(w => w.ngsSrvyTeam.staffId == "S2");
+            Assert.Equal(1, s2.residentCount);
+            Assert.Contains(s2.investigations, i => i.resident == "Miller, Ada (101)" && i.investigationArea == "Pain Management");
+        }
+
+        [Fact]
+        public void NgsSurvey_saved_is_read_back_and_the_startup_answer_comes_from_the_event()
+        {
+            var client = new Ngs.NgsSurveyPortClient();
+            var survey = client.GetNgsSurvey(new Ngs.GetNgsSurveyRequest { eventId = "E1" }).ngsSurvey;
+            survey.sampleStatus = "2";
+            client.SaveNgsSurvey(new Ngs.SaveNgsSurveyRequest { ngsSurvey = survey });
+            var thin = client.GetNgsSurveyThin(new Ngs.GetNgsSurveyThinRequest { eventId = "E1" }).ngsSurveyThin;
+            var startup = client.GetNgsSurveyStartup(new Ngs.GetNgsSurveyStartupRequest { eventId = "E1" });
+            var header = new Srv.SurveyPortClient().GetSurvey(new Srv.GetSurveyRequest { eventId = "E1" }).survey;
+            client.Close();
+
+            Assert.Equal("2", thin.sampleStatus);
+            Assert.Equal("Riverside Care Center", startup.facilityName);
+            Assert.Equal(11.2f, startup.versionNum);
+            Assert.Equal("S", startup.survCateg);
+            Assert.Equal("F1", header.facId);
+        }
+    }
+}

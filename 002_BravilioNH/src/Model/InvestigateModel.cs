@@ -25,7 +25,7 @@ namespace Bravilio.NH.Model {
         private string _m_InvestigateID;
         private string _m_InvestigateName;
         private string _m_InvestigativeDocumentation;
-        private bool _m_IsEnabled;
+        private bool _m_IsEnabled = true;
         private string _m_NgsInvestigateId;
         private ObservableCollection<OtherConsideration> _m_OtherConsiderations;
         private ObservableCollection<Probe> _m_Probes;
@@ -327,11 +327,10 @@ namespace Bravilio.NH.Model {
             private string _m_DbGroupID;
             private string _m_InvestigateID;
             private bool _m_IsChecked;
-            private bool _m_IsEnabled;
+            private bool _m_IsEnabled = true;
             private string _m_ItemValue;
             private string _m_Label;
             private string _m_ProbeID;
-            private string _m_TagDisplay;
             private string[] _m_TagList;
             private bool _m_TagRequired;
 
@@ -428,16 +427,6 @@ namespace Bravilio.NH.Model {
                 }
             }
 
-            public string TagDisplay {
-                get { return _m_TagDisplay; }
-                set {
-                    if (!Equals(_m_TagDisplay, value)) {
-                        _m_TagDisplay = value;
-                        RaisePropertyChanged("TagDisplay");
-                    }
-                }
-            }
-
             public string[] TagList {
                 get { return _m_TagList; }
                 set {
@@ -455,6 +444,27 @@ namespace Bravilio.NH.Model {
                         _m_TagRequired = value;
                         RaisePropertyChanged("TagRequired");
                     }
+                }
+            }
+
+            /// <summary>
+            /// Tag text of an answer that needs a tag (value "00"): "F" and the code without one leading
+            /// '0' when it has one tag, "TAGS" when it has several, "SELECT" when it has none; null for
+            /// every other answer.
+            /// </summary>
+            public string TagDisplay {
+                get {
+                    if (!"00".Equals(ItemValue) || !TagRequired) {
+                        return null;
+                    }
+                    if (TagList == null || TagList.Length == 0) {
+                        return "SELECT";
+                    }
+                    if (TagList.Length > 1) {
+                        return "TAGS";
+                    }
+                    string tag = TagList[0];
+                    return "F" + (tag.StartsWith("0") ? tag.Substring(1) : tag);
                 }
             }
         }

@@ -365,7 +365,7 @@ namespace Zallenix.Transfer
             if (dtVerify.Rows.Count > 0)
             {
                 DataRow r = dtVerify.Rows[0];
-                if ((decimal)r["OldCount"] != 1 || (decimal)r["NewCount"] >= 1)
+                if (Convert.ToDecimal(r["OldCount"]) != 1 || Convert.ToDecimal(r["NewCount"]) >= 1)
                     return false;
             }
 

@@ -621,3 +621,239 @@ insert into ColumnList values ('NGS_LOG', 'LVL', 'NUMBER(2)', '', 0, '', '', 0, 
 insert into ColumnList values ('NGS_LOG', 'MOD', 'VARCHAR(20)', '', 0, '', '', 0, 0, 0, '', '');
 insert into ColumnList values ('NGS_LOG', 'SUB_MOD', 'VARCHAR(40)', '', 0, '', '', 0, 0, 0, '', '');
 insert into ColumnList values ('NGS_LOG', 'MSG', 'VARCHAR(255)', '', 0, '', '', 0, 0, 0, '', '');
+
+-- The tables of the other transfer jobs (personnel, regulation sets and national regulations,
+-- letters, content library, database patches, LTCSP static definitions).
+insert into ColumnList values ('PERSONNEL', 'VW_ASMT_SW', 'CHAR(1)', '', 0, '', '', 0, 0, 0, '', '');
+insert into ColumnList values ('PERSONNEL', 'VW_QIS_SW', 'CHAR(1)', '', 0, '', '', 0, 0, 0, '', '');
+insert into ColumnList values ('PERSONNEL', 'VW_CMPLNT_SW', 'CHAR(1)', '', 0, '', '', 0, 0, 0, '', '');
+insert into ColumnList values ('PERSONNEL', 'ASE_ADMIN_SW', 'CHAR(1)', '', 0, '', '', 0, 0, 0, '', '');
+insert into ColumnList values ('PERSONNEL', 'ASE_PRMT_ACS_SW', 'CHAR(1)', '', 0, '', '', 0, 0, 0, '', '');
+
+insert into TableList values ('TAGS', 1, 0, 0, 'Regulation tags', '', '');
+insert into ColumnList values ('TAGS', 'REGSETID', 'VARCHAR(10)', '', 1, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('TAGS', 'TAG', 'VARCHAR(10)', '', 1, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('TAGS', 'TITLE', 'VARCHAR(255)', '', 0, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('TAGS', 'REG_VERS', 'VARCHAR(20)', '', 0, '', '', 0, 1, 0, '', '');
+
+insert into TableList values ('ASP_DFCNCY_TAG_CLIA_SPCLTY', 1, 0, 0, 'Tag CLIA specialties', '', '');
+insert into ColumnList values ('ASP_DFCNCY_TAG_CLIA_SPCLTY', 'REGSETID', 'VARCHAR(10)', '', 1, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('ASP_DFCNCY_TAG_CLIA_SPCLTY', 'TAG', 'VARCHAR(10)', '', 1, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('ASP_DFCNCY_TAG_CLIA_SPCLTY', 'CLIA_SPCLTY_CD', 'VARCHAR(4)', '', 1, '', '', 0, 1, 0, '', '');
+
+insert into TableList values ('REGLTN_CTN_CFRS', 1, 0, 0, 'Tag CFRs', '', '');
+insert into ColumnList values ('REGLTN_CTN_CFRS', 'REGLTN_SET_ID', 'VARCHAR(10)', '', 1, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('REGLTN_CTN_CFRS', 'TAG_ID', 'VARCHAR(10)', '', 1, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('REGLTN_CTN_CFRS', 'CFR_TXT', 'VARCHAR(100)', '', 1, '', '', 0, 1, 0, '', '');
+
+insert into TableList values ('ALLOWEDREGS', 1, 0, 0, 'Regulation sets allowed per facility type', '', '');
+insert into ColumnList values ('ALLOWEDREGS', 'REGSETID', 'VARCHAR(10)', '', 1, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('ALLOWEDREGS', 'FACTYPE', 'VARCHAR(4)', '', 1, '', '', 0, 1, 0, '', '');
+
+insert into TableList values ('ASP_REGLTN_SET', 1, 0, 0, 'National regulation sets', '', '');
+insert into ColumnList values ('ASP_REGLTN_SET', 'REGSETID', 'VARCHAR(10)', '', 1, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('ASP_REGLTN_SET', 'REG_ID', 'VARCHAR(4)', '', 0, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('ASP_REGLTN_SET', 'REGCLASS', 'VARCHAR(2)', '', 0, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('ASP_REGLTN_SET', 'REG_TITLE', 'VARCHAR(100)', '', 0, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('ASP_REGLTN_SET', 'REG_VERS', 'VARCHAR(20)', '', 0, '', '', 0, 1, 0, '', '');
+
+insert into TableList values ('ASP_REGLTN_CTN_LST', 1, 0, 0, 'National regulation tags', '', '');
+insert into ColumnList values ('ASP_REGLTN_CTN_LST', 'REGSETID', 'VARCHAR(10)', '', 1, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('ASP_REGLTN_CTN_LST', 'TAG', 'VARCHAR(10)', '', 1, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('ASP_REGLTN_CTN_LST', 'TITLE', 'VARCHAR(255)', '', 0, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('ASP_REGLTN_CTN_LST', 'REG_VERS', 'VARCHAR(20)', '', 0, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('ASP_REGLTN_CTN_LST', 'CNVRSN_STUS_CD', 'VARCHAR(2)', '', 0, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('ASP_REGLTN_CTN_LST', 'SUNSET_SW', 'CHAR(1)', '', 0, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('ASP_REGLTN_CTN_LST', 'CNVRTD_TO_LST', 'VARCHAR(255)', '', 0, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('ASP_REGLTN_CTN_LST', 'NEW_TAG_SW', 'CHAR(1)', '', 0, '', '', 0, 1, 0, '', '');
+
+insert into TableList values ('ASP_REGLTN_CTN_CFRS', 1, 0, 0, 'National tag CFRs', '', '');
+insert into ColumnList values ('ASP_REGLTN_CTN_CFRS', 'REGLTN_SET_ID', 'VARCHAR(10)', '', 1, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('ASP_REGLTN_CTN_CFRS', 'TAG_ID', 'VARCHAR(10)', '', 1, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('ASP_REGLTN_CTN_CFRS', 'CFR_TXT', 'VARCHAR(100)', '', 1, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('ASP_REGLTN_CTN_CFRS', 'REGLTN_VRSN_NUM', 'VARCHAR(20)', '', 0, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('ASP_REGLTN_CTN_CFRS', 'CNVRSN_STUS_CD', 'VARCHAR(2)', '', 0, '', '', 0, 1, 0, '', '');
+
+insert into TableList values ('ASP_REGLTN_ALOWD_REGS', 1, 0, 0, 'National regulation sets allowed per facility type', '', '');
+insert into ColumnList values ('ASP_REGLTN_ALOWD_REGS', 'REGSETID', 'VARCHAR(10)', '', 1, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('ASP_REGLTN_ALOWD_REGS', 'FACTYPE', 'VARCHAR(4)', '', 1, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('ASP_REGLTN_ALOWD_REGS', 'REG_VERS', 'VARCHAR(20)', '', 0, '', '', 0, 1, 0, '', '');
+
+insert into TableList values ('ARM_DFCNCY_TAG_CLIA_SPCLTY', 1, 0, 0, 'National tag CLIA specialties', '', '');
+insert into ColumnList values ('ARM_DFCNCY_TAG_CLIA_SPCLTY', 'REGSETID', 'VARCHAR(10)', '', 1, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('ARM_DFCNCY_TAG_CLIA_SPCLTY', 'TAG', 'VARCHAR(10)', '', 1, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('ARM_DFCNCY_TAG_CLIA_SPCLTY', 'CLIA_SPCLTY_CD', 'VARCHAR(4)', '', 1, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('ARM_DFCNCY_TAG_CLIA_SPCLTY', 'REG_VERS', 'VARCHAR(20)', '', 0, '', '', 0, 1, 0, '', '');
+
+insert into TableList values ('LETTERS', 0, 0, 0, 'Letters', '', '');
+insert into ColumnList values ('LETTERS', 'LETTERID', 'VARCHAR(20)', '', 1, '', '', 0, 0, 0, '', '');
+insert into ColumnList values ('LETTERS', 'ISVIEW', 'NUMBER(1)', '', 0, '', '', 0, 0, 0, '', '');
+insert into ColumnList values ('LETTERS', 'LETTERNAME', 'VARCHAR(100)', '', 0, '', '', 0, 0, 0, '', '');
+insert into ColumnList values ('LETTERS', 'LETTERTEXT', 'CLOB', '', 0, '', '', 0, 0, 0, '', '');
+
+insert into TableList values ('CONTENTLIBRARY', 0, 0, 0, 'Content library', '', '');
+insert into ColumnList values ('CONTENTLIBRARY', 'CONTENTID', 'VARCHAR(20)', '', 1, '', '', 0, 0, 0, '', '');
+insert into ColumnList values ('CONTENTLIBRARY', 'CATEGORY', 'VARCHAR(60)', '', 0, '', '', 0, 0, 0, '', '');
+insert into ColumnList values ('CONTENTLIBRARY', 'TITLE', 'VARCHAR(100)', '', 0, '', '', 0, 0, 0, '', '');
+insert into ColumnList values ('CONTENTLIBRARY', 'CONTENTTEXT', 'CLOB', '', 0, '', '', 0, 0, 0, '', '');
+
+insert into TableList values ('DBPATCH', 0, 0, 0, 'Database patches', '', '');
+insert into ColumnList values ('DBPATCH', 'PATCH_ITM_ID', 'NUMBER(10)', '', 1, '', '', 0, 0, 0, '', '');
+insert into ColumnList values ('DBPATCH', 'APP_VRSN_NUM', 'VARCHAR(20)', '', 0, '', '', 0, 0, 0, '', '');
+insert into ColumnList values ('DBPATCH', 'DB_VRSN_NUM', 'VARCHAR(20)', '', 0, '', '', 0, 0, 0, '', '');
+insert into ColumnList values ('DBPATCH', 'OPRTN_SRT_CD', 'VARCHAR(4)', '', 0, '', '', 0, 0, 0, '', '');
+insert into ColumnList values ('DBPATCH', 'PATCH_ITM_NUM', 'NUMBER(10)', '', 0, '', '', 0, 0, 0, '', '');
+insert into ColumnList values ('DBPATCH', 'CHG_TYPE_CD', 'VARCHAR(4)', '', 0, '', '', 0, 0, 0, '', '');
+insert into ColumnList values ('DBPATCH', 'DESC_TXT', 'VARCHAR(255)', '', 0, '', '', 0, 0, 0, '', '');
+insert into ColumnList values ('DBPATCH', 'PATCH_SCRPT_TXT', 'CLOB', '', 0, '', '', 0, 0, 0, '', '');
+insert into ColumnList values ('DBPATCH', 'JAR_FILE_NAME', 'VARCHAR(255)', '', 0, '', '', 0, 0, 0, '', '');
+insert into ColumnList values ('DBPATCH', 'JAR_FIL_OBJ', 'BLOB', '', 0, '', '', 0, 0, 0, '', '');
+insert into ColumnList values ('DBPATCH', 'INSTLD_SW', 'CHAR(1)', '', 0, '', '', 0, 0, 0, '', '');
+
+insert into TableList values ('NGS_VRSN', 1, 0, 0, 'LTCSP versions', '', '');
+insert into ColumnList values ('NGS_VRSN', 'VRSN_NUM', 'NUMBER(6,2)', '', 1, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('NGS_VRSN', 'VRSN_NAME', 'VARCHAR(60)', '', 0, '', '', 0, 1, 0, '', '');
+
+insert into TableList values ('NGS_DEFN_CARE_AREA_PROBES', 1, 0, 0, 'LTCSP definition care area probes', '', '');
+insert into ColumnList values ('NGS_DEFN_CARE_AREA_PROBES', 'VRSN_NUM', 'NUMBER(6,2)', '', 1, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('NGS_DEFN_CARE_AREA_PROBES', 'DEFN_CD', 'VARCHAR(20)', '', 1, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('NGS_DEFN_CARE_AREA_PROBES', 'NGS_DEFN_CARE_AREA_PROBES_ID', 'NUMBER(10)', '', 0, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('NGS_DEFN_CARE_AREA_PROBES', 'DEFN_TXT', 'VARCHAR(255)', '', 0, '', '', 0, 1, 0, '', '');
+
+insert into TableList values ('NGS_DEFN_IND', 1, 0, 0, 'LTCSP definition ind', '', '');
+insert into ColumnList values ('NGS_DEFN_IND', 'VRSN_NUM', 'NUMBER(6,2)', '', 1, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('NGS_DEFN_IND', 'DEFN_CD', 'VARCHAR(20)', '', 1, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('NGS_DEFN_IND', 'DEFN_TXT', 'VARCHAR(255)', '', 0, '', '', 0, 1, 0, '', '');
+
+insert into TableList values ('NGS_DEFN_CARE_AREA', 1, 0, 0, 'LTCSP definition care area', '', '');
+insert into ColumnList values ('NGS_DEFN_CARE_AREA', 'VRSN_NUM', 'NUMBER(6,2)', '', 1, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('NGS_DEFN_CARE_AREA', 'DEFN_CD', 'VARCHAR(20)', '', 1, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('NGS_DEFN_CARE_AREA', 'DEFN_TXT', 'VARCHAR(255)', '', 0, '', '', 0, 1, 0, '', '');
+
+insert into TableList values ('NGS_DEFN_CARE_AREA_IND', 1, 0, 0, 'LTCSP definition care area ind', '', '');
+insert into ColumnList values ('NGS_DEFN_CARE_AREA_IND', 'VRSN_NUM', 'NUMBER(6,2)', '', 1, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('NGS_DEFN_CARE_AREA_IND', 'DEFN_CD', 'VARCHAR(20)', '', 1, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('NGS_DEFN_CARE_AREA_IND', 'DEFN_TXT', 'VARCHAR(255)', '', 0, '', '', 0, 1, 0, '', '');
+
+insert into TableList values ('NGS_DEFN_INTRVW_RSPNS', 1, 0, 0, 'LTCSP definition intrvw rspns', '', '');
+insert into ColumnList values ('NGS_DEFN_INTRVW_RSPNS', 'VRSN_NUM', 'NUMBER(6,2)', '', 1, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('NGS_DEFN_INTRVW_RSPNS', 'DEFN_CD', 'VARCHAR(20)', '', 1, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('NGS_DEFN_INTRVW_RSPNS', 'DEFN_TXT', 'VARCHAR(255)', '', 0, '', '', 0, 1, 0, '', '');
+
+insert into TableList values ('NGS_DEFN_PROBE_RULE', 1, 0, 0, 'LTCSP definition probe rule', '', '');
+insert into ColumnList values ('NGS_DEFN_PROBE_RULE', 'VRSN_NUM', 'NUMBER(6,2)', '', 1, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('NGS_DEFN_PROBE_RULE', 'DEFN_CD', 'VARCHAR(20)', '', 1, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('NGS_DEFN_PROBE_RULE', 'NGS_DEFN_PROBE_RULE_ID', 'NUMBER(10)', '', 0, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('NGS_DEFN_PROBE_RULE', 'DEFN_TXT', 'VARCHAR(255)', '', 0, '', '', 0, 1, 0, '', '');
+
+insert into TableList values ('NGS_DEFN_RULE', 1, 0, 0, 'LTCSP definition rule', '', '');
+insert into ColumnList values ('NGS_DEFN_RULE', 'VRSN_NUM', 'NUMBER(6,2)', '', 1, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('NGS_DEFN_RULE', 'DEFN_CD', 'VARCHAR(20)', '', 1, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('NGS_DEFN_RULE', 'NGS_DEFN_RULE_ID', 'NUMBER(10)', '', 0, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('NGS_DEFN_RULE', 'DEFN_TXT', 'VARCHAR(255)', '', 0, '', '', 0, 1, 0, '', '');
+
+insert into TableList values ('NGS_DEFN_SMPL_SZ', 1, 0, 0, 'LTCSP definition smpl sz', '', '');
+insert into ColumnList values ('NGS_DEFN_SMPL_SZ', 'VRSN_NUM', 'NUMBER(6,2)', '', 1, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('NGS_DEFN_SMPL_SZ', 'DEFN_CD', 'VARCHAR(20)', '', 1, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('NGS_DEFN_SMPL_SZ', 'DEFN_TXT', 'VARCHAR(255)', '', 0, '', '', 0, 1, 0, '', '');
+
+insert into TableList values ('NGS_DEFN_FACTSK', 1, 0, 0, 'LTCSP definition factsk', '', '');
+insert into ColumnList values ('NGS_DEFN_FACTSK', 'VRSN_NUM', 'NUMBER(6,2)', '', 1, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('NGS_DEFN_FACTSK', 'DEFN_CD', 'VARCHAR(20)', '', 1, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('NGS_DEFN_FACTSK', 'DEFN_TXT', 'VARCHAR(255)', '', 0, '', '', 0, 1, 0, '', '');
+
+insert into TableList values ('NGS_DEFN_FACTSK_CE', 1, 0, 0, 'LTCSP definition factsk ce', '', '');
+insert into ColumnList values ('NGS_DEFN_FACTSK_CE', 'VRSN_NUM', 'NUMBER(6,2)', '', 1, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('NGS_DEFN_FACTSK_CE', 'DEFN_CD', 'VARCHAR(20)', '', 1, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('NGS_DEFN_FACTSK_CE', 'DEFN_TXT', 'VARCHAR(255)', '', 0, '', '', 0, 1, 0, '', '');
+
+insert into TableList values ('NGS_DEFN_FACTSK_MTRX', 1, 0, 0, 'LTCSP definition factsk mtrx', '', '');
+insert into ColumnList values ('NGS_DEFN_FACTSK_MTRX', 'VRSN_NUM', 'NUMBER(6,2)', '', 1, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('NGS_DEFN_FACTSK_MTRX', 'DEFN_CD', 'VARCHAR(20)', '', 1, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('NGS_DEFN_FACTSK_MTRX', 'DEFN_TXT', 'VARCHAR(255)', '', 0, '', '', 0, 1, 0, '', '');
+
+insert into TableList values ('NGS_DEFN_FACTSK_MTRX_CE', 1, 0, 0, 'LTCSP definition factsk mtrx ce', '', '');
+insert into ColumnList values ('NGS_DEFN_FACTSK_MTRX_CE', 'VRSN_NUM', 'NUMBER(6,2)', '', 1, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('NGS_DEFN_FACTSK_MTRX_CE', 'DEFN_CD', 'VARCHAR(20)', '', 1, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('NGS_DEFN_FACTSK_MTRX_CE', 'DEFN_TXT', 'VARCHAR(255)', '', 0, '', '', 0, 1, 0, '', '');
+
+insert into TableList values ('NGS_DEFN_FACTSK_RSPNS', 1, 0, 0, 'LTCSP definition factsk rspns', '', '');
+insert into ColumnList values ('NGS_DEFN_FACTSK_RSPNS', 'VRSN_NUM', 'NUMBER(6,2)', '', 1, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('NGS_DEFN_FACTSK_RSPNS', 'DEFN_CD', 'VARCHAR(20)', '', 1, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('NGS_DEFN_FACTSK_RSPNS', 'DEFN_TXT', 'VARCHAR(255)', '', 0, '', '', 0, 1, 0, '', '');
+
+insert into TableList values ('NGS_DEFN_FACTSK_RSPNS_TAG', 1, 0, 0, 'LTCSP definition factsk rspns tag', '', '');
+insert into ColumnList values ('NGS_DEFN_FACTSK_RSPNS_TAG', 'VRSN_NUM', 'NUMBER(6,2)', '', 1, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('NGS_DEFN_FACTSK_RSPNS_TAG', 'DEFN_CD', 'VARCHAR(20)', '', 1, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('NGS_DEFN_FACTSK_RSPNS_TAG', 'DEFN_TXT', 'VARCHAR(255)', '', 0, '', '', 0, 1, 0, '', '');
+
+insert into TableList values ('NGS_DEFN_FACTSK_CARE_AREA', 1, 0, 0, 'LTCSP definition factsk care area', '', '');
+insert into ColumnList values ('NGS_DEFN_FACTSK_CARE_AREA', 'VRSN_NUM', 'NUMBER(6,2)', '', 1, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('NGS_DEFN_FACTSK_CARE_AREA', 'DEFN_CD', 'VARCHAR(20)', '', 1, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('NGS_DEFN_FACTSK_CARE_AREA', 'DEFN_TXT', 'VARCHAR(255)', '', 0, '', '', 0, 1, 0, '', '');
+
+insert into TableList values ('NGS_DEFN_INVST', 1, 0, 0, 'LTCSP definition invst', '', '');
+insert into ColumnList values ('NGS_DEFN_INVST', 'VRSN_NUM', 'NUMBER(6,2)', '', 1, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('NGS_DEFN_INVST', 'DEFN_CD', 'VARCHAR(20)', '', 1, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('NGS_DEFN_INVST', 'DEFN_TXT', 'VARCHAR(255)', '', 0, '', '', 0, 1, 0, '', '');
+
+insert into TableList values ('NGS_DEFN_INVST_CARE_AREA', 1, 0, 0, 'LTCSP definition invst care area', '', '');
+insert into ColumnList values ('NGS_DEFN_INVST_CARE_AREA', 'VRSN_NUM', 'NUMBER(6,2)', '', 1, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('NGS_DEFN_INVST_CARE_AREA', 'DEFN_CD', 'VARCHAR(20)', '', 1, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('NGS_DEFN_INVST_CARE_AREA', 'DEFN_TXT', 'VARCHAR(255)', '', 0, '', '', 0, 1, 0, '', '');
+
+insert into TableList values ('NGS_DEFN_INVST_CE', 1, 0, 0, 'LTCSP definition invst ce', '', '');
+insert into ColumnList values ('NGS_DEFN_INVST_CE', 'VRSN_NUM', 'NUMBER(6,2)', '', 1, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('NGS_DEFN_INVST_CE', 'DEFN_CD', 'VARCHAR(20)', '', 1, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('NGS_DEFN_INVST_CE', 'DEFN_TXT', 'VARCHAR(255)', '', 0, '', '', 0, 1, 0, '', '');
+
+insert into TableList values ('NGS_DEFN_INVST_RSPNS', 1, 0, 0, 'LTCSP definition invst rspns', '', '');
+insert into ColumnList values ('NGS_DEFN_INVST_RSPNS', 'VRSN_NUM', 'NUMBER(6,2)', '', 1, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('NGS_DEFN_INVST_RSPNS', 'DEFN_CD', 'VARCHAR(20)', '', 1, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('NGS_DEFN_INVST_RSPNS', 'DEFN_TXT', 'VARCHAR(255)', '', 0, '', '', 0, 1, 0, '', '');
+
+insert into TableList values ('NGS_DEFN_INVST_RSPNS_TAG', 1, 0, 0, 'LTCSP definition invst rspns tag', '', '');
+insert into ColumnList values ('NGS_DEFN_INVST_RSPNS_TAG', 'VRSN_NUM', 'NUMBER(6,2)', '', 1, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('NGS_DEFN_INVST_RSPNS_TAG', 'DEFN_CD', 'VARCHAR(20)', '', 1, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('NGS_DEFN_INVST_RSPNS_TAG', 'DEFN_TXT', 'VARCHAR(255)', '', 0, '', '', 0, 1, 0, '', '');
+
+insert into TableList values ('NGS_DEFN_INVST_INSTR', 1, 0, 0, 'LTCSP definition invst instr', '', '');
+insert into ColumnList values ('NGS_DEFN_INVST_INSTR', 'VRSN_NUM', 'NUMBER(6,2)', '', 1, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('NGS_DEFN_INVST_INSTR', 'DEFN_CD', 'VARCHAR(20)', '', 1, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('NGS_DEFN_INVST_INSTR', 'DEFN_TXT', 'VARCHAR(255)', '', 0, '', '', 0, 1, 0, '', '');
+
+insert into TableList values ('NGS_DEFN_GNRC_CLOBS', 1, 0, 0, 'LTCSP definition gnrc clobs', '', '');
+insert into ColumnList values ('NGS_DEFN_GNRC_CLOBS', 'VRSN_NUM', 'NUMBER(6,2)', '', 1, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('NGS_DEFN_GNRC_CLOBS', 'DEFN_CD', 'VARCHAR(20)', '', 1, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('NGS_DEFN_GNRC_CLOBS', 'DATA_OBJ', 'CLOB', '', 0, '', '', 0, 1, 0, '', '');
+
+insert into TableList values ('NGS_DEFN_TEAM_MTG', 1, 0, 0, 'LTCSP definition team mtg', '', '');
+insert into ColumnList values ('NGS_DEFN_TEAM_MTG', 'VRSN_NUM', 'NUMBER(6,2)', '', 1, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('NGS_DEFN_TEAM_MTG', 'DEFN_CD', 'VARCHAR(20)', '', 1, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('NGS_DEFN_TEAM_MTG', 'DEFN_TXT', 'VARCHAR(255)', '', 0, '', '', 0, 1, 0, '', '');
+
+insert into TableList values ('NGS_DEFN_SMPL_MENU', 1, 0, 0, 'LTCSP definition smpl menu', '', '');
+insert into ColumnList values ('NGS_DEFN_SMPL_MENU', 'VRSN_NUM', 'NUMBER(6,2)', '', 1, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('NGS_DEFN_SMPL_MENU', 'DEFN_CD', 'VARCHAR(20)', '', 1, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('NGS_DEFN_SMPL_MENU', 'DEFN_TXT', 'VARCHAR(255)', '', 0, '', '', 0, 1, 0, '', '');
+
+insert into TableList values ('NGS_DEFN_SMPL_MENU_MAP', 1, 0, 0, 'LTCSP definition smpl menu map', '', '');
+insert into ColumnList values ('NGS_DEFN_SMPL_MENU_MAP', 'VRSN_NUM', 'NUMBER(6,2)', '', 1, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('NGS_DEFN_SMPL_MENU_MAP', 'DEFN_CD', 'VARCHAR(20)', '', 1, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('NGS_DEFN_SMPL_MENU_MAP', 'DEFN_TXT', 'VARCHAR(255)', '', 0, '', '', 0, 1, 0, '', '');
+
+insert into TableList values ('NGS_DEFN_ENTRNC_CNFRNC', 1, 0, 0, 'LTCSP definition entrnc cnfrnc', '', '');
+insert into ColumnList values ('NGS_DEFN_ENTRNC_CNFRNC', 'VRSN_NUM', 'NUMBER(6,2)', '', 1, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('NGS_DEFN_ENTRNC_CNFRNC', 'DEFN_CD', 'VARCHAR(20)', '', 1, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('NGS_DEFN_ENTRNC_CNFRNC', 'NGS_DEFN_ENTRNC_CNFRNC_ID', 'NUMBER(10)', '', 0, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('NGS_DEFN_ENTRNC_CNFRNC', 'DEFN_TXT', 'VARCHAR(255)', '', 0, '', '', 0, 1, 0, '', '');
+
+insert into TableList values ('NGS_RPT_MSTR', 1, 0, 0, 'LTCSP report mstr', '', '');
+insert into ColumnList values ('NGS_RPT_MSTR', 'RPT_ID', 'VARCHAR(20)', '', 1, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('NGS_RPT_MSTR', 'RPT_NAME', 'VARCHAR(100)', '', 0, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('NGS_RPT_MSTR', 'LAST_UPDT_DT', 'DATE', '', 0, '', '', 0, 1, 0, '', '');
+
+insert into TableList values ('NGS_RPT_JASPER', 1, 0, 0, 'LTCSP report jasper', '', '');
+insert into ColumnList values ('NGS_RPT_JASPER', 'RPT_ID', 'VARCHAR(20)', '', 1, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('NGS_RPT_JASPER', 'RPT_NAME', 'VARCHAR(100)', '', 0, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('NGS_RPT_JASPER', 'LAST_UPDT_DT', 'DATE', '', 0, '', '', 0, 1, 0, '', '');

@@ -4,7 +4,7 @@ namespace Bravilio.NH.OffsiteServiceReference {
     /// <remarks/>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     [System.ServiceModel.ServiceContractAttribute(Namespace="http://ngs.surveyvendor.example/ws/offsite", ConfigurationName="Bravilio.NH.OffsiteServiceReference.OffsitePort")]
-    public interface OffsitePort {
+    public partial interface OffsitePort {
     }
     
     /// <remarks/>

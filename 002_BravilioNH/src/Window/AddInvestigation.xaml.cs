@@ -1,3 +1,6 @@
+using System.Windows.Controls;
+using Bravilio.Common.Controls;
+
 namespace Bravilio.NH.Window
 {
     /// <summary>
@@ -8,6 +11,16 @@ namespace Bravilio.NH.Window
         public AddInvestigation()
         {
             InitializeComponent();
+        }
+
+        /// <summary>
+        /// The view model refills the same area list for the new resident: the check boxes are
+        /// rebuilt from it.
+        /// </summary>
+        private void Resident_SelectionChanged(object sender, SelectionChangedEventArgs e)
+        {
+            areas.GetBindingExpression(MultiSelectComboBox.ItemsSourceProperty)?.UpdateTarget();
+            areas.DisplayInControl();
         }
     }
 }

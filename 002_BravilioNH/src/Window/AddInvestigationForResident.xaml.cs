@@ -1,3 +1,6 @@
+using System.Windows;
+using Bravilio.Common.Controls;
+
 namespace Bravilio.NH.Window
 {
     /// <summary>
@@ -8,6 +11,16 @@ namespace Bravilio.NH.Window
         public AddInvestigationForResident()
         {
             InitializeComponent();
+        }
+
+        /// <summary>
+        /// The area list depends on IncludeCmp and is computed when read: read it again and
+        /// rebuild the check boxes.
+        /// </summary>
+        private void IncludeCmp_Click(object sender, RoutedEventArgs e)
+        {
+            areas.GetBindingExpression(MultiSelectComboBox.ItemsSourceProperty)?.UpdateTarget();
+            areas.DisplayInControl();
         }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Windows;
 using Bravilio.NH.Service;
 using Bravilio.NH.ViewModel;
@@ -25,7 +26,11 @@ namespace Bravilio.NH
         public static bool IsRevisitSurvey { get; set; }
         public static bool IsAccessibilityEnabled { get; set; }
         public static bool IsClosing { get; set; }
-        public static string SybaseServiceName { get; set; } = "mydb";
+        /// <summary>
+        /// Name of this machine's survey database server: the setting "SybaseServiceName" of the
+        /// program's .config, else the machine name.
+        /// </summary>
+        public static string SybaseServiceName { get; set; } = ConfigurationManager.AppSettings["SybaseServiceName"] ?? Environment.MachineName;
         public static string CurrentResidentManagerView { get; set; } = "ResidentManager";
         public static SplashScreen SplashScreen { get; private set; }
 

@@ -186,7 +186,8 @@ namespace SqliteStandIn
 
         protected override DbConnection DbConnection
         {
-            get { return _connection; }
+            // Like the engines' providers: a committed or rolled back transaction has no connection.
+            get { return Inner.Connection == null ? null : _connection; }
         }
 
         public override IsolationLevel IsolationLevel

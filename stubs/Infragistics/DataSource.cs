@@ -144,7 +144,13 @@ namespace Infragistics.Win.UltraWinDataSource
         private readonly UltraDataBand _band = new UltraDataBand();
         private readonly UltraDataRowsCollection _rows;
 
-        public UltraDataSource() { _rows = new UltraDataRowsCollection(this); AllowAdd = true; AllowDelete = true; }
+        public UltraDataSource()
+        {
+            _rows = new UltraDataRowsCollection(this);
+            AllowAdd = true;
+            AllowDelete = true;
+            _band.Columns.Changed += delegate { RaiseChanged(ListChangedType.PropertyDescriptorAdded, -1); };
+        }
         public UltraDataSource(IContainer container) : this() { if (container != null) container.Add(this); }
 
         public event CellDataRequestedEventHandler CellDataRequested;

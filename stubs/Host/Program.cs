@@ -17,6 +17,14 @@ namespace Zallenix.Host
             new TransferSchemaCommand(),
             new TransferSurveyCommand(),
             new TransferShareCommand(),
+            new TransferPersonnelCommand(),
+            new TransferRegsCommand(),
+            new TransferRegsNationalCommand(),
+            new TransferLettersCommand(),
+            new TransferContentLibCommand(),
+            new TransferDBPatchCommand(),
+            new TransferLTCSPStaticCommand(),
+            new Transfer95Command(),
         };
 
         [STAThread]

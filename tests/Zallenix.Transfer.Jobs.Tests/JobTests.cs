@@ -157,6 +157,45 @@ namespace Zallenix.Transfer.Jobs.Tests
         }
     }
 
+    public class NationalRegulationTests
+    {
+        [Fact]
+        public void ANationalSetArrivesWithTheTagsItsVersionKeeps()
+        {
+            using (var folder = new TransferFolder())
+            using (var answers = new Answers())
+            {
+                Database laptop = folder.AppDatabase("laptop.mdb");
+                Database aco = Oracle("ACO");
+                Insert(aco, "ASP_REGLTN_SET", "REGSETID", "R001", "REG_ID", "L", "REGCLASS", "F", "REG_TITLE", "Long term care", "REG_VERS", "3.02");
+                // Kept: a tag converted to itself, and a new tag; dropped: a retired (04) and a sunset tag.
+                foreach (var tag in new[] { new[] { "F0880", "01", "0", "F0880", "0" }, new[] { "F0700", "01", "0", "", "1" },
+                                            new[] { "F0441", "04", "0", "F0441", "0" }, new[] { "F0279", "01", "1", "F0279", "0" } })
+                {
+                    Insert(aco, "ASP_REGLTN_CTN_LST", "REGSETID", "R001", "TAG", tag[0], "TITLE", "Tag " + tag[0], "REG_VERS", "3.02",
+                        "CNVRSN_STUS_CD", tag[1], "SUNSET_SW", tag[2], "CNVRTD_TO_LST", tag[3], "NEW_TAG_SW", tag[4]);
+                    Insert(aco, "ASP_REGLTN_CTN_CFRS", "REGLTN_SET_ID", "R001", "TAG_ID", tag[0], "CFR_TXT", "483." + tag[0].Substring(3),
+                        "REGLTN_VRSN_NUM", "3.02", "CNVRSN_STUS_CD", tag[1]);
+                }
+                Insert(aco, "ASP_REGLTN_ALOWD_REGS", "REGSETID", "R001", "FACTYPE", "0211", "REG_VERS", "3.02");
+                Insert(aco, "ARM_DFCNCY_TAG_CLIA_SPCLTY", "REGSETID", "R001", "TAG", "F0880", "CLIA_SPCLTY_CD", "01", "REG_VERS", "3.02");
+
+                using (TransferDatasource source = Side(aco))
+                using (TransferDatasource destination = Side(laptop))
+                {
+                    var national = new TransferRegsNational(source, destination, new TransferRegsParameters());
+                    Assert.True(national.TransferMultipleRegs(new StringCollection { "R0013.02" }));
+                }
+                Assert.Equal("3.02", Value(laptop, "select REG_VERS from REGS where REGSETID = 'R001'"));
+                Assert.Equal("F0700,F0880", Value(laptop, "select group_concat(TAG) from (select TAG from TAGS order by TAG)"));
+                Assert.Equal("F0700,F0880", Value(laptop, "select group_concat(TAG_ID) from (select TAG_ID from REGLTN_CTN_CFRS order by TAG_ID)"));
+                Assert.Equal("0211", Value(laptop, "select FACTYPE from ALLOWEDREGS"));
+                Assert.Equal("01", Value(laptop, "select CLIA_SPCLTY_CD from ASP_DFCNCY_TAG_CLIA_SPCLTY"));
+                Assert.Empty(answers.Seen);
+            }
+        }
+    }
+
     public class LetterAndContentTests
     {
         [Fact]

@@ -2924,4 +2924,76 @@ namespace Bravilio.NH.ResidentServiceReference {
             }
         }
     }
+    
+    public partial class GetInterviewDocumentsForAllResidentsByFacilityTaskRequest {
+        
+        private string FacilityTaskKeyField;
+        
+        /// <remarks/>
+        public string FacilityTaskKey {
+            get {
+                return this.FacilityTaskKeyField;
+            }
+            set {
+                this.FacilityTaskKeyField = value;
+            }
+        }
+    }
+    
+    public partial class GetInterviewDocumentsForAllResidentsByFacilityTaskResponse {
+        
+        private string interviewDocField;
+        
+        /// <remarks/>
+        public string interviewDoc {
+            get {
+                return this.interviewDocField;
+            }
+            set {
+                this.interviewDocField = value;
+            }
+        }
+    }
+    
+    public partial class GetInterviewDocumentsForResidentByFacilityTaskAndOptionalSurveyorIdRequest {
+        
+        private string EventKeyField;
+        
+        private string FacilityTaskKeyField;
+        
+        /// <remarks/>
+        public string EventKey {
+            get {
+                return this.EventKeyField;
+            }
+            set {
+                this.EventKeyField = value;
+            }
+        }
+        
+        /// <remarks/>
+        public string FacilityTaskKey {
+            get {
+                return this.FacilityTaskKeyField;
+            }
+            set {
+                this.FacilityTaskKeyField = value;
+            }
+        }
+    }
+    
+    public partial class GetInterviewDocumentsForResidentByFacilityTaskAndOptionalSurveyorIdResponse {
+        
+        private string interviewDocField;
+        
+        /// <remarks/>
+        public string interviewDoc {
+            get {
+                return this.interviewDocField;
+            }
+            set {
+                this.interviewDocField = value;
+            }
+        }
+    }
 }

@@ -170,6 +170,10 @@ namespace Bravilio.NH.ViewModel
                 navigationService.Configure(key, new Uri(string.Concat("../View/", key, "View.xaml"), UriKind.Relative));
             }
 
+            // Home's mandatory and optional task buttons open the facility task list.
+            navigationService.Configure("MandatoryFacilityTasks", new Uri("../View/FacilityTasksView.xaml", UriKind.Relative));
+            navigationService.Configure("OptionalFacilityTasks", new Uri("../View/FacilityTasksView.xaml", UriKind.Relative));
+
             // The factory returns the captured instance, so every resolve of
             // IFrameNavigationService yields the same object with all keys configured above.
             SimpleIoc.Default.Register<IFrameNavigationService>(() => navigationService);
@@ -563,6 +567,8 @@ namespace Bravilio.NH.ViewModel
                     return ServiceLocator.Current.GetInstance<FinalizeSampleViewModel>();
 
                 case "FacilityTasks":
+                case "MandatoryFacilityTasks":
+                case "OptionalFacilityTasks":
                     return ServiceLocator.Current.GetInstance<FacilityTasksViewModel>();
 
                 case "FacilityTask":

@@ -62,12 +62,12 @@ namespace NHServer
             return resp;
         }
 
-        /// <summary>The meeting's questions (records without an event) with the event's answers and notes.</summary>
+        /// <summary>The meeting's questions (seeded with meeting="team") with the event's answers and notes.</summary>
         object GetTeamMeeting(Bravilio.NH.TeamMeetingServiceReference.GetTeamMeetingRequest request)
         {
             string eventId = ((dynamic)request).eventId;
             var answers = PAll("TeamMeeting", "TeamMeetingQuestionResponses", a => Eq(a.eventId, eventId));
-            var questions = PAll("TeamMeeting", "QuestionAndAnswer", q => Records.Find(q.GetType(), "eventId") == null || Blank(Records.Get(q, "eventId")))
+            var questions = _store.Query(PType("TeamMeeting", "QuestionAndAnswer"), null, null, Scope("meeting", "team")).Cast<dynamic>()
                 .OrderBy(q => (int)q.questionNum).ToList();
             foreach (dynamic q in questions)
             {
@@ -103,6 +103,35 @@ namespace NHServer
             _store.Delete(request.GetType(), o => Eq(Records.Get(o, "eventId"), eventId), "TeamMeetingNotes");
             _store.Put(request, "TeamMeetingNotes");
             dynamic resp = PNew("TeamMeeting", "SaveTeamMeetingNotesResponse");
+            resp.success = true;
+            return resp;
+        }
+
+        /// <summary>The event's entrance conference with its questions (seeded with meeting="entrance") and the event's answers.</summary>
+        object GetEntranceConference(Bravilio.NH.EntranceConferenceServiceReference.GetEntranceConferenceRequest request)
+        {
+            string eventId = ((dynamic)request).eventId;
+            var answers = _store.Query(typeof(object), o => Eq(Records.Get(o, "eventId"), eventId), "EntranceConferenceAnswer").Cast<dynamic>().ToList();
+            var questions = _store.Query(PType("EntranceConference", "QuestionAndAnswer"), null, null, Scope("meeting", "entrance")).Cast<dynamic>()
+                .OrderBy(q => (int)q.questionNum).ToList();
+            foreach (dynamic q in questions)
+            {
+                dynamic a = answers.LastOrDefault(x => Eq(x.questionNum, q.questionNum));
+                if (a != null) q.responseSwitch = a.responseSwitch;
+            }
+            dynamic resp = PNew("EntranceConference", "GetEntranceConferenceResponse");
+            resp.entranceConference = PAll("EntranceConference", "EntranceConference", c => Eq(c.eventId, eventId)).FirstOrDefault();
+            resp.questionAndAnswer = (dynamic)PArray("EntranceConference", "QuestionAndAnswer", questions.Cast<object>());
+            resp.success = true;
+            return resp;
+        }
+
+        object SaveEntranceConferenceAnswer(Bravilio.NH.EntranceConferenceServiceReference.SaveEntranceConferenceAnswerRequest request)
+        {
+            dynamic r = request;
+            _store.Delete(request.GetType(), o => Eq(((dynamic)o).eventId, r.eventId) && Eq(((dynamic)o).questionNum, r.questionNum), "EntranceConferenceAnswer");
+            _store.Put(request, "EntranceConferenceAnswer");
+            dynamic resp = PNew("EntranceConference", "SaveEntranceConferenceAnswerResponse");
             resp.success = true;
             return resp;
         }

@@ -91,6 +91,7 @@ namespace NHServer
                     foreach (var kv in scalars)
                         if (Records.Find(item.GetType(), kv.Key) != null && !Records.HasValue(Records.Get(item, kv.Key))) Records.Set(item, kv.Key, kv.Value);
                     KeepOwnId(item);
+                    Audit(item);
                     // The request's ids that the record cannot hold scope it (settings of one staff member).
                     saved.Add(_store.Put(item, Kind(item.GetType()), scalars.Where(kv => Records.IsIdName(kv.Key) && Records.Find(item.GetType(), kv.Key) == null)));
                 }
@@ -112,6 +113,14 @@ namespace NHServer
                 }
             }
             return reply;
+        }
+
+        /// <summary>A saved record's revision goes up by one and it is stamped with the time of the save.</summary>
+        static void Audit(object item)
+        {
+            Member rev = Records.Find(item.GetType(), "revisionNum");
+            if (rev != null) Records.Set(item, rev.Name, System.Convert.ToInt64(rev.Get(item)) + 1);
+            if (Records.Find(item.GetType(), "lastUpdatedDate") != null) Records.Set(item, "lastUpdatedDate", DateTime.Now);
         }
 
         /// <summary>A record saved without its own id takes the id of the stored record that its other ids name (one team member per event and staff id).</summary>

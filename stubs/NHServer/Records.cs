@@ -154,14 +154,20 @@ namespace NHServer
         public static bool IsIdName(string n) =>
             n.EndsWith("Id", StringComparison.Ordinal) || n.EndsWith("ID", StringComparison.Ordinal) || n == "id" || n.EndsWith("_id", StringComparison.Ordinal) || n.EndsWith("Key", StringComparison.Ordinal);
 
-        /// <summary>The members that name a record: its own id with the event, else every id it holds, else every value.</summary>
+        /// <summary>The members that name a record: its own id with the event, else every id it holds, else its names and numbers, else every value.</summary>
         public static List<Member> KeyMembers(Type t)
         {
             var scalars = Members(t).Where(m => IsScalar(m.Type) && m.Type != typeof(byte[]) && !m.Name.EndsWith("Specified")).ToList();
             var ids = scalars.Where(m => m.Type != typeof(bool) && IsIdName(m.Name)).ToList();
             Member own = OwnId(t, ids);
             if (own != null && !ids.Contains(own)) ids.Add(own);
-            if (own == null) return ids.Count > 0 ? ids : scalars;
+            if (own == null && ids.Count == 0)
+            {
+                // No ids: the names and numbers that tell records apart (settingName; tableName, columnName, value).
+                var naming = scalars.Where(m => m.Name.EndsWith("Name") || m.Name.EndsWith("Num") || m.Name == "value").ToList();
+                return naming.Count > 0 ? naming : scalars;
+            }
+            if (own == null) return ids;
             var key = ids.Where(m => m != own && string.Equals(m.Name, "eventId", StringComparison.OrdinalIgnoreCase)).ToList();
             key.Add(own);
             return key;

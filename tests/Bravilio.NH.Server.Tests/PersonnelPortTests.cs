@@ -15,5 +15,18 @@ namespace Bravilio.NH.Server.Tests
             client.Close();
             Assert.Equal("srv9", user.personnel.AseServerName);
         }
+    
+
+        [Fact]
+        public void A_setting_saved_again_replaces_the_staff_members_value_only()
+        {
+            var client = new PersonnelPortClient();
+            client.SavePersonnelSetting(new SavePersonnelSettingRequest { staffId = "S1", setting = new PersonnelSetting { settingName = "IsCollapseCareAreas", settingValue = "0" } });
+            client.SavePersonnelSetting(new SavePersonnelSettingRequest { staffId = "S1", setting = new PersonnelSetting { settingName = "IsCollapseCareAreas", settingValue = "1" } });
+            client.SavePersonnelSetting(new SavePersonnelSettingRequest { staffId = "S2", setting = new PersonnelSetting { settingName = "IsCollapseCareAreas", settingValue = "0" } });
+            var settings = client.GetPersonnelSettings(new GetPersonnelSettingsRequest { staffId = "S1" });
+            client.Close();
+            Assert.Equal("1", Assert.Single(settings).settingValue);
+        }
     }
 }

@@ -3,6 +3,7 @@ using Xunit;
 using Team = Bravilio.NH.NgsSrvyTeamServiceReference;
 using Ngs = Bravilio.NH.NgsSurveyServiceReference;
 using Srv = Bravilio.NH.SurveyServiceReference;
+using Ent = Bravilio.NH.EntranceConferenceServiceReference;
 
 namespace Bravilio.NH.Server.Tests
 {
@@ -46,6 +47,22 @@ namespace Bravilio.NH.Server.Tests
             Assert.Equal(11.2f, startup.versionNum);
             Assert.Equal("S", startup.survCateg);
             Assert.Equal("F1", header.facId);
+        }
+    
+
+        [Fact]
+        public void The_entrance_conference_and_its_answers_are_read_back_a_new_save_raising_its_revision()
+        {
+            var client = new Ent.EntranceConferencePortClient();
+            var first = client.SaveEntranceConference(new Ent.SaveEntranceConferenceRequest { entranceConference = new Ent.EntranceConference { eventId = "E1", entranceConfNotes = "Administrator present" } });
+            var second = client.SaveEntranceConference(new Ent.SaveEntranceConferenceRequest { entranceConference = first.entranceConference });
+            client.SaveEntranceConferenceAnswer(new Ent.SaveEntranceConferenceAnswerRequest { eventId = "E1", questionNum = 2, responseSwitch = "1" });
+            var read = client.GetEntranceConference(new Ent.GetEntranceConferenceRequest { eventId = "E1" });
+            client.Close();
+
+            Assert.Equal(new long[] { 1, 2 }, new[] { first.entranceConference.revisionNum, second.entranceConference.revisionNum });
+            Assert.Equal("Administrator present", read.entranceConference.entranceConfNotes);
+            Assert.Equal(new[] { null, "1" }, read.questionAndAnswer.Select(q => q.responseSwitch));
         }
     }
 }

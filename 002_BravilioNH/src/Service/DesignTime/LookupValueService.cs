@@ -1,42 +1,42 @@
+using System.Collections.Generic;
+using System.Linq;
 using Bravilio.NH.Model;
 
 namespace Bravilio.NH.Service.DesignTime
 {
     public class LookupValueService : ILookupValueService
     {
-        private LookupValuesList _lookupvalues;
+        private List<LookupValueModel> _lookupvalues;
 
         public LookupValueService()
         {
             InitLookupValues();
         }
         /// <summary>
-        /// The table, column and facility-type arguments are ignored, so callers receive rows from
-        /// every table, including interview reasons, sample inclusion and interview status mixed
-        /// together.
+        /// The rows of the table and column asked for (one list per table and column, keyed by
+        /// code); the facility-type argument is ignored.
         /// </summary>
         public LookupValuesList GetLookupValuesForTableAndColumnAndAllowedType(string inTableName, string inColumnName, string inFacilityType = null)
         {
-            // The shared field is handed out directly, so a caller that adds or removes items
-            // changes what every later call sees.
-            var myValues = _lookupvalues;
+            var myValues = new LookupValuesList();
+            foreach (var lookup in _lookupvalues.Where(l => l.TableName == inTableName && l.ColumnName == inColumnName))
+                myValues.Add(lookup);
             return myValues;
         }
         /// <summary>
-        /// No blank row is added here despite the name; this returns the very same list instance as
-        /// the non-blank variant.
+        /// No blank row is added here despite the name; this returns the same rows as the
+        /// non-blank variant.
         /// </summary>
         public LookupValuesList GetLookupValuesForTableAndColumnAndAllowedTypeWithBlank(string inTableName, string inColumnName, string inFacilityType = null)
         {
-            var myValues = _lookupvalues;
-            return myValues;
+            return GetLookupValuesForTableAndColumnAndAllowedType(inTableName, inColumnName, inFacilityType);
         }
 
         private void InitLookupValues()
         {
             // The capacity of 5 is only an initial size hint; the initializer adds eight entries
-            // and the list grows to fit.
-            _lookupvalues = new LookupValuesList(5)
+            // and the list grows to fit. Rows of different tables may share a code.
+            _lookupvalues = new List<LookupValueModel>(5)
             {
                 new LookupValueModel()
                 {

@@ -1,8 +1,10 @@
 /*
  * Supplies a logging service with nothing to release: Dispose and the finalizer both route into an
- * empty Dispose(bool), and each logging method throws NotImplementedException.
+ * empty Dispose(bool); the log entries are kept in memory for the designer's lifetime.
  */
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using Bravilio.NH.Model;
 
 namespace Bravilio.NH.Service.DesignTime
@@ -24,19 +26,24 @@ namespace Bravilio.NH.Service.DesignTime
         protected virtual void Dispose(bool inDisposing)
         {
         }
+        private readonly List<NgsLogging.LogFields> entries = new List<NgsLogging.LogFields>();
+
         public bool log(NgsLogging.LogLevel inLogLevel, NgsLogging.LogFields inLogThis)
         {
-            throw new NotImplementedException();
+            inLogThis.lvl = (int)inLogLevel;
+            inLogThis.logDateString = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+            entries.Add(inLogThis);
+            return true;
         }
 
         public bool serverFileLog(NgsLogging.LogLevel inLogLevel, string message)
         {
-            throw new NotImplementedException();
+            return log(inLogLevel, new NgsLogging.LogFields { subMod = "Server", message = message });
         }
 
         public NgsLogging.LogFields[] getLogMessages(string inMod, string inSubMod)
         {
-            throw new NotImplementedException();
+            return entries.Where(e => e.mod == inMod && (inSubMod == null || e.subMod == inSubMod)).ToArray();
         }
 
         public NgsLogService()

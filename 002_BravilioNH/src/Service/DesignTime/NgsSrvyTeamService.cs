@@ -39,7 +39,8 @@ namespace Bravilio.NH.Service.DesignTime
 
         public NgsSrvyTeamModel GetSurveyorFullInfo(string inEventId, string inStaffId)
         {
-            throw new System.NotImplementedException();
+            // The sample members already carry every field, so the full record is the same one.
+            return GetNgsSrvyTeam(inEventId, inStaffId);
         }
 
         public List<NgsSrvyTeamModel> GetNgsSrvyTeamForEventId(string inEventId)
@@ -57,7 +58,9 @@ namespace Bravilio.NH.Service.DesignTime
 
         public void SaveNotes(string inEventId, string inStaffId, string inNotes)
         {
-            throw new System.NotImplementedException();
+            var member = GetNgsSrvyTeam(inEventId, inStaffId);
+            if (member != null)
+                member.Notes = inNotes;
         }
 
         #endregion

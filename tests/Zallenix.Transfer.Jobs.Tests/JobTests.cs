@@ -297,6 +297,44 @@ namespace Zallenix.Transfer.Jobs.Tests
         }
     }
 
+    public class PatchRetryTests
+    {
+        [Fact]
+        public void AFailedScriptIsMarkedAndTheNextInstallCopiesAndRunsItAgain()
+        {
+            using (var folder = new TransferFolder())
+            using (var answers = new Answers())
+            {
+                Database patch = folder.AppDatabase("patch.mdb");
+                Insert(patch, "DBPATCH", "PATCH_ITM_ID", 1, "APP_VRSN_NUM", AppVersion, "DB_VRSN_NUM", "1", "OPRTN_SRT_CD", "A", "PATCH_ITM_NUM", 1,
+                    "CHG_TYPE_CD", "S", "DESC_TXT", "Visit table", "PATCH_SCRPT_TXT", "create table VISIT (VISITID varchar(10))");
+                Insert(patch, "DBPATCH", "PATCH_ITM_ID", 2, "APP_VRSN_NUM", AppVersion, "DB_VRSN_NUM", "1", "OPRTN_SRT_CD", "B", "PATCH_ITM_NUM", 2,
+                    "CHG_TYPE_CD", "S", "DESC_TXT", "First visit", "PATCH_SCRPT_TXT", "insert into VISITS (VISITID) values ('V1')");
+                Database laptop = Laptop("PATCHSRV");
+                Insert(laptop, "LOOKUPVALUES", "TableName", "DBPATCH", "ColumnName", "CHG_TYPE_CD", "Value", "S", "ValDesc", "SQL Script");
+                BravilioVersion version = new BravilioVersion(AppVersion);
+
+                using (TransferDatasource source = new TransferFileDatasource(folder.FileName("patch.mdb"), false))
+                using (TransferDatasource destination = Side(laptop))
+                {
+                    Exception failed = Assert.Throws<Exception>(() => new TransferDBPatch(source, destination, new TransferDBPatchParameters()).TransferCurrentDBPatch(version, false));
+                    Assert.Contains("First visit", failed.InnerException.Message);
+                }
+                Assert.Equal("1,0", Value(laptop, "select group_concat(INSTLD_SW) from (select INSTLD_SW from DBPATCH order by PATCH_ITM_ID)"));
+
+                patch.Execute("update DBPATCH set PATCH_SCRPT_TXT = 'insert into VISIT (VISITID) values (''V1'')' where PATCH_ITM_ID = 2", System.Data.CommandType.Text);
+                using (TransferDatasource source = new TransferFileDatasource(folder.FileName("patch.mdb"), false))
+                using (TransferDatasource destination = Side(laptop))
+                {
+                    Assert.True(new TransferDBPatch(source, destination, new TransferDBPatchParameters()).TransferCurrentDBPatch(version, false));
+                }
+                Assert.Equal("1,1", Value(laptop, "select group_concat(INSTLD_SW) from (select INSTLD_SW from DBPATCH order by PATCH_ITM_ID)"));
+                Assert.Equal("V1", Value(laptop, "select VISITID from VISIT"));
+                Assert.Empty(answers.Seen);
+            }
+        }
+    }
+
     public class LtcspStaticTests
     {
         static void AddVersion(Database db, string inVersion, string inText)

@@ -1,6 +1,6 @@
 /*
  * Builds one in-memory sample resident with a single pressure-ulcer investigation and hands it
- * back from GetInvestigationsByResident, which is the only query here that returns data. The
+ * back from GetInvestigationsByResident and the other queries, which all read it. The
  * constructor runs Init once. Init first assembles the pieces: the resident, the pathway's extra
  * instructions, the assigned surveyor, the other considerations, and a probe with its answer group
  * and saved response. It then wraps them in one investigation and pairs that investigation with
@@ -11,14 +11,14 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Linq;
 using Bravilio.NH.Model;
 
 namespace Bravilio.NH.Service.DesignTime
 {
     /// <summary>
-    /// Implements IInvestigateService over fixed sample data. Every member except
-    /// GetInvestigationsByResident throws NotImplementedException, so callers may use only that one
-    /// query.
+    /// Implements IInvestigateService over fixed sample data: queries read the sample, saves
+    /// change it in memory.
     /// </summary>
     class InvestigateService : IInvestigateService
     {
@@ -41,102 +41,199 @@ namespace Bravilio.NH.Service.DesignTime
 
         public InvestigateModel GetInvestigationDetail(InvestigateModel ioInvest)
         {
-            throw new NotImplementedException();
+            var found = Find(ioInvest.InvestigateID, ioInvest.ResidentID);
+            if (found != null && found != ioInvest)
+            {
+                ioInvest.InvestigativeDocumentation = found.InvestigativeDocumentation;
+                ioInvest.StaffInvestigativeDocumentation = found.StaffInvestigativeDocumentation;
+                ioInvest.AllInvestigativeDocumentation = found.AllInvestigativeDocumentation;
+                ioInvest.InvestCompleted = found.InvestCompleted;
+                ioInvest.Probes = found.Probes;
+            }
+            return ioInvest;
         }
 
         public List<InvestigateAssignModel> GetInvestigationAssignments(string inEventId)
         {
-            throw new NotImplementedException();
+            var result = new List<InvestigateAssignModel>();
+            foreach (var group in residentgroups)
+                foreach (var invest in group.Investigations)
+                    result.Add(new InvestigateAssignModel
+                    {
+                        EventID = invest.EventID,
+                        NgsId = invest.NgsInvestigateId,
+                        InvestigateID = invest.InvestigateID,
+                        InvestigateName = invest.InvestigateName,
+                        ResidentID = invest.ResidentID,
+                        ResidentName = group.Resident.FullName,
+                        InvestDeleted = invest.InvestDeleted,
+                        Complaint = invest.Complaint,
+                        AssignedSurveyors = invest.AssignedSurveyors
+                    });
+            return result;
         }
 
         public int GetCountOfInvestigationComplaintsForEventAndResident(string inEventId, string inResidentId)
         {
-            throw new NotImplementedException();
+            return residentgroups.SelectMany(g => g.Investigations).Count(i => i.ResidentID == inResidentId && i.Complaint == 1);
         }
 
         public string GetInvestigationNotes(string inInvestigateID, string inResidentID)
         {
-            throw new NotImplementedException();
+            return Find(inInvestigateID, inResidentID)?.AllInvestigativeDocumentation;
         }
 
         public InvestigateModel RefreshInvestigationCompletion(InvestigateModel ioInvest)
         {
-            throw new NotImplementedException();
+            var found = Find(ioInvest.InvestigateID, ioInvest.ResidentID);
+            if (found != null)
+                ioInvest.InvestCompleted = found.InvestCompleted;
+            return ioInvest;
         }
         
         public Dictionary<string, Dictionary<string, string>> GetAllCitedTags(string inEventID)
         {
-            throw new NotImplementedException();
+            // Per resident-investigation key, each tag of the saved responses with its surveyor.
+            var result = new Dictionary<string, Dictionary<string, string>>();
+            foreach (var invest in residentgroups.SelectMany(g => g.Investigations))
+            {
+                var tags = new Dictionary<string, string>();
+                foreach (var probe in invest.Probes)
+                    foreach (var tag in probe.Response?.Tags ?? new ObservableCollection<InvestigateModel.Response.Tag>())
+                        tags[tag.TagCD] = tag.StaffID;
+                result[invest.ResidentID + "-" + invest.InvestigateID] = tags;
+            }
+            return result;
         }
 
         public InvestigateModel GetInvestigationCEs(InvestigateModel ioInvest)
         {
-            throw new NotImplementedException();
+            var found = Find(ioInvest.InvestigateID, ioInvest.ResidentID);
+            if (found != null)
+                ioInvest.Probes = found.Probes;
+            return ioInvest;
         }
 
         public List<ResidentGroupModel> GetAbsentInvestigationsByResident(string inEventId, string inResidentId)
         {
-            throw new NotImplementedException();
+            // Every pathway of the sample is present: none is absent.
+            return residentgroups.Where(g => g.Resident.NgsResidentId == inResidentId)
+                .Select(g => new ResidentGroupModel { Resident = g.Resident, Investigations = new ObservableCollection<InvestigateModel>(g.Investigations.Where(i => i.InvestDeleted)) })
+                .ToList();
         }
 
         public List<InvestigationGroupModel> GetAbsentInvestigationsByInvestId(string inEventId, string inInvstId)
         {
-            throw new NotImplementedException();
+            return new List<InvestigationGroupModel> { Group(inInvstId, i => i.InvestDeleted) };
         }
 
         public InvestigateModel SetInvestigationCompletionSwitch(string inEventId, string inInvstId, string inResidentId, string inStaffId, string inCompletionSwitch)
         {
-            throw new NotImplementedException();
+            var found = Find(inInvstId, inResidentId);
+            if (found != null)
+                found.InvestCompleted = "1" == inCompletionSwitch ? 1 : 0;
+            return found;
         }
 
         public InvestigateModel.Response SaveInvestigationCEResponse(InvestigateModel.Probe ioProbe, InvestigateModel.Response inResponse, List<InvestigateModel.Probe> outUpdatedProbes)
         {
-            throw new NotImplementedException();
+            ioProbe.Response = inResponse;
+            ioProbe.HighestResponseCD = inResponse.ResponseCD;
+            outUpdatedProbes?.Add(ioProbe);
+            return inResponse;
         }
 
         public InvestigateModel.Response.Tag SaveInvestigationResponseTags(InvestigateModel.Probe ioProbe, InvestigateModel.Response.Tag inNgsResponseTag)
         {
-            throw new NotImplementedException();
+            if (ioProbe.Response.Tags == null)
+                ioProbe.Response.Tags = new ObservableCollection<InvestigateModel.Response.Tag>();
+            if (!ioProbe.Response.Tags.Contains(inNgsResponseTag))
+                ioProbe.Response.Tags.Add(inNgsResponseTag);
+            ioProbe.HighestTags = ioProbe.Response.Tags;
+            return inNgsResponseTag;
         }
 
         public ObservableCollection<Surveyor> SaveInvestigationAssignedSurveyors(string inEventId, string inInvstId, string inResidentId, List<string> inStaffIds)
         {
-            throw new NotImplementedException();
+            var found = Find(inInvstId, inResidentId);
+            var surveyors = new ObservableCollection<Surveyor>(inStaffIds.Select(id =>
+                found?.AssignedSurveyors?.FirstOrDefault(sv => sv.SurveyorID == id)
+                ?? new Surveyor { EventId = inEventId, InvestigateID = inInvstId, ResidentID = inResidentId, SurveyorID = id, SurveyorName = id, Notes = "" }));
+            if (found != null)
+                found.AssignedSurveyors = surveyors;
+            return surveyors;
         }
 
         public bool SaveInvestigationResidentNotes(InvestigateModel inInvest, string inStaffId)
         {
-            throw new NotImplementedException();
+            var found = Find(inInvest.InvestigateID, inInvest.ResidentID);
+            if (found == null)
+                return false;
+            found.ResidentInfo = inInvest.ResidentInfo;
+            return true;
         }
 
         public string TriggerInvestigations(string inEventId)
         {
-            throw new NotImplementedException();
+            // Nothing to trigger in the sample data: success.
+            return null;
         }
 
         public string TriggerClosedRecordInvestigations(string inEventId)
         {
-            throw new NotImplementedException();
+            return null;
         }
 
         public InvestigateModel AddInvestigation(string inEventId, string inInvstId, string inResidentId, string inStaffId, bool isComplaint)
         {
-            throw new NotImplementedException();
+            var found = Find(inInvstId, inResidentId);
+            if (found != null)
+            {
+                found.InvestDeleted = false;
+                return found;
+            }
+            var invest = new InvestigateModel
+            {
+                EventID = inEventId,
+                InvestigateID = inInvstId,
+                ResidentID = inResidentId,
+                InvestigateName = inInvstId,
+                Complaint = isComplaint ? 1 : 0,
+                IsEnabled = true,
+                AssignedSurveyors = new ObservableCollection<Surveyor> { new Surveyor { EventId = inEventId, InvestigateID = inInvstId, ResidentID = inResidentId, SurveyorID = inStaffId, SurveyorName = inStaffId, Notes = "" } },
+                Probes = new ObservableCollection<InvestigateModel.Probe>()
+            };
+            var group = residentgroups.FirstOrDefault(g => g.Resident.NgsResidentId == inResidentId);
+            (group?.Investigations ?? investigations).Add(invest);
+            return invest;
         }
 
         public string RemoveInvestigation(string inEventId, string inInvstId, string inResidentId, string inStaffId, string inDeletionReason)
         {
-            throw new NotImplementedException();
+            var found = Find(inInvstId, inResidentId);
+            if (found == null)
+                return "Investigation not found.";
+            found.InvestDeleted = true;
+            found.InvestDeletedRsn = inDeletionReason;
+            return "";
         }
 
         public string SaveSurveyor(Surveyor inSrvyr)
         {
-            throw new NotImplementedException();
+            var found = Find(inSrvyr.InvestigateID, inSrvyr.ResidentID);
+            if (found == null)
+                return inSrvyr.Notes;
+            found.StaffInvestigativeDocumentation = inSrvyr.Notes;
+            found.AllInvestigativeDocumentation = string.Join("\r\n", found.AssignedSurveyors.Where(sv => sv.SurveyorID != inSrvyr.SurveyorID).Select(sv => sv.Notes).Concat(new[] { inSrvyr.Notes }).Where(n => !string.IsNullOrEmpty(n)));
+            return found.AllInvestigativeDocumentation;
         }
 
         public string SaveCENotes(InvestigateModel.Probe inProbe)
         {
-            throw new NotImplementedException();
+            // A single surveyor's notes are all the notes there are.
+            inProbe.StaffNotesHolder = inProbe.Notes;
+            inProbe.AllSurveyorNotes = inProbe.Notes;
+            return inProbe.AllSurveyorNotes;
         }
 
         /// <summary>
@@ -150,17 +247,39 @@ namespace Bravilio.NH.Service.DesignTime
 
         public ResidentGroupModel GetInvestigationForResident(string inEventId, string inResidentId)
         {
-            throw new NotImplementedException();
+            return residentgroups.FirstOrDefault(g => g.Resident.NgsResidentId == inResidentId);
         }
 
         public List<InvestigationGroupModel> GetInvestigationsByInvestId(string inEventId)
         {
-            throw new NotImplementedException();
+            return residentgroups.SelectMany(g => g.Investigations).Select(i => i.InvestigateID).Distinct()
+                .Select(id => Group(id, i => !i.InvestDeleted)).ToList();
         }
 
         public Bravilio.NH.InvestigationServiceReference.MoveInvestigationsToNewResidentResponse MoveInvestigationResponses(string sourceResidentID, string destinationResidentID, string investID)
         {
-            throw new NotImplementedException();
+            var found = Find(investID, sourceResidentID);
+            if (found != null)
+                found.ResidentID = destinationResidentID;
+            return new Bravilio.NH.InvestigationServiceReference.MoveInvestigationsToNewResidentResponse();
+        }
+
+        /// <summary>The sample investigation of that pathway and resident, or null.</summary>
+        private InvestigateModel Find(string inInvstId, string inResidentId)
+        {
+            return residentgroups.SelectMany(g => g.Investigations).FirstOrDefault(i => i.InvestigateID == inInvstId && i.ResidentID == inResidentId);
+        }
+
+        private InvestigationGroupModel Group(string inInvstId, Func<InvestigateModel, bool> inWhich)
+        {
+            var members = residentgroups.SelectMany(g => g.Investigations).Where(i => i.InvestigateID == inInvstId && inWhich(i)).ToList();
+            return new InvestigationGroupModel
+            {
+                EventID = App.EventId,
+                InvestigateID = inInvstId,
+                InvestigateName = members.Select(i => i.InvestigateName).FirstOrDefault() ?? inInvstId,
+                Investigations = new ObservableCollection<InvestigateModel>(members)
+            };
         }
 
         /// <summary>

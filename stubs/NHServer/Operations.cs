@@ -14,11 +14,17 @@ namespace NHServer
         readonly Store _store;
         static readonly string[] ReadVerbs = { "Get", "Search", "Find", "Load" };
         static readonly string[] WriteVerbs = { "Save", "Add", "Update", "Set", "Insert", "Upload" };
-        static readonly string[] RemoveVerbs = { "Remove", "Delete" };
+        static readonly string[] RemoveVerbs = { "Remove", "Delete", "Reset", "Clear" };
 
         public Operations(Store store) { _store = store; }
 
+        /// <summary>Runs one operation at a time: a handler's reads and writes belong together.</summary>
         public object Invoke(Operation op, object request)
+        {
+            lock (_store) return Run(op, request);
+        }
+
+        object Run(Operation op, object request)
         {
             MethodInfo handler = GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic)
                 .FirstOrDefault(m => m.Name == op.Name && m.GetParameters().Length == 1 && m.GetParameters()[0].ParameterType == op.RequestType);

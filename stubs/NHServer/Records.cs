@@ -127,11 +127,19 @@ namespace NHServer
         {
             foreach (var f in filter)
             {
-                Member m = Find(record.GetType(), f.Key);
+                Member m = Find(record.GetType(), f.Key) ?? KeyAlias(record.GetType(), f.Key);
                 if (m == null || !IsScalar(m.Type)) continue;
                 if (!string.Equals(Text(m.Get(record)), Text(f.Value), StringComparison.OrdinalIgnoreCase)) return false;
             }
             return true;
+        }
+
+        /// <summary>A request's "EventKey"/"ResidentKey" names the record's eventId/ngsResidentId.</summary>
+        static Member KeyAlias(Type t, string name)
+        {
+            if (!name.EndsWith("Key") || name == "Key") return null;
+            string stem = name.Substring(0, name.Length - 3);
+            return Find(t, stem + "Id") ?? Find(t, "ngs" + stem + "Id");
         }
 
         public static string Text(object v) => v is DateTime d ? d.ToString("s") : v is bool b ? (b ? "true" : "false")

@@ -8,8 +8,8 @@ namespace Bravilio.NH.Service.DesignTime
 {
     /// <summary>
     /// Design-time resident service that serves three fixed residents built once in the
-    /// constructor. Only the read operations are answered; other members throw
-    /// NotImplementedException, so screens that call them fail at design time.
+    /// constructor. Queries read them; saves change them (and the removals, closed records and
+    /// interview documents kept beside them) in memory.
     /// </summary>
     public class ResidentService : IResidentService
     {
@@ -17,6 +17,11 @@ namespace Bravilio.NH.Service.DesignTime
         private List<ResidentModel> residents;
         private List<CareAreaResidentsModel> caresidents;
         private List<SampleAreaResidentsModel> saresidents;
+        private Dictionary<string, ClosedRecordResidentModel> closedRecords = new Dictionary<string, ClosedRecordResidentModel>();
+        private List<ResidentSurveyorRemovedModel> surveyorRemoved = new List<ResidentSurveyorRemovedModel>();
+        private List<ResidentCareAreaRemovedModel> careAreaRemoved = new List<ResidentCareAreaRemovedModel>();
+        /// <summary>Interview documents by resident id and care area ("1-CA004").</summary>
+        private Dictionary<string, string> interviewDocs = new Dictionary<string, string>();
 
         #region Constructors
 
@@ -112,77 +117,123 @@ namespace Bravilio.NH.Service.DesignTime
 
         public ClosedRecordResidentModel GetClosedRecordCandidate(string inEventId, string inResidentId)
         {
-            throw new System.NotImplementedException();
+            return GetClosedRecordCandidatesForEvent(inEventId).Find(r => r.NgsResidentId == inResidentId);
         }
 
         public List<ClosedRecordResidentModel> GetClosedRecordCandidatesForEvent(string inEventId, bool includeFacility = false)
         {
-            throw new System.NotImplementedException();
+            // The discharged residents of the event are the closed records.
+            return GetAllIncClosedResidentsForEvent(inEventId).FindAll(r => residents.Exists(res => res.NgsResidentId == r.NgsResidentId && res.DischargeSwitch == 1));
         }
 
         public List<SampleMenuModel> GetSampleMenuForEvent(string inEventId)
         {
-            throw new System.NotImplementedException();
+            return caresidents.Select(ca => GetSampleMenuItem(inEventId, ca.CareAreaId)).ToList();
         }
 
         public SampleMenuModel GetSampleMenuItem(string inEventId, string inMenuId)
         {
-            throw new System.NotImplementedException();
+            // A care area's entry: its residents in the sample against all its residents.
+            var ca = caresidents.Find(c => c.CareAreaId == inMenuId);
+            if (ca == null)
+                return null;
+            var members = ca.ResidentModels.Where(r => r.EventId == inEventId).ToList();
+            return new SampleMenuModel
+            {
+                MenuText = ca.Description,
+                Numerator = members.Count(r => r.InvestigateSwitch == 1),
+                Denominator = members.Count,
+                Ninumerator = members.Count(r => r.InvestigateSwitch == 1 && r.IsInitialPool),
+                Nidenominator = members.Count(r => r.IsInitialPool),
+                SubCareAreas = new List<SampleMenuModel>()
+            };
         }
 
         public System.Collections.Generic.Dictionary<string, string> GetSampleMenuMapForMenu(string inMenuId)
         {
-            throw new System.NotImplementedException();
+            return caresidents.FindAll(c => c.CareAreaId == inMenuId).ToDictionary(c => c.CareAreaId, c => c.Description);
         }
 
         public List<ClosedRecordResidentModel> GetAllIncClosedResidentsForEvent(string inEventId, bool includeFacility = false)
         {
-            throw new System.NotImplementedException();
+            return residents.FindAll(r => r.EventId == inEventId).Select(r =>
+            {
+                ClosedRecordResidentModel closed;
+                if (!closedRecords.TryGetValue(r.NgsResidentId, out closed))
+                {
+                    closed = new ClosedRecordResidentModel
+                    {
+                        NgsResidentId = r.NgsResidentId,
+                        EventId = r.EventId,
+                        LastName = r.LastName,
+                        FirstName = r.FirstName,
+                        MiddleName = r.MiddleName,
+                        SurveyResidentNum = r.SurveyResidentNum,
+                        MdsResidentNum = r.MdsResidentNum,
+                        OffsiteSwitch = r.OffsiteSwitch,
+                        IntakeResidentId = r.IntakeResidentId,
+                        ResidentInterviewReasons = r.ResidentInterviewReasons
+                    };
+                }
+                return closed;
+            }).ToList();
         }
 
         public bool FinalizeClosedRecordSample(string inEventId)
         {
-            throw new System.NotImplementedException();
+            return GetClosedRecordCandidatesForEvent(inEventId).Exists(r => r.ClosedRecordSelectedSwitch == 1);
         }
 
         public bool copySampleDocForResidentCareArea(string inEventId, string inResidentID, string inToCareAreaId, string inFromCareAreaId, string inSurveyorId)
         {
-            throw new System.NotImplementedException();
+            string doc;
+            if (!interviewDocs.TryGetValue(inResidentID + "-" + inFromCareAreaId, out doc))
+                return false;
+            interviewDocs[inResidentID + "-" + inToCareAreaId] = doc;
+            return true;
         }
 
         public void GetAreasNeededByEventId(string inEventId, out bool needsDialysis, out bool needsHospice, out bool needsVent, out int tbpFurtherInvestigateCount, out int tbpNoIssueCount, out int infectionTaskResidentsWithTBPNoIssueCount)
         {
-            throw new System.NotImplementedException();
+            var ofEvent = residents.FindAll(r => r.EventId == inEventId);
+            needsDialysis = ofEvent.Exists(r => r.CareAreas.Any(c => c.Description == "Dialysis"));
+            needsHospice = ofEvent.Exists(r => r.CareAreas.Any(c => c.Description == "Hospice"));
+            needsVent = ofEvent.Exists(r => r.CareAreas.Any(c => c.Description == "Ventilator"));
+            tbpFurtherInvestigateCount = ofEvent.Count(r => r.InvestigateSwitch == 1);
+            tbpNoIssueCount = ofEvent.Count(r => r.InvestigateSwitch == 0);
+            infectionTaskResidentsWithTBPNoIssueCount = ofEvent.Count(r => r.InvestigateSwitch == 0 && r.CareAreas.Any(c => c.Description == "Infection"));
         }
 
         public string GetRoCompIPScreeningCriteriaForResidentAndEvent(string inEventId, string inResidentInternalId)
         {
-            throw new System.NotImplementedException();
+            // The sample residents were not screened for the RO comparison.
+            return residents.Find(r => r.NgsResidentId == inResidentInternalId && r.EventId == inEventId)?.SAInitialPoolStatus ?? "";
         }
 
         public void SetFacilityResidentId()
         {
-            throw new System.NotImplementedException();
+            App.FacilityResidentId = residents.Select(r => r.IntakeResidentId).FirstOrDefault(id => !string.IsNullOrEmpty(id)) ?? App.FacilityResidentId;
         }
 
         public string GetSurveyorRemovedTextforEventAndResident(string inEventId, string inResidentInternalId)
         {
-            throw new System.NotImplementedException();
+            return string.Join(", ", surveyorRemoved.FindAll(r => r.EventId == inEventId && r.NgsResidentId == inResidentInternalId).Select(r => r.StaffId + ": " + r.ReasonRemovedCode + (string.IsNullOrEmpty(r.OtherText) ? "" : " " + r.OtherText)));
         }
 
         public ResidentSurveyorRemovedModel GetSpecificResidentSurveyorRemoved(string inResidentInternalId, string inEventId, string inSurveyorId)
         {
-            throw new System.NotImplementedException();
+            return surveyorRemoved.Find(r => r.NgsResidentId == inResidentInternalId && r.EventId == inEventId && r.StaffId == inSurveyorId);
         }
 
         public bool ResidentHasInitialPoolData(string inResidentId, string inEventId)
         {
-            throw new System.NotImplementedException();
+            var resident = residents.Find(r => r.NgsResidentId == inResidentId && r.EventId == inEventId);
+            return resident != null && (resident.IsInitialPool || resident.CareAreas.Count > 0 || resident.ResidentInterviewReasons.Count > 0);
         }
 
         public bool ResetResidentSurveyorRemoved(ResidentSurveyorRemovedModel inResidentSurveyorRemoved)
         {
-            throw new System.NotImplementedException();
+            return surveyorRemoved.RemoveAll(r => r.NgsResidentId == inResidentSurveyorRemoved.NgsResidentId && r.EventId == inResidentSurveyorRemoved.EventId && r.StaffId == inResidentSurveyorRemoved.StaffId) > 0;
         }
 
         public List<ResidentModel> GetResidentsForEventAndInvestigateSwitch(string inEventId, int inInvestigateSwitch, bool includeFacility = false)
@@ -208,92 +259,157 @@ namespace Bravilio.NH.Service.DesignTime
 
         public MoveInterviewsAndSurveysToNewResidentResponse MoveInterviewResponses(string sourceResidentID, string destinationResidentID, System.Collections.Generic.List<string> interviewTypes)
         {
-            throw new System.NotImplementedException();
+            var source = residents.Find(r => r.NgsResidentId == sourceResidentID);
+            var destination = residents.Find(r => r.NgsResidentId == destinationResidentID);
+            if (source == null || destination == null)
+                return new MoveInterviewsAndSurveysToNewResidentResponse { IsSuccess = false, ErrorMessage = "Resident not found." };
+            foreach (var ca in source.CareAreas.ToList())
+            {
+                ca.NgsResidentId = destinationResidentID;
+                destination.CareAreas.Add(ca);
+            }
+            source.CareAreas.Clear();
+            return new MoveInterviewsAndSurveysToNewResidentResponse { IsSuccess = true, ErrorMessage = "" };
         }
 
         public DeleteResidentResponse DeleteResident(string eesidentId)
         {
-            throw new System.NotImplementedException();
+            bool removed = residents.RemoveAll(r => r.NgsResidentId == eesidentId) > 0;
+            return new DeleteResidentResponse { success = removed, message = removed ? "" : "Resident not found." };
         }
 
         public string CalculateUnnecessaryMedications(string inEventId)
         {
-            throw new System.NotImplementedException();
+            // Residents not prohibited from the selection are selected.
+            foreach (var r in residents.FindAll(res => res.EventId == inEventId))
+                r.UnnecMedSelectionSwitch = r.UnnecMedSelectionProhibitionSwitch == "1" ? "0" : "1";
+            return "";
         }
 
         public ResidentModel SaveResident(ResidentModel inResident, bool deleteData = false)
         {
-            throw new System.NotImplementedException();
+            int index = residents.FindIndex(r => r.NgsResidentId == inResident.NgsResidentId);
+            if (index < 0)
+            {
+                if (string.IsNullOrEmpty(inResident.NgsResidentId))
+                    inResident.NgsResidentId = (residents.Count + 1).ToString();
+                residents.Add(inResident);
+            }
+            else
+            {
+                residents[index] = inResident;
+            }
+            if (deleteData)
+            {
+                inResident.CareAreas.Clear();
+                inResident.SampleAreas.Clear();
+            }
+            return inResident;
         }
 
         public bool SaveClosedRecordResident(ClosedRecordResidentModel inResident)
         {
-            throw new System.NotImplementedException();
+            closedRecords[inResident.NgsResidentId] = inResident;
+            return true;
         }
 
         public System.Collections.ObjectModel.ObservableCollection<ResidentInterviewReasonModel> SaveResidentInterviewReasons(string inResidentInternalId, System.Collections.ObjectModel.ObservableCollection<ResidentInterviewReasonModel> inResidentInterviewReasons)
         {
-            throw new System.NotImplementedException();
+            var resident = residents.Find(r => r.NgsResidentId == inResidentInternalId);
+            if (resident != null)
+                resident.ResidentInterviewReasons = inResidentInterviewReasons;
+            return inResidentInterviewReasons;
         }
 
         public System.Collections.ObjectModel.ObservableCollection<ResidentSurveyorSortModel> SaveResidentSurveyorSorts(string inResidentInternalId, System.Collections.ObjectModel.ObservableCollection<ResidentSurveyorSortModel> inResidentSurveyorSorts)
         {
-            throw new System.NotImplementedException();
+            var resident = residents.Find(r => r.NgsResidentId == inResidentInternalId);
+            if (resident != null)
+                resident.SurveyorSorts = inResidentSurveyorSorts;
+            return inResidentSurveyorSorts;
         }
 
         public void ResetSurveyorSorts()
         {
-            throw new System.NotImplementedException();
+            foreach (var r in residents)
+                r.SurveyorSorts = new System.Collections.ObjectModel.ObservableCollection<ResidentSurveyorSortModel>(r.SurveyorSorts.Where(sort => sort.StaffId != App.StaffId));
         }
 
         public ResidentSurveyorRemovedModel SaveResidentSurveyorRemoved(ResidentSurveyorRemovedModel inResidentSurveyorRemoved)
         {
-            throw new System.NotImplementedException();
+            ResetResidentSurveyorRemoved(inResidentSurveyorRemoved);
+            surveyorRemoved.Add(inResidentSurveyorRemoved);
+            return inResidentSurveyorRemoved;
         }
 
         public void SaveResidentCareAreas(System.Collections.ObjectModel.ObservableCollection<ResidentTriggeredCareAreaModel> inCAResp)
         {
-            throw new System.NotImplementedException();
+            foreach (var byResident in inCAResp.GroupBy(ca => ca.NgsResidentId))
+            {
+                var resident = residents.Find(r => r.NgsResidentId == byResident.Key);
+                if (resident != null)
+                    resident.CareAreas = new System.Collections.ObjectModel.ObservableCollection<ResidentTriggeredCareAreaModel>(byResident);
+            }
         }
 
         public void SaveSingleCareAreasResponse(ResidentTriggeredCareAreaRespModel inCAResp, bool skipRules = false)
         {
-            throw new System.NotImplementedException();
+            var careArea = residents.Find(r => r.NgsResidentId == inCAResp.NgsResidentId)?.CareAreas.FirstOrDefault(ca => ca.CareAreaId == inCAResp.CareAreaId);
+            if (careArea == null)
+                return;
+            if (careArea.InterviewResps == null)
+                careArea.InterviewResps = new System.Collections.ObjectModel.ObservableCollection<ResidentTriggeredCareAreaRespModel>();
+            var old = careArea.InterviewResps.FirstOrDefault(r => r.InterviewType == inCAResp.InterviewType && r.SurveyorId == inCAResp.SurveyorId);
+            if (old != null)
+                careArea.InterviewResps.Remove(old);
+            careArea.InterviewResps.Add(inCAResp);
         }
 
         public string getInterviewDocForResidentCareArea(string inEventId, string inResidentID, string inCareAreaId, string inSurveyorId = null)
         {
-            throw new System.NotImplementedException();
+            string doc;
+            return interviewDocs.TryGetValue(inResidentID + "-" + inCareAreaId, out doc) ? doc : "";
         }
 
         public string ProhibitResidentFromUnnecessaryMedicationsSelection(ResidentModel inResident)
         {
-            throw new System.NotImplementedException();
+            inResident.UnnecMedSelectionProhibitionSwitch = "1";
+            inResident.UnnecMedSelectionSwitch = "0";
+            return null;
         }
 
         public string AllowResidentInUnnecessaryMedicationsSelection(ResidentModel inResident)
         {
-            throw new System.NotImplementedException();
+            inResident.UnnecMedSelectionProhibitionSwitch = "0";
+            return null;
         }
 
         public ResidentCareAreaRemovedModel GetSpecificResidentCareAreaRemoved(string inResidentInternalId, string inEventId, string inCareAreaId)
         {
-            throw new System.NotImplementedException();
+            return careAreaRemoved.Find(r => r.NgsResidentId == inResidentInternalId && r.EventId == inEventId && r.CareAreaId == inCareAreaId);
         }
 
         public bool ResetResidentCareAreaRemoved(ResidentCareAreaRemovedModel inResidentCareAreaRemoved)
         {
-            throw new System.NotImplementedException();
+            return careAreaRemoved.RemoveAll(r => r.NgsResidentId == inResidentCareAreaRemoved.NgsResidentId && r.EventId == inResidentCareAreaRemoved.EventId && r.CareAreaId == inResidentCareAreaRemoved.CareAreaId) > 0;
         }
 
         public ResidentCareAreaRemovedModel SaveResidentCareAreaRemoved(ResidentCareAreaRemovedModel inResidentCareAreaRemoved)
         {
-            throw new System.NotImplementedException();
+            ResetResidentCareAreaRemoved(inResidentCareAreaRemoved);
+            careAreaRemoved.Add(inResidentCareAreaRemoved);
+            return inResidentCareAreaRemoved;
         }
 
         public bool clearIntakeResidentId(string intakeResidentId, string intakeId, System.Collections.Generic.List<string> taskNames)
         {
-            throw new System.NotImplementedException();
+            bool any = false;
+            foreach (var r in residents.FindAll(res => res.NgsResidentId == intakeResidentId && res.IntakeResidentId == intakeId))
+            {
+                r.IntakeResidentId = null;
+                any = true;
+            }
+            return any;
         }
 
         #endregion

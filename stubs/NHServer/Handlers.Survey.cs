@@ -205,7 +205,7 @@ namespace NHServer
         /// <summary>The reference documents are up to date when every resources report's file is in the server's documents folder.</summary>
         object GetPdfFiles(Bravilio.NH.DownloadServiceReference.GetPdfFilesRequest request)
         {
-            string folder = System.Configuration.ConfigurationManager.AppSettings["Documents"] ?? Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "documents");
+            string folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, System.Configuration.ConfigurationManager.AppSettings["Documents"] ?? "documents");
             var missing = PAll("Report", "ReportMetadata", m => Eq(m.context, "Resources") && !Blank(m.fileName) && !File.Exists(Path.Combine(folder, (string)m.fileName)))
                 .Select(m => (string)m.fileName).ToList();
             dynamic resp = PNew("Download", "GetPdfFilesResponse");

@@ -95,11 +95,10 @@ namespace Infragistics.Win.UltraWinDataSource
 
     public partial class CellDataRequestedEventArgs : EventArgs
     {
-        public CellDataRequestedEventArgs(UltraDataRow row, UltraDataColumn column) { Row = row; Column = column; CacheData = true; }
+        public CellDataRequestedEventArgs(UltraDataRow row, UltraDataColumn column) { Row = row; Column = column; }
         public UltraDataRow Row { get; private set; }
         public UltraDataColumn Column { get; private set; }
         public object Data { get; set; }
-        public bool CacheData { get; set; }
     }
 
     public partial class CellDataUpdatingEventArgs : CancelEventArgs
@@ -177,7 +176,7 @@ namespace Infragistics.Win.UltraWinDataSource
             if (row.Cache.TryGetValue(column.Key, out v)) return v;
             CellDataRequestedEventArgs e = new CellDataRequestedEventArgs(row, column);
             if (CellDataRequested != null) CellDataRequested(this, e);
-            if (e.CacheData) row.Cache[column.Key] = e.Data;
+            row.Cache[column.Key] = e.Data;
             return e.Data;
         }
 

@@ -175,11 +175,6 @@ namespace Infragistics.Win.UltraWinEditors
         {
             foreach (KnownColor c in Enum.GetValues(typeof(KnownColor))) Items.Add(c.ToString());
         }
-        public Color Color
-        {
-            get { return SelectedItem == null ? Color.Empty : Color.FromName((string)SelectedItem); }
-            set { SelectedItem = value.IsKnownColor ? value.ToKnownColor().ToString() : null; }
-        }
     }
 
     public partial class UltraFontNameEditor : System.Windows.Forms.ComboBox

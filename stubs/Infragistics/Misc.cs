@@ -64,7 +64,6 @@ namespace Infragistics.Win.Misc
     {
         public UltraPopupControlContainer() { }
         public UltraPopupControlContainer(IContainer container) { if (container != null) container.Add(this); }
-        public Control PopupControl { get; set; }
     }
 
     public partial class UltraValidator : Component

@@ -1,6 +1,5 @@
 // Stand-ins for the smaller Infragistics types the repository names (calculation manager, dock
 // manager, chart, formatted link label, list view, scroll bar element), written from the callers.
-using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 
@@ -15,23 +14,11 @@ namespace Infragistics.Win.UltraWinCalcManager
 
 namespace Infragistics.Win.UltraWinDock
 {
-    /// <summary>Holds the panes docked to the edges of its host control and shows each there.</summary>
+    /// <summary>Dock manager component; the repository only creates it (no pane is given to it).</summary>
     public partial class UltraDockManager : Component
     {
-        private readonly List<Control> _panes = new List<Control>();
         public UltraDockManager() { }
         public UltraDockManager(IContainer container) { if (container != null) container.Add(this); }
-
-        public Control HostControl { get; set; }
-        public IList<Control> Panes { get { return _panes; } }
-
-        /// <summary>Docks the control to the given side of the host and keeps it as a pane.</summary>
-        public void DockControl(Control control, DockStyle side)
-        {
-            _panes.Add(control);
-            control.Dock = side;
-            if (HostControl != null && control.Parent != HostControl) HostControl.Controls.Add(control);
-        }
     }
 }
 

@@ -70,8 +70,7 @@ namespace Infragistics.Win.UltraWinTabControl
 
     public partial class SelectedTabChangedEventArgs : EventArgs
     {
-        public SelectedTabChangedEventArgs(UltraTab previousSelectedTab, UltraTab tab) { PreviousSelectedTab = previousSelectedTab; Tab = tab; }
-        public UltraTab PreviousSelectedTab { get; private set; }
+        public SelectedTabChangedEventArgs(UltraTab tab) { Tab = tab; }
         public UltraTab Tab { get; private set; }
     }
 
@@ -83,7 +82,6 @@ namespace Infragistics.Win.UltraWinTabControl
         private readonly UltraTabsCollection _tabs;
         private readonly SharedControlsCollection _shared = new SharedControlsCollection();
         private UltraTabSharedControlsPage _sharedPage;
-        private TabPage _previous;
 
         public UltraTabControl() { _tabs = new UltraTabsCollection(this); }
 
@@ -120,9 +118,7 @@ namespace Infragistics.Win.UltraWinTabControl
         {
             base.OnSelectedIndexChanged(e);
             PlaceSharedPage();
-            UltraTab prev = _previous == null ? null : new UltraTab(_previous);
-            _previous = base.SelectedTab;
-            if (SelectedTabChanged != null) SelectedTabChanged(this, new SelectedTabChangedEventArgs(prev, SelectedTab));
+            if (SelectedTabChanged != null) SelectedTabChanged(this, new SelectedTabChangedEventArgs(SelectedTab));
         }
 
         protected override Control.ControlCollection CreateControlsInstance() { return new UltraTabControlCollection(this); }

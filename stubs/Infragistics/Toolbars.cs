@@ -83,7 +83,6 @@ namespace Infragistics.Win.UltraWinToolbars
         public object Tag { get; set; }
         public SharedProps SharedProps { get { return Root._shared; } }
         public InstanceProps InstanceProps { get { return _instance; } }
-        public bool EnabledResolved { get { return SharedProps.Enabled; } }
 
         /// <summary>The root tool of the key (this tool when it is the root or unattached).</summary>
         internal ToolBase Root { get { return RootTool ?? this; } }
@@ -174,7 +173,6 @@ namespace Infragistics.Win.UltraWinToolbars
         public StateButtonTool(string key) : this(key, "") { }
         public StateButtonTool(string key, string optionSetKey) : base(key) { OptionSetKey = optionSetKey; }
         public string OptionSetKey { get; set; }
-        public MenuDisplayStyle MenuDisplayStyle { get; set; }
 
         /// <summary>Shared by every instance of the key; a change raises the manager's ToolClick.</summary>
         public bool Checked
@@ -212,12 +210,7 @@ namespace Infragistics.Win.UltraWinToolbars
             else item = new ToolStripButton();
             item.Click += delegate
             {
-                bool next = !Checked;
-                UltraToolbarsManager m = OwningManager;
-                string set = ((StateButtonTool)Root).OptionSetKey;
-                if (!next && !string.IsNullOrEmpty(set) && m != null && m.OptionSets.Exists(set) && !m.OptionSets[set].AllowAllUp) next = true;
-                if (next == Checked) { RaiseClick(); return; }
-                SetChecked(next, true);
+                SetChecked(!Checked, true);
             };
             return item;
         }
@@ -231,8 +224,6 @@ namespace Infragistics.Win.UltraWinToolbars
             if (mi != null) mi.Checked = Checked;
         }
     }
-
-    public enum MenuDisplayStyle { Default, DisplayCheckmark, DisplayToolImage }
 
     /// <summary>A tool that holds text; the text is shared by every instance of the key.</summary>
     public partial class TextBoxTool : ToolBase
@@ -294,12 +285,6 @@ namespace Infragistics.Win.UltraWinToolbars
         {
             get { return ((ComboBoxTool)Root)._selected; }
             set { Select(value); }
-        }
-
-        public int SelectedIndex
-        {
-            get { return SelectedItem == null ? -1 : ValueList.ValueListItems.IndexOf(SelectedItem); }
-            set { Select(value < 0 ? null : ValueList.ValueListItems[value]); }
         }
 
         /// <summary>The DataValue of the chosen item, else the text; setting it picks the item with that value or text.</summary>
@@ -445,7 +430,6 @@ namespace Infragistics.Win.UltraWinToolbars
     {
         public OptionSet(string key) { Key = key; }
         public string Key { get; private set; }
-        public bool AllowAllUp { get; set; }
     }
 
     public partial class OptionSetsCollection : IEnumerable
@@ -525,7 +509,6 @@ namespace Infragistics.Win.UltraWinToolbars
         public ToolsCollection NonInheritedTools { get { return _tools; } }
         public ToolsCollection Tools { get { return _tools; } }
         public Size FloatingSize { get; set; }
-        public bool IsMainMenuBar { get; set; }
 
         /// <summary>Whether the toolbar is shown; kept apart from the control's own visibility.</summary>
         public new bool Visible
@@ -659,12 +642,9 @@ namespace Infragistics.Win.UltraWinToolbars
 
     public partial class ToolClickEventArgs : EventArgs
     {
-        public ToolClickEventArgs(ToolBase tool, ListToolItem listToolItem) { Tool = tool; ListToolItem = listToolItem; }
+        public ToolClickEventArgs(ToolBase tool) { Tool = tool; }
         public ToolBase Tool { get; private set; }
-        public ListToolItem ListToolItem { get; private set; }
     }
-
-    public partial class ListToolItem { }
 
     public partial class ToolEventArgs : EventArgs
     {
@@ -722,12 +702,6 @@ namespace Infragistics.Win.UltraWinToolbars
             Rebuild();
         }
 
-        public string GetContextMenuUltra(Control control)
-        {
-            string key;
-            return _contextMenus.TryGetValue(control, out key) ? key : null;
-        }
-
         internal void AddDockArea(UltraToolbarsDockArea area)
         {
             if (!_areas.Contains(area)) _areas.Add(area);
@@ -747,7 +721,7 @@ namespace Infragistics.Win.UltraWinToolbars
 
         internal void OnToolClick(ToolBase tool)
         {
-            if (ToolClick != null) ToolClick(this, new ToolClickEventArgs(tool, null));
+            if (ToolClick != null) ToolClick(this, new ToolClickEventArgs(tool));
         }
 
         internal void OnToolValueChanged(ToolBase tool)

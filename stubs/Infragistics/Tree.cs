@@ -109,7 +109,6 @@ namespace Infragistics.Win.UltraWinTree
         }
 
         public int IndexOf(UltraTreeNode node) { return _inner.IndexOf(node); }
-        public bool Exists(string key) { return IndexOf(key) >= 0; }
         public object GetItem(int index) { return _inner[index]; }
         public IEnumerator GetEnumerator() { return _inner.GetEnumerator(); }
 
@@ -393,11 +392,8 @@ namespace Infragistics.Win.UltraWinTree
         public new event AfterNodeSelectEventHandler AfterSelect;
         public new event BeforeNodeSelectEventHandler BeforeSelect;
         public new event AfterNodeChangedEventHandler AfterExpand;
-        public new event AfterNodeChangedEventHandler AfterCollapse;
         public new event BeforeNodeChangedEventHandler BeforeExpand;
-        public new event BeforeNodeChangedEventHandler BeforeCollapse;
         public new event BeforeCheckEventHandler BeforeCheck;
-        public new event AfterNodeChangedEventHandler AfterCheck;
         public event EventHandler SelectionDragStart;
 
         public new TreeNodesCollection Nodes { get { return _nodes ?? (_nodes = new TreeNodesCollection(base.Nodes, this, null)); } }
@@ -426,7 +422,6 @@ namespace Infragistics.Win.UltraWinTree
         }
 
         public UltraTreeNode GetNodeFromPoint(Point point) { return GetNodeAt(point) as UltraTreeNode; }
-        public UltraTreeNode GetNodeFromPoint(int x, int y) { return GetNodeAt(x, y) as UltraTreeNode; }
 
         /// <summary>The tree's surface: holds a vertical scroll bar element while the rows overflow it.</summary>
         public UIElement UIElement
@@ -532,32 +527,12 @@ namespace Infragistics.Win.UltraWinTree
             if (AfterExpand != null) AfterExpand(this, new NodeEventArgs((UltraTreeNode)e.Node));
         }
 
-        protected override void OnBeforeCollapse(TreeViewCancelEventArgs e)
-        {
-            base.OnBeforeCollapse(e);
-            CancelableNodeEventArgs ce = new CancelableNodeEventArgs((UltraTreeNode)e.Node);
-            if (BeforeCollapse != null) BeforeCollapse(this, ce);
-            e.Cancel = ce.Cancel;
-        }
-
-        protected override void OnAfterCollapse(TreeViewEventArgs e)
-        {
-            base.OnAfterCollapse(e);
-            if (AfterCollapse != null) AfterCollapse(this, new NodeEventArgs((UltraTreeNode)e.Node));
-        }
-
         protected override void OnBeforeCheck(TreeViewCancelEventArgs e)
         {
             base.OnBeforeCheck(e);
             BeforeCheckEventArgs ce = new BeforeCheckEventArgs((UltraTreeNode)e.Node, e.Node.Checked ? CheckState.Unchecked : CheckState.Checked);
             if (BeforeCheck != null) BeforeCheck(this, ce);
             e.Cancel = ce.Cancel;
-        }
-
-        protected override void OnAfterCheck(TreeViewEventArgs e)
-        {
-            base.OnAfterCheck(e);
-            if (AfterCheck != null) AfterCheck(this, new NodeEventArgs((UltraTreeNode)e.Node));
         }
 
         protected override void OnItemDrag(ItemDragEventArgs e)

@@ -113,6 +113,20 @@ namespace Bravilio.NH.Model {
         }
 
         /// <summary>
+        /// The probe's answer whose entry holds a response record. Choosing one gives its entry a
+        /// record (kept if it had one) and clears the others' records.
+        /// </summary>
+        public PotentialInterviewResponse SelectedAnswer {
+            get { return Probe.Answers.FirstOrDefault(p => AnswerList.Any(a => a.AnswerID == p.responseId && a.SOAPObject != null)); }
+            set {
+                foreach (CareAreaProbeResponseAnswerModel answer in AnswerList) {
+                    answer.SOAPObject = value != null && answer.AnswerID == value.responseId ? (answer.SOAPObject ?? new InterviewResponse()) : null;
+                }
+                RaisePropertyChanged("SelectedAnswer");
+            }
+        }
+
+        /// <summary>
         /// A resident's response to one probe of a care area; its answers start from the probe's answers.
         /// </summary>
         public CareAreaProbeResponseModel(ResidentModel inResident, CareAreaProbeModel inProbe) {
@@ -120,6 +134,7 @@ namespace Bravilio.NH.Model {
             Probe = inProbe;
             CareAreaID = inProbe.CareAreaId;
             InterviewType = inProbe.InterviewType;
+            AnswerList = new ObservableCollection<CareAreaProbeResponseAnswerModel>(inProbe.Answers.Select(a => new CareAreaProbeResponseAnswerModel { AnswerID = a.responseId }));
         }
     }
 }

@@ -49,6 +49,8 @@ namespace Bravilio.NH
                 return;
             }
 
+            // The endpoints take the server address of the setting before any port client is made.
+            ServiceEndpoints.Configure();
             // The locator's container must be filled before the survey set-up asks for services
             // and before MainWindow binds to its view models.
             ViewModelLocator.Init();

@@ -36,10 +36,11 @@ namespace Infragistics.Win.UltraWinEditors
         private int _spacing;
         private UIElementBorderStyle _borderStyle = UIElementBorderStyle.Default;
         private bool _rebuilding;
+        private bool _initializing;
 
         public UltraOptionSet()
         {
-            _items.Changed += delegate { _checkedIndex = -1; Rebuild(); };
+            _items.Changed += delegate { if (!_initializing) _checkedIndex = -1; Rebuild(); };
         }
 
         public event EventHandler ValueChanged;
@@ -67,6 +68,8 @@ namespace Infragistics.Win.UltraWinEditors
             get { return _checkedIndex; }
             set
             {
+                // Between BeginInit and EndInit the index is held, as the designer sets it before the items.
+                if (_initializing) { _checkedIndex = value; return; }
                 if (value < -1 || value >= _items.Count) throw new ArgumentOutOfRangeException("value");
                 if (_checkedIndex == value) return;
                 _checkedIndex = value;
@@ -124,8 +127,15 @@ namespace Infragistics.Win.UltraWinEditors
             _rebuilding = false;
         }
 
-        public void BeginInit() { }
-        public void EndInit() { }
+        public void BeginInit() { _initializing = true; }
+
+        /// <summary>Checks the held index among the items now present, without raising ValueChanged.</summary>
+        public void EndInit()
+        {
+            _initializing = false;
+            if (_checkedIndex < -1 || _checkedIndex >= _items.Count) throw new ArgumentOutOfRangeException("CheckedIndex");
+            Rebuild();
+        }
     }
 
     public partial class UltraNumericEditor : NumericUpDown, ISupportInitialize

@@ -24,12 +24,13 @@ namespace NHServer
             var surveyors = IAll("InvestigationSurveyor", s => Eq(s.eventId, eventId));
             var residents = _store.Query(typeof(object), o => Eq(Records.Get(o, "eventId"), eventId), "Resident");
             var tasks = _store.Query(typeof(object), o => Eq(Records.Get(o, "eventId"), eventId), "FacilityTask");
+            var taskSurveyors = _store.Query(typeof(object), o => Eq(Records.Get(o, "eventId"), eventId), "FacilityTaskSurveyor");
             return PArray("NgsSrvyTeam", "NgsSurveyTeamWorkload", PAll("NgsSrvyTeam", "NgsSrvyTeam", t => Eq(t.eventId, eventId)).Select(member =>
             {
                 string staffId = member.staffId;
                 var mine = invs.Where(i => surveyors.Any(s => SameInvest(s, i) && Eq(s.staffId, staffId))).ToList();
-                var myTasks = tasks.Where(t => Records.Text(Records.Get(t, "assignedSurveyors")).Split(',').Any(id => Eq(id.Trim(), staffId))
-                    || Eq(Records.Get(t, "staffId"), staffId)).ToList();
+                var myTasks = tasks.Where(t => !Eq(Records.Get(t, "taskDeletedSwitch"), "1")
+                    && taskSurveyors.Any(s => Eq(Records.Get(s, "taskId"), Records.Get(t, "taskId")) && Eq(Records.Get(s, "staffId"), staffId))).ToList();
                 dynamic w = PNew("NgsSrvyTeam", "NgsSurveyTeamWorkload");
                 w.ngsSrvyTeam = member;
                 w.residentCount = residents.Count(r => Eq(Records.Get(r, "assignedSurveyor"), staffId));
@@ -143,12 +144,12 @@ namespace NHServer
             return PArray("Tags", "Tag", PAll("Tags", "Tag", t => Records.Scalars((object)t).Any(kv => kv.Value is string v && v.IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0)).Cast<object>());
         }
 
-        /// <summary>The tags no investigation question leads to (no template answer lists them).</summary>
+        /// <summary>The tags no investigation or facility task question leads to (no template answer lists them).</summary>
         object GetUnmappedTags(Bravilio.NH.TagsServiceReference.GetUnmappedTagsRequest request)
         {
             var mapped = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
-            foreach (dynamic ce in IAll("InvestigationCE"))
-                foreach (object r in (Array)ce.responses ?? new object[0])
+            foreach (object ce in IAll("InvestigationCE").Concat(_store.Query(PType("FacilityTask", "FacilityTaskCE"))))
+                foreach (object r in (Records.Get(ce, "responses") as Array) ?? new object[0])
                     foreach (object id in (Records.Get(r, "tagIds") as Array) ?? new object[0]) mapped.Add(Records.Text(id));
             return PArray("Tags", "Tag", PAll("Tags", "Tag", t => !mapped.Contains((string)t.tag)).Cast<object>());
         }

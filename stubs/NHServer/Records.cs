@@ -181,7 +181,7 @@ namespace NHServer
             return key;
         }
 
-        /// <summary>A record's own id: the member named as its class (tag of Tag), "&lt;Type&gt;Id", "id", or an id whose name shares a word with the class name (ngsWritingDocId of HandwritingDoc).</summary>
+        /// <summary>A record's own id: the member named as its class (tag of Tag), "&lt;Type&gt;Id", "id", or an "ngs…" id whose name shares a word with the class name (ngsWritingDocId of HandwritingDoc).</summary>
         public static Member OwnId(Type t, List<Member> ids)
         {
             var words = System.Text.RegularExpressions.Regex.Matches(t.Name, "[A-Z][a-z]{2,}").Cast<System.Text.RegularExpressions.Match>().Select(x => x.Value).ToList();
@@ -190,7 +190,7 @@ namespace NHServer
             return ids.FirstOrDefault(m => string.Equals(m.Name, t.Name + "Id", StringComparison.OrdinalIgnoreCase)
                     || string.Equals(m.Name, "ngs" + t.Name + "Id", StringComparison.OrdinalIgnoreCase))
                 ?? ids.FirstOrDefault(m => string.Equals(m.Name, "id", StringComparison.OrdinalIgnoreCase))
-                ?? ids.FirstOrDefault(m => words.Any(w => m.Name.IndexOf(w, StringComparison.OrdinalIgnoreCase) >= 0));
+                ?? ids.FirstOrDefault(m => m.Name.StartsWith("ngs") && words.Any(w => m.Name.IndexOf(w, StringComparison.OrdinalIgnoreCase) >= 0));
         }
 
         public static string Key(object record) =>

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Bravilio.NH.Server.Tests
 {
-    /// <summary>Starts stubs/NHServer on the port the clients' endpoints name, with an empty database.</summary>
+    /// <summary>Starts stubs/NHServer on the port the clients' endpoints name, with a new database (seeded).</summary>
     public sealed class ServerFixture : IDisposable
     {
         readonly Process _server;
@@ -20,7 +20,6 @@ namespace Bravilio.NH.Server.Tests
         {
             var client = (ClientSection)ConfigurationManager.GetSection("system.serviceModel/client");
             int port = client.Endpoints.Cast<ChannelEndpointElement>().First().Address.Port;
-            if (Answers(port)) return; // a server already running (started by hand) is used as it is
             string dir = Path.GetDirectoryName(typeof(ServerFixture).Assembly.Location);
             string exe = Path.GetFullPath(Path.Combine(dir, "../../../../../stubs/NHServer/bin/Release/net48/NHServer.exe"));
             bool mono = Type.GetType("Mono.Runtime") != null;
@@ -31,7 +30,10 @@ namespace Bravilio.NH.Server.Tests
                 RedirectStandardError = true
             };
             _server = Process.Start(psi);
-            _server.ErrorDataReceived += (s, e) => { if (e.Data != null) Console.Error.WriteLine(e.Data); };
+            // What the server reports (faults with their stack) goes to nhserver-tests.log in the temp folder.
+            string log = Path.Combine(Path.GetTempPath(), "nhserver-tests.log");
+            File.WriteAllText(log, "");
+            _server.ErrorDataReceived += (s, e) => { if (e.Data != null) lock (log) File.AppendAllText(log, e.Data + Environment.NewLine); };
             _server.BeginErrorReadLine();
             _server.StandardOutput.ReadLine(); // "NHServer listening on …"
             for (int i = 0; i < 50 && !Answers(port); i++) Thread.Sleep(100);

@@ -110,13 +110,21 @@ namespace Infragistics.Win.UltraWinEditors
             _rebuilding = true;
             SuspendLayout();
             Controls.Clear();
-            int top = 0;
+            int top = 0, left = 2, columnWidth = 0;
             for (int i = 0; i < _items.Count; i++)
             {
                 RadioButton rb = new RadioButton();
                 rb.Text = _items[i].DisplayText;
                 rb.AutoSize = true;
-                rb.Location = new Point(2, top);
+                // An option that does not fit below the last one starts a new column beside it.
+                if (top > 0 && top + rb.PreferredSize.Height > ClientSize.Height)
+                {
+                    left += columnWidth + _spacing;
+                    top = 0;
+                    columnWidth = 0;
+                }
+                columnWidth = Math.Max(columnWidth, rb.PreferredSize.Width);
+                rb.Location = new Point(left, top);
                 rb.Checked = i == _checkedIndex;
                 int index = i;
                 rb.CheckedChanged += delegate { if (!_rebuilding && rb.Checked) CheckedIndex = index; };
@@ -125,6 +133,12 @@ namespace Infragistics.Win.UltraWinEditors
             }
             ResumeLayout();
             _rebuilding = false;
+        }
+
+        protected override void OnSizeChanged(EventArgs e)
+        {
+            base.OnSizeChanged(e);
+            if (!_initializing && _items.Count > 1) Rebuild();
         }
 
         public void BeginInit() { _initializing = true; }

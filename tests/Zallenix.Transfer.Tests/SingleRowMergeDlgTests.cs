@@ -30,6 +30,10 @@ namespace Zallenix.Transfer.Tests
                         Assert.True(dialog.Visible);
                         Assert.Equal("Field Conflicts Exist for Table: Facility", dialog.Text);
                         Assert.Equal(1, grid.Rows.Count);
+                        var filter = dialog.Controls.Find("filterRB", true)[0];
+                        Assert.Equal(2, filter.Controls.Count);
+                        foreach (Control option in filter.Controls)
+                            Assert.True(option.Top < filter.ClientSize.Height && option.Right <= filter.ClientSize.Width, option.Text);
                         dialog.Close();
                     }
                 }

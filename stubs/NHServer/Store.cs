@@ -106,14 +106,15 @@ namespace NHServer
             return record;
         }
 
-        /// <summary>A new id for a kind: one more than the highest number among its records' keys.</summary>
+        /// <summary>A new id for a kind: one more than the highest number in its records' keys.</summary>
         public long NextId(string kind)
         {
             long max = 0;
             using (var cmd = Command("SELECT key FROM record WHERE kind = @p0", new object[] { kind }))
             using (var r = cmd.ExecuteReader())
                 while (r.Read())
-                    if (long.TryParse(r.GetString(0).Split('|').Last(), out long n) && n > max) max = n;
+                    foreach (string part in r.GetString(0).Split('|', ';', '='))
+                        if (long.TryParse(part, out long n) && n > max) max = n;
             return max + 1;
         }
 

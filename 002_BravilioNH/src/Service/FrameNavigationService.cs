@@ -70,10 +70,10 @@ namespace Bravilio.NH.Service
                 ViewModelLocator.GetViewModelByKey(CurrentPage.PageKey)?.OnNavigateAway(CurrentPage.Parameters);
 
             // While the new view model is told, CurrentPageKey and PreviousPageKey still name the page left.
+            PreviousPageKey = CurrentPage;
             var viewModel = ViewModelLocator.GetViewModelByKey(next.PageKey);
             viewModel?.OnNavigateTo(next.Parameters);
 
-            PreviousPageKey = CurrentPage;
             CurrentPage = next;
 
             var frame = FindFrame();

@@ -69,8 +69,8 @@ namespace Bravilio.NH
 
         /// <summary>
         /// Sets the survey the program works on and reads its globals from the server: facility,
-        /// version, related survey, the facility's own resident record, and whether this surveyor
-        /// leads the team.
+        /// version, related survey, the facility's own resident record, whether this surveyor
+        /// leads the team, and whether the surveyor's accessibility setting is on.
         /// </summary>
         public static void InitSurveyData(string eventId, string staffId)
         {
@@ -82,6 +82,7 @@ namespace Bravilio.NH
 
             var member = ServiceLocator.Current.GetInstance<IDataTransferTeamService>().GetDataTransferTeamMember(eventId, staffId);
             IsLeader = member != null && member.LeaderSwitch == 1;
+            IsAccessibilityEnabled = ServiceLocator.Current.GetInstance<IUserSettingsService>().GetUserSetting(staffId, "ACCESSIBILITY", "ENABLED") == "1";
         }
     }
 }

@@ -23,14 +23,19 @@ namespace Bravilio.NH.Service
             public ViewModelParameters Parameters { get; set; } = new ViewModelParameters();
         }
 
-        private readonly Dictionary<string, Uri> pagesByKey = new Dictionary<string, Uri>();
-        private readonly Stack<PageEntry> backStack = new Stack<PageEntry>();
-        private Frame hookedFrame;
-        private object pendingDataContext;
+        // The state belongs to the one frame, not to an instance: after a survey switch rebuilds
+        // the container (ViewModelLocator.Init), MainWindow's view model keeps the earlier instance
+        // and the view models get a new one, and both must navigate, go back and set pages alike.
+        private static readonly Dictionary<string, Uri> pagesByKey = new Dictionary<string, Uri>();
+        private static readonly Stack<PageEntry> backStack = new Stack<PageEntry>();
+        private static Frame hookedFrame;
+        private static object pendingDataContext;
+        private static PageEntry currentPage = new PageEntry();
+        private static PageEntry previousPage = new PageEntry();
 
-        public PageEntry CurrentPage { get; private set; } = new PageEntry();
+        public PageEntry CurrentPage { get => currentPage; private set => currentPage = value; }
 
-        public PageEntry PreviousPageKey { get; private set; } = new PageEntry();
+        public PageEntry PreviousPageKey { get => previousPage; private set => previousPage = value; }
 
         public string CurrentPageKey => CurrentPage.PageKey;
 

@@ -134,10 +134,11 @@ namespace NHServer
             return true;
         }
 
-        /// <summary>A request's "EventKey"/"ResidentKey" names the record's eventId/ngsResidentId.</summary>
+        /// <summary>A request's "EventKey"/"ResidentKey" names the record's eventId/ngsResidentId; the resident port's "Key" is the resident.</summary>
         static Member KeyAlias(Type t, string name)
         {
-            if (!name.EndsWith("Key") || name == "Key") return null;
+            if (name == "Key") return Find(t, "ngsResidentId");
+            if (!name.EndsWith("Key")) return null;
             string stem = name.Substring(0, name.Length - 3);
             return Find(t, stem + "Id") ?? Find(t, "ngs" + stem + "Id");
         }
@@ -152,8 +153,9 @@ namespace NHServer
             if (o == null) return list;
             foreach (Member m in Members(o.GetType()))
             {
-                if (!IsScalar(m.Type) || m.Type == typeof(byte[]) || m.Name.EndsWith("Specified")) continue;
                 object v = m.Get(o);
+                // A member typed object (the resident port's Key) counts when it holds a plain value.
+                if (m.Type == typeof(object) ? v == null || !IsScalar(v.GetType()) : !IsScalar(m.Type) || m.Type == typeof(byte[]) || m.Name.EndsWith("Specified")) continue;
                 if (!onlyValues || HasValue(v)) list.Add(new KeyValuePair<string, object>(m.Name, v));
             }
             return list;

@@ -78,7 +78,7 @@ namespace NHServer
             if (op == null) throw new SoapFaultException("No operation reads the body element " + root.LocalName);
             if (root.ChildNodes.OfType<XmlElement>().Any(e => e.NamespaceURI.StartsWith(DataContractNs)))
                 return AnswerDataContract(op, root);
-            object request = ((object[])op.Serializer(true, root.NamespaceURI).Deserialize(new XmlNodeReader(root)))[0];
+            object request = ((object[])op.Serializer(true, root.NamespaceURI).Deserialize(XmlReader.Create(new StringReader(WithNamespaces(root).OuterXml))))[0];
             object response = _operations.Invoke(op, request);
             string ns = root.NamespaceURI.Length == 0 ? "" : op.ResponseNamespace;
             var sb = new StringBuilder();
@@ -88,6 +88,23 @@ namespace NHServer
         }
 
         const string DataContractNs = "http://schemas.datacontract.org/2004/07/";
+
+        /// <summary>
+        /// The body element with the namespace declarations of the envelope copied onto it: Mono's client
+        /// writes xsi:type="xsd:string" for a member typed object (the resident port's Key), which the
+        /// serializer reads only from text (over an XmlNodeReader it gives XmlNode[]) and with the prefix declared.
+        /// </summary>
+        static XmlElement WithNamespaces(XmlElement root)
+        {
+            var copy = (XmlElement)root.Clone();
+            for (XmlNode n = root.ParentNode; n is XmlElement e; n = n.ParentNode)
+                foreach (XmlAttribute a in e.Attributes)
+                    if (a.NamespaceURI == "http://www.w3.org/2000/xmlns/" && !copy.HasAttribute(a.Name))
+                        copy.SetAttribute(a.Name, a.Value);
+            // Mono's client may also leave the prefix undeclared: it means XML Schema.
+            if (copy.GetNamespaceOfPrefix("xsd").Length == 0) copy.SetAttribute("xmlns:xsd", "http://www.w3.org/2001/XMLSchema");
+            return copy;
+        }
 
         /// <summary>
         /// The Task-returning port methods carry no [XmlSerializerFormat], so Mono's client sends them

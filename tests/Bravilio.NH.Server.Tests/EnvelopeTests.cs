@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Net;
 using System.Xml;
 using Xunit;
@@ -14,7 +15,10 @@ namespace Bravilio.NH.Server.Tests
             {
                 web.Headers[HttpRequestHeader.ContentType] = "text/xml; charset=utf-8";
                 web.Headers["SOAPAction"] = "\"\"";
-                string reply = web.UploadString("http://127.0.0.1:8765/ws/personnel",
+                var endpoints = (System.ServiceModel.Configuration.ClientSection)System.Configuration.ConfigurationManager.GetSection("system.serviceModel/client");
+                string address = endpoints.Endpoints.Cast<System.ServiceModel.Configuration.ChannelEndpointElement>()
+                    .First(e => e.Contract.EndsWith("PersonnelPort")).Address.ToString();
+                string reply = web.UploadString(address,
                     "<s:Envelope xmlns:s=\"http://schemas.xmlsoap.org/soap/envelope/\"><s:Body>" + body + "</s:Body></s:Envelope>");
                 var doc = new XmlDocument();
                 doc.LoadXml(reply);

@@ -37,6 +37,8 @@ namespace Bravilio.NH.Server.Tests
             _server.BeginErrorReadLine();
             _server.StandardOutput.ReadLine(); // "NHServer listening on …"
             for (int i = 0; i < 50 && !Answers(port); i++) Thread.Sleep(100);
+            Thread.Sleep(200);
+            if (_server.HasExited) throw new InvalidOperationException("NHServer did not start on port " + port + " (in use?): see " + log);
         }
 
         static bool Answers(int port)

@@ -16,6 +16,9 @@ namespace Bravilio.NH.PotentialCitationServiceReference {
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://ngs.zallenix.com/ws/potentialcitation")]
     public enum PotentialCitationType {
+        
+        /// <remarks/>
+        NA,
     }
     
     [System.Diagnostics.DebuggerStepThroughAttribute()]

@@ -6,9 +6,7 @@ namespace Bravilio.NH.Server.Tests
     [Collection("server")]
     public class PotentialCitationPortTests
     {
-        // 002's proxy declares PotentialCitationType without values, and XmlSerializer refuses a class with a
-        // member of an empty enum: every PotentialCitation call fails in the client before it is sent.
-        [Fact(Skip = "PotentialCitationType in 002_BravilioNH/src/PotentialCitationServiceReference/Generated.cs has no values")]
+        [Fact]
         public void A_saved_tag_is_listed_with_what_it_lacks_and_a_moved_tag_hands_its_residents_over()
         {
             var client = new PotentialCitationPortClient();

@@ -3,6 +3,7 @@ using System.Configuration;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
 using System.Net.Sockets;
 using System.ServiceModel.Configuration;
 using System.Threading;
@@ -20,6 +21,7 @@ namespace Bravilio.NH.Server.Tests
         {
             var client = (ClientSection)ConfigurationManager.GetSection("system.serviceModel/client");
             int port = client.Endpoints.Cast<ChannelEndpointElement>().First().Address.Port;
+            if (Answers(port)) port = MoveEndpoints(client);
             string dir = Path.GetDirectoryName(typeof(ServerFixture).Assembly.Location);
             string exe = Path.GetFullPath(Path.Combine(dir, "../../../../../stubs/NHServer/bin/Release/net48/NHServer.exe"));
             bool mono = Type.GetType("Mono.Runtime") != null;
@@ -45,6 +47,17 @@ namespace Bravilio.NH.Server.Tests
         {
             try { using (new TcpClient("127.0.0.1", port)) return true; }
             catch (SocketException) { return false; }
+        }
+
+        /// <summary>Another server holds the configured port: the endpoints (in memory, as Mono's configuration allows) point at a free one.</summary>
+        static int MoveEndpoints(ClientSection client)
+        {
+            var listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            listener.Stop();
+            foreach (ChannelEndpointElement e in client.Endpoints) e.Address = new UriBuilder(e.Address) { Port = port }.Uri;
+            return port;
         }
 
         public void Dispose()

@@ -24,5 +24,29 @@ namespace Bravilio.NH.Server.Tests
             Assert.Equal(1, pool);
             Assert.Equal(new[] { "R61:1", "R62:0" }, all.OrderBy(r => r.ngsResidentId).Select(r => r.ngsResidentId + ":" + r.unnecMedSelectionSwitch));
         }
+
+        static ResidentSampleArea Area(string id, string desc, string removed) =>
+            new ResidentSampleArea { careAreaId = id, careAreaType = "C", description = desc, sampleResponses = new[] { new ResidentCareAreaResponse { careAreaId = id, interviewType = "RI", removedReasonCd = removed } } };
+
+        [Fact]
+        public void The_sample_screens_count_candidates_by_care_area_and_list_the_discharged_as_closed_records()
+        {
+            var client = new ResidentPortClient();
+            var pain = new[] { new ResidentCareArea { careAreaId = "CA1", description = "Pain" } };
+            client.SaveResident(new SaveResidentRequest { resident = new Resident { eventId = "E7", ngsResidentId = "R71", lastName = "Ames", initialPoolStatus = "Y", investigateSwitch = 1, careAreas = pain, sampleAreas = new[] { Area("CA1", "Pain", null) } } });
+            client.SaveResident(new SaveResidentRequest { resident = new Resident { eventId = "E7", ngsResidentId = "R72", lastName = "Bell", initialPoolStatus = "Y", careAreas = pain, sampleAreas = new[] { Area("CA1", "Pain", "NI") } } });
+            client.SaveResident(new SaveResidentRequest { resident = new Resident { eventId = "E7", ngsResidentId = "R73", lastName = "Cole", initialPoolStatus = "Y", careAreas = pain } });
+            client.SaveResident(new SaveResidentRequest { resident = new Resident { eventId = "E7", ngsResidentId = "R74", lastName = "Dunn", dischargeSwitch = 1 } });
+            client.SaveClosedRecordResident(new SaveClosedRecordResidentRequest { Key = "R74", closedRecordResident = new ClosedRecordResident { eventId = "E7", ngsResidentId = "R74", closedRecordSelectedSwitch = 1, closedRecordReviewCode = "01" } });
+            var areas = client.GetCareAreaSampleCandidatesForEvent(new GetCareAreaSampleCandidatesForEventRequest { EventKey = "E7" }).SampleAreaResidents;
+            var menu = Assert.Single(client.GetSampleMenuForEvent(new GetSampleMenuForEventRequest { EventKey = "E7" }));
+            var closed = client.GetClosedRecordCandidatesForEvent(new GetClosedRecordCandidatesForEventRequest { EventKey = "E7" });
+            client.Close();
+
+            Assert.Equal(new[] { "CA1:R71,R72", "No Care Area:R73" }, areas.Select(a => (a.careAreaId ?? a.description) + ":" + string.Join(",", a.residents.Select(r => r.ngsResidentId).OrderBy(x => x))));
+            Assert.Equal("Pain 1/1 0/1", menu.menuText + " " + menu.numerator + "/" + menu.denominator + " " + menu.ninumerator + "/" + menu.nidenominator);
+            var r74 = Assert.Single(closed);
+            Assert.Equal("R74 Dunn 1 01", r74.ngsResidentId + " " + r74.lastName + " " + r74.closedRecordSelectedSwitch + " " + r74.closedRecordReviewCode);
+        }
     }
 }

@@ -328,5 +328,10 @@ namespace NHServer
                 .Select(t => new CurrentTag { investId = t.investId, ngsResidentId = t.ngsResidentId, staffId = t.staffId, tagId = t.tagId }));
             return new GetCurrentTagsResponse { currentTagList = tags.ToArray(), success = true };
         }
+
+        /// <summary>The care areas (Interview port's CareArea records) whose indicators name the task.</summary>
+        string[] GetAssociatedCareAreas(GetAssociatedCareAreasRequest request) =>
+            All<Bravilio.NH.InterviewServiceReference.CareArea>(c => (c.indicators ?? new Bravilio.NH.InterviewServiceReference.Indicator[0]).Any(i => Eq(i.definitionId, request.taskId)))
+                .Select(c => c.careAreaId).ToArray();
     }
 }

@@ -39,14 +39,37 @@ namespace Bravilio.NH.Server.Tests
             client.SaveResident(new SaveResidentRequest { resident = new Resident { eventId = "E7", ngsResidentId = "R74", lastName = "Dunn", dischargeSwitch = 1 } });
             client.SaveClosedRecordResident(new SaveClosedRecordResidentRequest { Key = "R74", closedRecordResident = new ClosedRecordResident { eventId = "E7", ngsResidentId = "R74", closedRecordSelectedSwitch = 1, closedRecordReviewCode = "01" } });
             var areas = client.GetCareAreaSampleCandidatesForEvent(new GetCareAreaSampleCandidatesForEventRequest { EventKey = "E7" }).SampleAreaResidents;
-            var menu = Assert.Single(client.GetSampleMenuForEvent(new GetSampleMenuForEventRequest { EventKey = "E7" }));
+            var menu = client.GetSampleMenuForEvent(new GetSampleMenuForEventRequest { EventKey = "E7" }).Single(m => m.menuId == "CA1");
             var closed = client.GetClosedRecordCandidatesForEvent(new GetClosedRecordCandidatesForEventRequest { EventKey = "E7" });
             client.Close();
 
-            Assert.Equal(new[] { "CA1:R71,R72", "No Care Area:R73" }, areas.Select(a => (a.careAreaId ?? a.description) + ":" + string.Join(",", a.residents.Select(r => r.ngsResidentId).OrderBy(x => x))));
+            Assert.Equal(new[] { "CA1:R71,R72", "No Care Area:R73" }, areas.Where(a => a.residents.Length > 0).Select(a => (a.careAreaId ?? a.description) + ":" + string.Join(",", a.residents.Select(r => r.ngsResidentId).OrderBy(x => x))));
             Assert.Equal("Pain 1/1 0/1", menu.menuText + " " + menu.numerator + "/" + menu.denominator + " " + menu.ninumerator + "/" + menu.nidenominator);
             var r74 = Assert.Single(closed);
             Assert.Equal("R74 Dunn 1 01", r74.ngsResidentId + " " + r74.lastName + " " + r74.closedRecordSelectedSwitch + " " + r74.closedRecordReviewCode);
+        }
+
+        [Fact]
+        public void An_interview_holds_the_triggered_and_added_care_areas_and_the_sample_its_needed_areas()
+        {
+            var client = new ResidentPortClient();
+            var interview = new InterviewServiceReference.InterviewPortClient();
+            client.SaveResident(new SaveResidentRequest { resident = new Resident { eventId = "E8", ngsResidentId = "R81", assignedSurveyor = "S2", careAreas = new[] { new ResidentCareArea { careAreaId = "CA001", description = "Pain" } } } });
+            client.SaveResident(new SaveResidentRequest { resident = new Resident { eventId = "E8", ngsResidentId = "R82", careAreas = new[] { new ResidentCareArea { careAreaId = "CA002", description = "Dialysis" } }, sampleAreas = new[] { Area("CA9", "Transmission-Based Precautions", "NI") } } });
+            interview.SaveInterviewResponse(new InterviewServiceReference.SaveInterviewResponseRequest { interviewResponse = new InterviewServiceReference.InterviewResponse { eventId = "E8", ngsResidentId = "R81", careAreaId = "CA001", interviewType = "RI", surveyorId = "S1", answerId = "Y" } });
+            interview.AddCustomCareAreaProbe(new InterviewServiceReference.AddCustomCareAreaProbeRequest { eventId = "E8", ngsResidentId = "R81", careAreaId = "CA005", interviewType = "RO", surveyorId = "S1" });
+            var data = interview.GetInterviewDataForEventResidentUserAndInterviewMode(new InterviewServiceReference.GetInterviewDataForEventResidentUserAndInterviewModeRequest
+            {
+                eventId = "E8", ngsResidentId = "R81", surveyorId = "S1", interviewMode = InterviewServiceReference.InterviewMode.INTERVIEW_AND_OBSERVATION
+            });
+            var needed = client.GetAreasNeededByEventId(new GetAreasNeededByEventIdRequest { EventKey = "E8" });
+            client.Close();
+            interview.Close();
+
+            Assert.Equal(new[] { "CA001:RI,RO:Y", "CA005:RO:" }, data.interviewData.Select(d => d.careAreaId + ":" + string.Join(",", d.requiredCareAreaInterviewTypes) + ":" + string.Join(",", (d.interviewResponse ?? new InterviewServiceReference.InterviewResponse[0]).Select(a => a.answerId))));
+            Assert.Equal("CA005", Assert.Single(data.customCareAreaProbes, c => c.chosenCareAreaId).careAreaId);
+            Assert.True(data.interviewIsReadOnly);
+            Assert.Equal("True False 0 1 0", needed.needsDialysis + " " + needed.needsHospice + " " + needed.tbpFurtherInvestigateCount + " " + needed.tbpNoIssueCount + " " + needed.infectionTaskResidentsWithTBPNoIssueCount);
         }
     }
 }

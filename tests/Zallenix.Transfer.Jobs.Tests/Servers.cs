@@ -18,6 +18,31 @@ namespace Zallenix.Transfer.Jobs.Tests
     static class Servers
     {
         /// <summary>
+        /// The server files are the same for every run of these tests from this folder, and each
+        /// test empties them; a second run at the same time (the work tree is shared) would empty
+        /// them under the first one's jobs. So a run waits until no other run holds the folder's
+        /// lock, and keeps it until it ends.
+        /// </summary>
+        private static readonly FileStream _runLock;
+
+        static Servers()
+        {
+            _runLock = new FileStream(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "servers.lock"), FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.ReadWrite);
+            while (true)
+            {
+                try
+                {
+                    _runLock.Lock(0, 1);
+                    return;
+                }
+                catch (IOException)
+                {
+                    System.Threading.Thread.Sleep(500);
+                }
+            }
+        }
+
+        /// <summary>
         /// The schema code makes no Oracle tables (the ACO database is the central one), so its
         /// file is made as a database file and then opened as the Oracle server.
         /// </summary>

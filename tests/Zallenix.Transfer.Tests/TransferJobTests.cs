@@ -100,6 +100,8 @@ namespace Zallenix.Transfer.Tests
                 using (TransferDatasource destination = TransferDatasource.InstantiateFromDatabase(empty))
                 {
                     Assert.Equal(new BravilioVersion(AppVersion), source.Version);
+                    // The survey's LTCSP rows travel in the file (TransferNGS on export).
+                    Assert.Equal("Doe", Convert.ToString(source.GetRODataTable("select LAST_NAME from NGS_RSDNT where EVNT_ID = 'AB1C11'").Rows[0][0]));
                     Assert.True(new TransferSurvey(source, destination, import).TransferMultipleSurveys(new StringCollection { EventID }));
                 }
 

@@ -209,6 +209,8 @@ static class Program
             Console.WriteLine("Work-flow step: " + ((WorkFlowMenuGroup)menu.Groups[0])._mUltraTree.SelectedNodes[0].Text);
             foreach (DataRow r in assign.GetDestinationWorkLoadRows().Rows) Console.WriteLine("Team " + r["Value"] + ": " + r["WorkLoad"]);
             Console.WriteLine("Name valid: " + !nameRequired.IsInvalid + ", age valid: " + !ageRange.IsInvalid);
+            // The form closes even while its validators reject their editors' input.
+            e.Cancel = false;
         };
         Application.Run(form);
     }

@@ -857,3 +857,15 @@ insert into TableList values ('NGS_RPT_JASPER', 1, 0, 0, 'LTCSP report jasper', 
 insert into ColumnList values ('NGS_RPT_JASPER', 'RPT_ID', 'VARCHAR(20)', '', 1, '', '', 0, 1, 0, '', '');
 insert into ColumnList values ('NGS_RPT_JASPER', 'RPT_NAME', 'VARCHAR(100)', '', 0, '', '', 0, 1, 0, '', '');
 insert into ColumnList values ('NGS_RPT_JASPER', 'LAST_UPDT_DT', 'DATE', '', 0, '', '', 0, 1, 0, '', '');
+
+-- Reference data: MetaDataStructure.UpdateData copies the rows of a table marked IncludesDataTable
+-- from the data table of the same name below into the database, the source winning on each field.
+-- LOOKUPVALUES holds the patch change type whose description RunASEDBPatch reads.
+insert into TableList values ('LOOKUPVALUES', 1, 0, 1, 'Lookup values', '', '');
+insert into ColumnList values ('LOOKUPVALUES', 'TABLENAME', 'VARCHAR(30)', '', 1, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('LOOKUPVALUES', 'COLUMNNAME', 'VARCHAR(30)', '', 1, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('LOOKUPVALUES', 'VALUE', 'VARCHAR(20)', '', 1, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('LOOKUPVALUES', 'ALLOWEDTYPES', 'VARCHAR(60)', '', 0, '', '', 0, 1, 0, '', '');
+insert into ColumnList values ('LOOKUPVALUES', 'VALDESC', 'VARCHAR(255)', '', 0, '', '', 0, 1, 0, '', '');
+create table LOOKUPVALUES (TABLENAME varchar(30), COLUMNNAME varchar(30), VALUE varchar(20), ALLOWEDTYPES varchar(60), VALDESC varchar(255));
+insert into LOOKUPVALUES values ('DBPATCH', 'CHG_TYPE_CD', 'S', '', 'SQL Script');

@@ -1,19 +1,12 @@
 -- Tables of the application's own database that the transfer jobs read besides the tables of the
--- transfer metadata (metadata.sql; MetaDataStructure.UpgradeSchema creates those): site settings,
--- lookup values and the row locks of Semaphore. One statement per ';'.
+-- transfer metadata (metadata.sql; MetaDataStructure.UpgradeSchema creates those, LOOKUPVALUES
+-- among them): site settings and the row locks of Semaphore. One statement per ';'.
 CREATE TABLE ALPINESETUP (
     ID TEXT,
     APPID TEXT,
     SETTINGTYPE TEXT,
     SETTING TEXT,
     VALUE TEXT
-);
-CREATE TABLE LOOKUPVALUES (
-    TableName TEXT NOT NULL,
-    ColumnName TEXT NOT NULL,
-    Value TEXT,
-    AllowedTypes TEXT,
-    ValDesc TEXT
 );
 CREATE TABLE SEMAPHORE (
     LockID INTEGER PRIMARY KEY,

@@ -858,6 +858,10 @@ insert into ColumnList values ('NGS_RPT_JASPER', 'RPT_ID', 'VARCHAR(20)', '', 1,
 insert into ColumnList values ('NGS_RPT_JASPER', 'RPT_NAME', 'VARCHAR(100)', '', 0, '', '', 0, 1, 0, '', '');
 insert into ColumnList values ('NGS_RPT_JASPER', 'LAST_UPDT_DT', 'DATE', '', 0, '', '', 0, 1, 0, '', '');
 
+insert into TableList values ('RESIDENT', 0, 0, 0, 'Resident assessment', '', '');
+insert into ColumnList values ('RESIDENT', 'RESIDENT_INTERNAL_ID', 'NUMBER(10)', '', 1, '', '', 0, 0, 0, '', '');
+insert into ColumnList values ('RESIDENT', 'NAME', 'VARCHAR(60)', '', 0, '', '', 0, 0, 0, '', '');
+
 -- Reference data: MetaDataStructure.UpdateData copies the rows of a table marked IncludesDataTable
 -- from the data table of the same name below into the database, the source winning on each field.
 -- LOOKUPVALUES holds the patch change type whose description RunASEDBPatch reads.

@@ -25,6 +25,7 @@ namespace Zallenix.Host
             new TransferDBPatchCommand(),
             new TransferLTCSPStaticCommand(),
             new Transfer95Command(),
+            new TransferAssessmentCommand(),
         };
 
         [STAThread]

@@ -5,6 +5,7 @@
  */
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Media.Imaging;
 using Bravilio.NH.HandwritingServiceReference;
 using Bravilio.NH.Model;
@@ -50,15 +51,7 @@ namespace Bravilio.NH.Service {
             request.staffId = inStaffID;
             request.parentTableName = inParentTableName;
             var docs = handwritingPortClient.GetHandwritingDocs(request);
-            var pages = new HandwritingPageList(inParentTableName, inParentID);
-            if (docs != null) {
-                foreach (var doc in docs) {
-                    if (doc.parentRecordId == inParentID) {
-                        pages.Add(doc);
-                    }
-                }
-            }
-            return pages;
+            return ToPageList(inParentTableName, inParentID, docs?.Where(doc => doc.parentRecordId == inParentID).ToArray());
         }
 
         /// <summary>

@@ -456,7 +456,7 @@ namespace NHServer
         {
             var templates = Templates();
             int added = 0;
-            foreach (object res in _store.Query(typeof(object), o => Eq(Records.Get(o, "eventId"), eventId), residentKind))
+            foreach (object res in OfEvent(residentKind, eventId))
             {
                 var indicators = (Records.Get(res, "indicators") as Array)?.Cast<object>() ?? Enumerable.Empty<object>();
                 foreach (object ind in indicators)

@@ -10,21 +10,22 @@ namespace NHServer
 {
     public partial class Operations
     {
-        List<object> EventResidents(string eventId) => _store.Query(typeof(object), o => Eq(Records.Get(o, "eventId"), eventId), "Resident");
+        /// <summary>The records of a kind that belong to an event, as they were saved.</summary>
+        List<object> OfEvent(string kind, object eventId) => _store.Query(typeof(object), o => Eq(Records.Get(o, "eventId"), eventId), kind);
 
         OffsitePrepSurvey Offsite(string eventId)
         {
             OffsitePrepSurvey s = All<OffsitePrepSurvey>(o => o.eventId == eventId).FirstOrDefault() ?? new OffsitePrepSurvey { eventId = eventId };
-            object ngs = _store.Query(typeof(object), o => Eq(Records.Get(o, "eventId"), eventId), "NgsSurvey").FirstOrDefault();
+            object ngs = OfEvent("NgsSurvey", eventId).FirstOrDefault();
             if (ngs != null)
             {
                 s.ngsSurveyId = Records.Text(Records.Get(ngs, "ngsSurveyId"));
                 s.versionNum = Convert.ToSingle(Records.Get(ngs, "versionNum") ?? 0f);
                 s.saFacilityCensus = Convert.ToInt32(Records.Get(ngs, "facilityCensus") ?? 0);
             }
-            var residents = EventResidents(eventId);
+            var residents = OfEvent("Resident", eventId);
             s.numOfInitialPoolResidents = residents.Count;
-            s.surveyTeamSize = _store.Query(typeof(object), o => Eq(Records.Get(o, "eventId"), eventId), "NgsSrvyTeam").Count;
+            s.surveyTeamSize = OfEvent("NgsSrvyTeam", eventId).Count;
             s.unAssignedOffsiteResidents = residents.Where(r => Blank(Records.Get(r, "assignedSurveyor")))
                 .Select(r => new ResidentName { lastName = Records.Text(Records.Get(r, "lastName")), FirstName = Records.Text(Records.Get(r, "firstName")) }).ToArray();
             s.offsiteStaffConcerns = All<OffsiteStaffConcern>(c => c.eventId == eventId).ToArray();
@@ -53,7 +54,7 @@ namespace NHServer
         /// <summary>The complaint residents of the offsite preparation who are not residents of the survey's sample, or nothing when all are.</summary>
         ValidateComplaintSampleResponse ValidateComplaintSample(ValidateComplaintSampleRequest request)
         {
-            var ids = new HashSet<string>(EventResidents(request.eventId).Select(r => Records.Text(Records.Get(r, "ngsResidentId"))));
+            var ids = new HashSet<string>(OfEvent("Resident", request.eventId).Select(r => Records.Text(Records.Get(r, "ngsResidentId"))));
             OffsitePrepSurvey s = All<OffsitePrepSurvey>(o => o.eventId == request.eventId).FirstOrDefault();
             var missing = (s?.offsiteComplaintResidents ?? new OffsiteComplaintResident[0]).Where(r => !ids.Contains(r.ngsResidentId ?? ""))
                 .Select(r => (r.residentLastName + ", " + r.residentFirstName).Trim(' ', ',') + (Blank(r.intakeId) ? "" : " (intake " + r.intakeId + ")")).ToList();

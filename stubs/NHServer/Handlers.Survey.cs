@@ -22,9 +22,9 @@ namespace NHServer
             string eventId = ((dynamic)request).eventId;
             var invs = Investigations((object)eventId);
             var surveyors = IAll("InvestigationSurveyor", s => Eq(s.eventId, eventId));
-            var residents = _store.Query(typeof(object), o => Eq(Records.Get(o, "eventId"), eventId), "Resident");
-            var tasks = _store.Query(typeof(object), o => Eq(Records.Get(o, "eventId"), eventId), "FacilityTask");
-            var taskSurveyors = _store.Query(typeof(object), o => Eq(Records.Get(o, "eventId"), eventId), "FacilityTaskSurveyor");
+            var residents = OfEvent("Resident", eventId);
+            var tasks = OfEvent("FacilityTask", eventId);
+            var taskSurveyors = OfEvent("FacilityTaskSurveyor", eventId);
             return PArray("NgsSrvyTeam", "NgsSurveyTeamWorkload", PAll("NgsSrvyTeam", "NgsSrvyTeam", t => Eq(t.eventId, eventId)).Select(member =>
             {
                 string staffId = member.staffId;
@@ -58,7 +58,7 @@ namespace NHServer
             foreach (object rec in _store.Query(resp.GetType(), null, null, Scope("eventId", eventId)))
                 Records.CopyInto(rec, resp, true);
             foreach (string kind in new[] { "Survey", "NgsSurvey" })
-                foreach (object rec in _store.Query(typeof(object), o => Eq(Records.Get(o, "eventId"), eventId), kind))
+                foreach (object rec in OfEvent(kind, eventId))
                     Records.CopyInto(rec, resp, true);
             return resp;
         }
@@ -80,7 +80,7 @@ namespace NHServer
             dynamic resp = PNew("TeamMeeting", "GetTeamMeetingResponse");
             dynamic meeting = Activator.CreateInstance(Records.Find(resp.GetType(), "teamMeeting").Type);
             meeting.questionAndAnswer = (dynamic)PArray("TeamMeeting", "QuestionAndAnswer", questions.Cast<object>());
-            meeting.teamMeetingNotes = _store.Query(typeof(object), o => Eq(Records.Get(o, "eventId"), eventId), "TeamMeetingNotes")
+            meeting.teamMeetingNotes = OfEvent("TeamMeetingNotes", eventId)
                 .Select(o => Records.Text(Records.Get(o, "teamMeetingNotes"))).LastOrDefault();
             Records.Set(meeting, "eventId", eventId);
             resp.teamMeeting = meeting;
@@ -112,7 +112,7 @@ namespace NHServer
         object GetEntranceConference(Bravilio.NH.EntranceConferenceServiceReference.GetEntranceConferenceRequest request)
         {
             string eventId = ((dynamic)request).eventId;
-            var answers = _store.Query(typeof(object), o => Eq(Records.Get(o, "eventId"), eventId), "EntranceConferenceAnswer").Cast<dynamic>().ToList();
+            var answers = OfEvent("EntranceConferenceAnswer", eventId).Cast<dynamic>().ToList();
             var questions = _store.Query(PType("EntranceConference", "QuestionAndAnswer"), null, null, Scope("meeting", "entrance")).Cast<dynamic>()
                 .OrderBy(q => (int)q.questionNum).ToList();
             foreach (dynamic q in questions)

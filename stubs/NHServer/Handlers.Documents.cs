@@ -131,8 +131,7 @@ namespace NHServer
                     });
                 }
             Records.Set(doc, "modifiedFlag", false);
-            _store.Delete(doc.GetType(), o => SameDoc(o, doc));
-            _store.Put(doc);
+            Replace(doc, o => SameDoc(o, doc));
             dynamic resp = Activator.CreateInstance(responseType);
             resp.Documentation = (dynamic)doc;
             Records.Set(resp, "success", true);

@@ -15,11 +15,7 @@ namespace NHServer
         List<T> All<T>(Func<T, bool> where = null, string kind = null, List<KeyValuePair<string, object>> scope = null) =>
             _store.Query(typeof(T), null, kind ?? typeof(T).Name, scope).Cast<T>().Where(o => where == null || where(o)).ToList();
 
-        void Keep<T>(T record, Func<T, bool> same, string kind = null)
-        {
-            _store.Delete(typeof(T), o => same((T)o), kind);
-            _store.Put(record, kind);
-        }
+        void Keep<T>(T record, Func<T, bool> same, string kind = null) => Replace(record, o => same((T)o), kind);
 
         List<FacilityTask> TaskTemplates() => All<FacilityTask>(t => Blank(t.eventId));
 

@@ -25,8 +25,7 @@ namespace NHServer
             r.ngsInterviewResponseId = old?.ngsInterviewResponseId ?? _store.NextId("InterviewResponse").ToString();
             Audit(r);
             r.revisionNum = Math.Max(r.revisionNum, (old?.revisionNum ?? 0) + 1);
-            _store.Delete(typeof(InterviewResponse), o => SameProbe(o, r));
-            _store.Put(r);
+            Replace(r, o => SameProbe(o, r));
             dynamic resp = Activator.CreateInstance(typeof(SaveInterviewResponseResponse));
             resp.interviewResponse = r;
             Records.Set(resp, "success", true);
@@ -35,8 +34,7 @@ namespace NHServer
 
         AddCustomCareAreaProbeResponse AddCustomCareAreaProbe(AddCustomCareAreaProbeRequest request)
         {
-            _store.Delete(request.GetType(), o => SameProbe(o, request), "CustomCareAreaProbe");
-            _store.Put(request, "CustomCareAreaProbe");
+            Replace(request, o => SameProbe(o, request), "CustomCareAreaProbe");
             return new AddCustomCareAreaProbeResponse { success = true };
         }
 

@@ -524,8 +524,7 @@ namespace NHServer
         object SetInvestigationCompletionSwitch(SetInvestigationCompletionSwitchRequest request)
         {
             dynamic r = request;
-            _store.Delete(request.GetType(), o => SameInvest((dynamic)o, r) && Eq(((dynamic)o).staffId, r.staffId), "InvestigationCompletion");
-            _store.Put(request, "InvestigationCompletion");
+            Replace(request, o => SameInvest(o, r) && Eq(o.staffId, r.staffId), "InvestigationCompletion");
             dynamic inv = Investigation((object)r);
             if (inv != null) inv = Complete((object)inv);
             dynamic resp = INew("SetInvestigationCompletionSwitchResponse");

@@ -12,11 +12,7 @@ namespace NHServer
         List<PotentialCitation> Citations(string eventId) =>
             _store.Query(typeof(PotentialCitation), o => ((PotentialCitation)o).eventId == eventId).Cast<PotentialCitation>().ToList();
 
-        void PutCitation(PotentialCitation pc)
-        {
-            _store.Delete(typeof(PotentialCitation), o => ((PotentialCitation)o).eventId == pc.eventId && ((PotentialCitation)o).tagId == pc.tagId);
-            _store.Put(pc);
-        }
+        void PutCitation(PotentialCitation pc) => Keep(pc, o => o.eventId == pc.eventId && o.tagId == pc.tagId);
 
         GetPotentialCitationsResponse GetPotentialCitations(GetPotentialCitationsRequest request)
         {

@@ -91,8 +91,7 @@ namespace NHServer
         object SaveTeamMeetingQuestionResponses(Bravilio.NH.TeamMeetingServiceReference.SaveTeamMeetingQuestionResponsesRequest request)
         {
             dynamic a = ((dynamic)request).teamMeetingQuestionResponses;
-            _store.Delete(a.GetType(), (Func<object, bool>)(o => Eq(((dynamic)o).eventId, a.eventId) && Eq(((dynamic)o).questionNum, a.questionNum)));
-            _store.Put((object)a);
+            Replace((object)a, o => Eq(o.eventId, a.eventId) && Eq(o.questionNum, a.questionNum));
             dynamic resp = PNew("TeamMeeting", "SaveTeamMeetingQuestionResponsesResponse");
             resp.success = true;
             return resp;
@@ -101,8 +100,7 @@ namespace NHServer
         object SaveTeamMeetingNotes(Bravilio.NH.TeamMeetingServiceReference.SaveTeamMeetingNotesRequest request)
         {
             string eventId = ((dynamic)request).eventId;
-            _store.Delete(request.GetType(), o => Eq(Records.Get(o, "eventId"), eventId), "TeamMeetingNotes");
-            _store.Put(request, "TeamMeetingNotes");
+            Replace(request, o => Eq(Records.Get(o, "eventId"), eventId), "TeamMeetingNotes");
             dynamic resp = PNew("TeamMeeting", "SaveTeamMeetingNotesResponse");
             resp.success = true;
             return resp;
@@ -130,8 +128,7 @@ namespace NHServer
         object SaveEntranceConferenceAnswer(Bravilio.NH.EntranceConferenceServiceReference.SaveEntranceConferenceAnswerRequest request)
         {
             dynamic r = request;
-            _store.Delete(request.GetType(), o => Eq(((dynamic)o).eventId, r.eventId) && Eq(((dynamic)o).questionNum, r.questionNum), "EntranceConferenceAnswer");
-            _store.Put(request, "EntranceConferenceAnswer");
+            Replace(request, o => Eq(o.eventId, r.eventId) && Eq(o.questionNum, r.questionNum), "EntranceConferenceAnswer");
             dynamic resp = PNew("EntranceConference", "SaveEntranceConferenceAnswerResponse");
             resp.success = true;
             return resp;

@@ -66,9 +66,8 @@ namespace NHServer
             Type docType = PType("Documentation", "Documentation");
             var saved = _store.Query(docType, null, null, Scope("eventId", eventId));
             var docs = new List<object>();
-            var live = Investigations((object)eventId);
             var notes = IAll("InvestigationCENotes", n => Eq(n.eventId, eventId));
-            foreach (var g in IAll("InvestigationCEResponseTag", t => Eq(t.eventId, eventId) && live.Any(i => SameInvest(i, t)))
+            foreach (var g in CitedTags(eventId)
                 .GroupBy(t => (string)t.ngsResidentId + "|" + (string)t.investId))
             {
                 dynamic first = g.First();

@@ -319,8 +319,7 @@ namespace NHServer
             var live = Tasks(request.eventId).Select(t => t.taskId).ToList();
             var tags = All<FacilityTaskCEResponseTag>(t => t.eventId == request.eventId && live.Contains(t.taskId))
                 .Select(t => new CurrentTag { taskId = t.taskId, staffId = t.staffId, tagId = t.tagId }).ToList();
-            var invs = Investigations((object)request.eventId);
-            tags.AddRange(IAll("InvestigationCEResponseTag", t => Eq(t.eventId, request.eventId) && invs.Any(i => SameInvest(i, t)))
+            tags.AddRange(CitedTags(request.eventId)
                 .Select(t => new CurrentTag { investId = t.investId, ngsResidentId = t.ngsResidentId, staffId = t.staffId, tagId = t.tagId }));
             return new GetCurrentTagsResponse { currentTagList = tags.ToArray(), success = true };
         }

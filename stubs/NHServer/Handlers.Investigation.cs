@@ -507,12 +507,17 @@ namespace NHServer
             return resp;
         }
 
+        /// <summary>The tags surveyors have cited in the event's investigations (not those removed).</summary>
+        List<dynamic> CitedTags(object eventId)
+        {
+            var live = Investigations(eventId);
+            return IAll("InvestigationCEResponseTag", t => Eq(t.eventId, eventId) && live.Any(i => SameInvest(i, t)));
+        }
+
         /// <summary>The tags surveyors have cited in the event's investigations.</summary>
         object GetCurrentTags(GetCurrentTagsRequest request)
         {
-            dynamic r = request;
-            var live = Investigations((object)r.eventId);
-            var tags = IAll("InvestigationCEResponseTag", t => Eq(t.eventId, r.eventId) && live.Any(i => SameInvest(i, t)));
+            var tags = CitedTags(request.eventId);
             dynamic resp = INew("GetCurrentTagsResponse");
             Member list = Records.Find(IType("GetCurrentTagsResponse"), "currentTagList");
             resp.currentTagList = (dynamic)Records.Convert(tags.Cast<object>().ToList(), list.Type);

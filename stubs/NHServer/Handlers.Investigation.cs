@@ -12,14 +12,13 @@ namespace NHServer
 {
     public partial class Operations
     {
-        static Type IType(string name) => typeof(InvestigationPort).Assembly.GetType("Bravilio.NH.InvestigationServiceReference." + name, true);
-        static dynamic INew(string name) => Activator.CreateInstance(IType(name));
-        static object IArray(string name, object items) => Records.Convert(((System.Collections.IEnumerable)items).Cast<object>().ToList(), IType(name).MakeArrayType());
+        static Type IType(string name) => PType("Investigation", name);
+        static dynamic INew(string name) => PNew("Investigation", name);
+        static object IArray(string name, object items) => PArray("Investigation", name, ((System.Collections.IEnumerable)items).Cast<object>());
         static bool Eq(object a, object b) => string.Equals(Records.Text(a), Records.Text(b), StringComparison.OrdinalIgnoreCase);
         static bool Blank(object v) => !Records.HasValue(v);
 
-        List<dynamic> IAll(string name, Func<dynamic, bool> where = null) =>
-            _store.Query(IType(name)).Cast<dynamic>().Where(o => where == null || (bool)where(o)).ToList();
+        List<dynamic> IAll(string name, Func<dynamic, bool> where = null) => PAll("Investigation", name, where);
 
         /// <summary>Replaces the records of a kind that <paramref name="same"/> accepts with <paramref name="record"/>.</summary>
         void Replace(object record, Func<dynamic, bool> same, string kind = null)

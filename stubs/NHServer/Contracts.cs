@@ -19,7 +19,6 @@ namespace NHServer
         public FieldInfo ResponseField;
         public Type ResponseContract;
         public string RequestElement;
-        public string RequestNamespace;
         public string ResponseElement;
         public string ResponseNamespace;
 
@@ -79,7 +78,6 @@ namespace NHServer
                         ResponseField = rs,
                         ResponseContract = m.ReturnType,
                         RequestElement = ElementName(rq),
-                        RequestNamespace = ElementNamespace(rq, sc.Namespace),
                         ResponseElement = ElementName(rs),
                         ResponseNamespace = ElementNamespace(rs, sc.Namespace)
                     });

@@ -7,7 +7,6 @@
 //   StaffID       the signed-in surveyor (AppData.StaffID)
 //   DataPath      the folder of metadata.mdb (default: the database file's folder)
 using System;
-using System.Data;
 using System.IO;
 using Zallenix.Core;
 using Zallenix.Db;
@@ -41,28 +40,13 @@ namespace Zallenix.Host
                 connectionInfo = new AccessConnectionInfo { DatabaseFileName = settings.DatabaseFile };
             }
             Database database = new Database(connectionInfo);
-            isNew = !File.Exists(settings.DatabaseFile);
-            if (isNew)
-            {
-                File.WriteAllBytes(settings.DatabaseFile, new byte[0]);
-                database.Execute(Script("transfer.sql"), CommandType.Text);
-            }
+            isNew = HostSettings.CreateDatabaseFile(database, settings.DatabaseFile, "transfer.sql");
             AppData.Instance.Database = database;
 
             // metadata.mdb is made from the shipped script when the data path lacks it.
             Database metadata = MetaDataStructure.GetMetadataDatabase();
-            string metadataFile = ((AccessConnectionInfo)metadata.ConnectionInfo).DatabaseFileName;
-            if (!File.Exists(metadataFile))
-            {
-                File.WriteAllBytes(metadataFile, new byte[0]);
-                metadata.Execute(Script("metadata.sql"), CommandType.Text);
-            }
+            HostSettings.CreateDatabaseFile(metadata, ((AccessConnectionInfo)metadata.ConnectionInfo).DatabaseFileName, "metadata.sql");
             return database;
-        }
-
-        private static string Script(string inName)
-        {
-            return File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, inName));
         }
 
         /// <summary>

@@ -32,7 +32,7 @@ namespace Zallenix.Core
 
       try
       {
-        TemporaryDirectory tmpLocation = new TemporaryDirectory();
+        using TemporaryDirectory tmpLocation = new TemporaryDirectory();
         System.IO.FileInfo fi;
 
         string simpleName = System.IO.Path.GetFileName(this.LogName);

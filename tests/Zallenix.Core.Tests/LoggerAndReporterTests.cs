@@ -10,7 +10,7 @@ namespace Zallenix.Core.Tests
     public class EncryptedFileLoggerTests
     {
         [Fact]
-        public void ASecondLoggerAppendsAfterTheTextInTheEncryptedZip()
+        public void ASecondLoggerAppendsAfterTheTextInTheEncryptedZipAndLeavesNoPlainCopy()
         {
             string log = Path.Combine(Path.GetTempPath(), "core-" + Guid.NewGuid().ToString("N") + ".log");
             using (var read = new TemporaryDirectory())
@@ -19,6 +19,7 @@ namespace Zallenix.Core.Tests
                 {
                     new EncryptedFileLogger(log).Log("first entry");
                     new EncryptedFileLogger(log).Log("second entry");
+                    Assert.DoesNotContain(Directory.GetDirectories(Path.GetTempPath(), "Zallenix.*"), d => File.Exists(Path.Combine(d, Path.GetFileName(log))));
 
                     using (var zip = new ZipFile { ZipFileName = log })
                     {

@@ -47,6 +47,9 @@ namespace TXTextControl
     {
         public List<Paragraph> Paragraphs = new List<Paragraph>();
 
+        /// <summary>Loaded from plain text: its runs carry no format and take the one they are loaded into.</summary>
+        public bool Plain;
+
         /// <summary>The text as the control holds it: paragraphs joined by LF.</summary>
         public string ControlText
         {
@@ -83,7 +86,7 @@ namespace TXTextControl
 
         public static Document FromPlainText(string text)
         {
-            var doc = new Document();
+            var doc = new Document { Plain = true };
             foreach (var line in text.Replace("\r\n", "\n").Replace('\r', '\n').Split('\n'))
             {
                 var p = new Paragraph();

@@ -337,7 +337,9 @@ namespace TXTextControl
 
         /// <summary>
         /// Puts the document in place of the text from start on, of the given length. Runs without a
-        /// font take the control's font on a whole load, else the input format at start. The paragraph
+        /// font take the control's font on a whole load, else the format of the first replaced
+        /// character (the input format at start when nothing is replaced); plain text takes that
+        /// format whole, so a replacement keeps the format of the text it replaces. The paragraph
         /// holding start keeps its format, unless the whole text is replaced; new paragraphs take the document's.
         /// </summary>
         internal void Replace(int start, int length, Document doc, bool whole)
@@ -346,7 +348,7 @@ namespace TXTextControl
             _internal++;
             try
             {
-                var baseFormat = whole ? RunOf(Font) : InputFormat(start);
+                var baseFormat = whole ? RunOf(Font) : length > 0 ? FormatAt(start) : InputFormat(start);
                 var first = ParagraphAt(start);
                 var last = ParagraphAt(start + length);
                 _paragraphFormats.RemoveRange(first + 1, last - first);
@@ -367,7 +369,7 @@ namespace TXTextControl
                         formats.Add(formats.Count > 0 ? formats[formats.Count - 1] : baseFormat);
                     foreach (var r in p.Runs)
                     {
-                        var format = r.CloneFormat("");
+                        var format = (doc.Plain ? baseFormat : r).CloneFormat("");
                         format.FontName = r.FontName ?? baseFormat.FontName;
                         format.Size = r.Size > 0 ? r.Size : baseFormat.Size;
                         runs.Add(format.CloneFormat(r.Text));

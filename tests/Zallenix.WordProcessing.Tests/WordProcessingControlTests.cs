@@ -66,15 +66,16 @@ namespace Zallenix.WordProcessing.Tests
         }
 
         [Fact]
-        public void SelectedTextIsReplacedAndAppendedTextIsAdded()
+        public void SelectedTextIsReplacedInItsFormatAndAppendedTextIsAdded()
         {
             using (var wp = new WordProcessingControl())
             {
-                wp.SetText("one two", Formats.Text);
-                wp.bold("two", false);
-                wp.SetSelectedText("three");
+                wp.SetText(@"{\rtf1\ansi one \b Dr. Adler\b0\par}");
+                wp.bold("Adler", true);
+                wp.SetSelectedText("Clark");
                 wp.AppendText(@"{\rtf1\ansi four\par}");
-                Assert.Equal("one threefour", wp.GetText(Formats.Text));
+                Assert.Equal("one Dr. Clarkfour", wp.GetText(Formats.Text));
+                Assert.Contains(@"\b Dr. Clark\plain", wp.GetText(Formats.RTF));
                 wp.SetText(null);
                 Assert.True(wp.IsEmpty());
             }

@@ -1,10 +1,10 @@
 -- Tables of Zallenix.Core (decision 4): row locks, lookup values, the database's version and
 -- the staff names that Semaphore reports. SQLite through the database stand-in; one statement
--- per ';'.
+-- per ';'. LockTime is text: on Oracle Semaphore writes it through to_char (MM/DD/YYYY HH:MI AM).
 
 CREATE TABLE SEMAPHORE (
     LockID INTEGER PRIMARY KEY,
-    LockTime DATETIME,
+    LockTime TEXT,
     FacID TEXT,
     EventID TEXT,
     TagID TEXT,

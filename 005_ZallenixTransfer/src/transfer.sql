@@ -1,6 +1,7 @@
 -- Tables of the application's own database that the transfer jobs read besides the tables of the
 -- transfer metadata (metadata.sql; MetaDataStructure.UpgradeSchema creates those, LOOKUPVALUES
--- among them): site settings and the row locks of Semaphore. One statement per ';'.
+-- among them): site settings and the row locks of Semaphore (LockTime is text, as on Oracle
+-- Semaphore writes it through to_char). One statement per ';'.
 CREATE TABLE ALPINESETUP (
     ID TEXT,
     APPID TEXT,
@@ -10,7 +11,7 @@ CREATE TABLE ALPINESETUP (
 );
 CREATE TABLE SEMAPHORE (
     LockID INTEGER PRIMARY KEY,
-    LockTime DATETIME,
+    LockTime TEXT,
     FacID TEXT,
     EventID TEXT,
     TagID TEXT,

@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using System.Runtime.InteropServices;
 using NativeHost;
 using Xunit;
 
@@ -156,5 +158,19 @@ public unsafe class FrameworkTests
 		Module1.DisableMenu((CMenu*)Menus.FromHandle(top));
 		Assert.Equal(1, Menus.GetState(top, 10));
 		Assert.Equal(1, Menus.GetState(sub, 20));
+	}
+
+	[Fact]
+	public void OracleOpenSetsTheSessionDateFormatAndMarksTheDatabaseOpen()
+	{
+		File.WriteAllBytes(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "oracle.sqlite"), new byte[0]);
+		var wrapper = (int*)LowMemory.Alloc(4);
+		*wrapper = (int)GCHandle.ToIntPtr(GCHandle.Alloc(new Zallenix.Db.ZallenixDatabase()));
+		var database = (byte*)LowMemory.Alloc(44);
+		*(int*)(database + 8) = 1;
+		*(int*)(database + 20) = (int)wrapper;
+
+		Assert.True(Module1.all((CZallenixDatabase*)database, CString.NewCString("ORACLE"), CString.NewCString("scott"), CString.NewCString("tiger")));
+		Assert.Equal(1, *(int*)(database + 12));
 	}
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using Xunit;
 using Zallenix.Core;
@@ -93,6 +94,25 @@ namespace Zallenix.Core.Tests
                 exclusive.Dispose();
                 Assert.Equal(0, Exclusiv(db, lockId));
                 shared.Dispose();
+                Assert.Equal(0, db.Database.GetDataTable("SELECT * FROM SEMAPHORE", CommandType.Text).Rows.Count);
+            }
+        }
+
+        [Fact]
+        public void OnOracleLocksAreNumberedByTheSequenceAndStampedWithTheServerTime()
+        {
+            using (var db = new CoreDatabase(true))
+            {
+                AppData.Instance.AppID = "SURVEY";
+                AppData.Instance.StaffID = "S1";
+                using (var facility = new Semaphore(db.Database))
+                using (var survey = new Semaphore(db.Database))
+                {
+                    Assert.Equal(1, facility.FacilityLock("F1", false));
+                    Assert.Equal(2, survey.EventLock("F1", "E1", false));
+                    string time = Convert.ToString(db.Database.GetDataTable("SELECT LockTime FROM SEMAPHORE WHERE LockID = 2", CommandType.Text).Rows[0][0]);
+                    Assert.InRange(DateTime.ParseExact(time, "MM/dd/yyyy hh:mm tt", CultureInfo.InvariantCulture), DateTime.Now.AddMinutes(-2), DateTime.Now);
+                }
                 Assert.Equal(0, db.Database.GetDataTable("SELECT * FROM SEMAPHORE", CommandType.Text).Rows.Count);
             }
         }

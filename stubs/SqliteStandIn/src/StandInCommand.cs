@@ -1,16 +1,20 @@
 // Stand-in (decision 4): a command on the SQLite stand-in. Before it runs, the SQL is turned
 // into SQLite's (StandInSql); a stored procedure runs the query saved under its name in the
-// database's STANDIN_PROCEDURES table (NAME, SQL_TEXT), its parameters bound by name. SQLite's
+// database's STANDIN_PROCEDURES table (NAME, SQL_TEXT), its parameters bound by name. An Oracle
+// sequence's next value (name.NextVal) is the number kept under that name in the database's
+// STANDIN_SEQUENCES table (NAME, LAST_VALUE; made on first use, a sequence starts at 1). SQLite's
 // "no such table" comes back in the words of the engine played.
 using System;
 using System.Data;
 using System.Data.Common;
+using System.Text.RegularExpressions;
 using Mono.Data.Sqlite;
 
 namespace SqliteStandIn
 {
     public sealed class StandInCommand : DbCommand
     {
+        private static readonly Regex _nextVal = new Regex(@"\b(\w+)\.NextVal\b", RegexOptions.IgnoreCase);
         private readonly SqliteCommand _inner = new SqliteCommand();
         private StandInConnection _connection;
         private StandInTransaction _transaction;
@@ -128,8 +132,22 @@ namespace SqliteStandIn
             _inner.Connection = _connection.Inner;
             _inner.Transaction = _transaction == null ? null : _transaction.Inner;
             _inner.CommandType = CommandType.Text;
-            _inner.CommandText = StandInSql.Translate(_commandType == CommandType.StoredProcedure ? SavedQuery() : _commandText);
+            _inner.CommandText = _nextVal.Replace(StandInSql.Translate(_commandType == CommandType.StoredProcedure ? SavedQuery() : _commandText), NextValue);
             return _inner;
+        }
+
+        private string NextValue(Match inSequence)
+        {
+            using (SqliteCommand next = _connection.Inner.CreateCommand())
+            {
+                next.Transaction = _inner.Transaction;
+                next.CommandText = "CREATE TABLE IF NOT EXISTS STANDIN_SEQUENCES (NAME TEXT PRIMARY KEY, LAST_VALUE INTEGER NOT NULL);"
+                    + "INSERT OR IGNORE INTO STANDIN_SEQUENCES VALUES (upper(:name), 0);"
+                    + "UPDATE STANDIN_SEQUENCES SET LAST_VALUE = LAST_VALUE + 1 WHERE NAME = upper(:name);"
+                    + "SELECT LAST_VALUE FROM STANDIN_SEQUENCES WHERE NAME = upper(:name)";
+                next.Parameters.Add(new SqliteParameter("name", inSequence.Groups[1].Value));
+                return Convert.ToString(next.ExecuteScalar());
+            }
         }
 
         private string SavedQuery()

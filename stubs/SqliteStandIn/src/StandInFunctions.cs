@@ -1,7 +1,9 @@
 // Stand-in (decision 4): the engine functions the code's SQL calls and SQLite lacks, added to
 // every SQLite connection of the program.
 using System;
+using System.Collections.Generic;
 using System.Globalization;
+using System.Text.RegularExpressions;
 using Mono.Data.Sqlite;
 
 namespace SqliteStandIn
@@ -27,6 +29,7 @@ namespace SqliteStandIn
                 SqliteFunction.RegisterFunction(typeof(ToInt));
                 SqliteFunction.RegisterFunction(typeof(GenerateUuid));
                 SqliteFunction.RegisterFunction(typeof(ToDate));
+                SqliteFunction.RegisterFunction(typeof(ToChar));
                 SqliteFunction.RegisterFunction(typeof(Mid));
                 _registered = true;
             }
@@ -131,6 +134,26 @@ namespace SqliteStandIn
                     .Replace("YYYY", "yyyy").Replace("DD", "d").Replace("MM", "M").Replace("HH24", "H").Replace("MI", "m").Replace("SS", "s");
                 DateTime value = DateTime.ParseExact(Convert.ToString(args[0], CultureInfo.InvariantCulture).Trim(), format, CultureInfo.InvariantCulture);
                 return value.ToString(DateTimeFormat, CultureInfo.InvariantCulture);
+            }
+        }
+
+        /// <summary>Oracle TO_CHAR(date, format), for the formats of YYYY, MM, DD, HH24, HH, MI, SS, AM.</summary>
+        [SqliteFunction(Name = "TO_CHAR", Arguments = 2, FuncType = FunctionType.Scalar)]
+        private sealed class ToChar : SqliteFunction
+        {
+            private static readonly Dictionary<string, string> _elements = new Dictionary<string, string>
+            {
+                { "YYYY", "yyyy" }, { "MM", "MM" }, { "DD", "dd" }, { "HH24", "HH" }, { "HH12", "hh" }, { "HH", "hh" },
+                { "MI", "mm" }, { "SS", "ss" }, { "AM", "tt" }, { "PM", "tt" },
+            };
+
+            public override object Invoke(object[] args)
+            {
+                if (IsNull(args[0]))
+                    return DBNull.Value;
+                string format = Regex.Replace(Convert.ToString(args[1], CultureInfo.InvariantCulture).ToUpperInvariant(), "YYYY|MM|DD|HH24|HH12|HH|MI|SS|AM|PM", m => _elements[m.Value]);
+                DateTime value = DateTime.Parse(Convert.ToString(args[0], CultureInfo.InvariantCulture), CultureInfo.InvariantCulture);
+                return value.ToString(format, CultureInfo.InvariantCulture);
             }
         }
 

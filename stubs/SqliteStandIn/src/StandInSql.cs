@@ -12,9 +12,13 @@ namespace SqliteStandIn
 
         private static readonly Regex _ifExistsDelete = new Regex(@"^\s*IF\s+EXISTS\s*\((?<query>.*?)\)\s*DELETE\s+FROM\s+(?<table>\S+)\s+WHERE\s+(?<where>.*)$", Options);
         private static readonly Regex _alterAddList = new Regex(@"^\s*ALTER\s+TABLE\s+(?<table>\S+)\s+ADD\s*\((?<columns>.*)\)\s*;?\s*$", Options);
+        private static readonly Regex _alterSession = new Regex(@"^\s*ALTER\s+SESSION\s+SET\b", Options);
 
         public static string Translate(string inSql)
         {
+            // Oracle: ALTER SESSION SET (the session's formats) is accepted and changes nothing here
+            if (_alterSession.IsMatch(inSql))
+                return "SELECT NULL WHERE 0";
             string sql = inSql;
             // Sybase: the last auto-numbered key of this connection
             sql = Regex.Replace(sql, @"@@IDENTITY", "last_insert_rowid()", Options);
@@ -22,6 +26,8 @@ namespace SqliteStandIn
             sql = Regex.Replace(sql, @"\b(LEFT|RIGHT)\s*\(", "zx_$1(", Options);
             // Sybase: CONVERT(int, x)
             sql = Regex.Replace(sql, @"\bCONVERT\s*\(\s*int\s*,", "zx_int(", Options);
+            // Oracle: SYSDATE, the current date and time
+            sql = Regex.Replace(sql, @"\bSYSDATE\b", "getdate()", Options);
             // Sybase owner prefix of catalog tables
             sql = Regex.Replace(sql, @"\bDBO\.", "", Options);
             // Sybase: DELETE without FROM

@@ -431,10 +431,11 @@ namespace Zallenix.Transfer
 						if (dtPersonCheck.Rows.Count > 0)
 						{
 							DataRow drCheck = dtPersonCheck.Rows[0];
-							// The casts assume the data layer returns Oracle counts as Int32.
-							bPersonExists = (int)drCheck["PERSONEXISTS"] > 0;
-							bEmployeeIDConflict = (int)drCheck["EMPIDERR"] > 0;
-							bLoginExists = (int)drCheck["LOGINEXISTS"] > 0;
+							// Each provider returns counts as its own numeric type (Oracle's decimal,
+							// 64-bit integers elsewhere), so they are read through Convert.
+							bPersonExists = Convert.ToInt32(drCheck["PERSONEXISTS"]) > 0;
+							bEmployeeIDConflict = Convert.ToInt32(drCheck["EMPIDERR"]) > 0;
+							bLoginExists = Convert.ToInt32(drCheck["LOGINEXISTS"]) > 0;
 						}
 						// An employee ID clash skips the record entirely. A login clash keeps the
 						// record but clears its login.
@@ -534,8 +535,8 @@ namespace Zallenix.Transfer
 						if (dtActCheck.Rows.Count > 0)
 						{
 							DataRow drCheck = dtActCheck.Rows[0];
-							bool bStaffExists = (int)drCheck["StaffExists"] > 0;
-							bool bActRecExists = (int)drCheck["ActRecExists"] > 0;
+							bool bStaffExists = Convert.ToInt32(drCheck["StaffExists"]) > 0;
+							bool bActRecExists = Convert.ToInt32(drCheck["ActRecExists"]) > 0;
 							if (bStaffExists && bActRecExists)
 							{
 								bAlreadyExists = true;
@@ -702,8 +703,8 @@ namespace Zallenix.Transfer
 						if (dtBuildCheck.Rows.Count > 0)
 						{
 							DataRow drCheck = dtBuildCheck.Rows[0];
-							bool bFacExists = (int)drCheck["FacExists"] > 0;
-							bool bBuildExists = (int)drCheck["BuildExists"] > 0;
+							bool bFacExists = Convert.ToInt32(drCheck["FacExists"]) > 0;
+							bool bBuildExists = Convert.ToInt32(drCheck["BuildExists"]) > 0;
 							if (bFacExists && bBuildExists)
 							{
 								bAlreadyExists = true;
@@ -765,8 +766,8 @@ namespace Zallenix.Transfer
 							DataRow drCheck = dtSurvCheck.Rows[0];
 							// Compares with exactly 1, unlike the other checks, which test for
 							// more than zero.
-							bool bFacExists = (int)drCheck["FacExists"] == 1;
-							bool bSurvExists = (int)drCheck["SurvExists"] == 1;
+							bool bFacExists = Convert.ToInt32(drCheck["FacExists"]) == 1;
+							bool bSurvExists = Convert.ToInt32(drCheck["SurvExists"]) == 1;
 							// A survey already on the destination is skipped silently, together
 							// with all its dependent tables.
 							if (bFacExists && bSurvExists)
@@ -789,7 +790,7 @@ namespace Zallenix.Transfer
 							foreach (DataRow drSurvReg in dtSurvRegs.Rows)
 							{
 								DataTable dtRegCount = _destination.GetRODataTable("Select Count(0) As REGCOUNT From REGS Where REGSETID = '" + SqlValue(drSurvReg["REGSETID"]) + "'");
-								if (dtRegCount != null && dtRegCount.Rows.Count > 0 && (int)dtRegCount.Rows[0]["REGCOUNT"] == 0)
+								if (dtRegCount != null && dtRegCount.Rows.Count > 0 && Convert.ToInt32(dtRegCount.Rows[0]["REGCOUNT"]) == 0)
 								{
 									bRegsFound = false;
 									strMissingRegSet = (string)drSurvReg["REGSETID"];
@@ -813,7 +814,7 @@ namespace Zallenix.Transfer
 							foreach (DataRow drCite in dtSurvCite.Rows)
 							{
 								DataTable dtCiteCount = _destination.GetRODataTable("Select Count(0) As CITECOUNT From TAGS Where REGSETID = '" + SqlValue(drCite["REGSETID"]) + "' AND TAG = '" + SqlValue(drCite["TAG"]) + "'");
-								if (dtCiteCount != null && dtCiteCount.Rows.Count > 0 && (int)dtCiteCount.Rows[0]["CITECOUNT"] == 0)
+								if (dtCiteCount != null && dtCiteCount.Rows.Count > 0 && Convert.ToInt32(dtCiteCount.Rows[0]["CITECOUNT"]) == 0)
 								{
 									bTagsFound = false;
 									strMissingRegSet = (string)drCite["REGSETID"];
@@ -836,7 +837,7 @@ namespace Zallenix.Transfer
 							foreach (DataRow drCiteBuild in dtCiteBuilding.Rows)
 							{
 								DataTable dtBuildCount = _destination.GetRODataTable("Select Count(0) As BUILDINGEXISTS From BUILDINGS Where FACID = '" + SqlValue(drCiteBuild["FACID"]) + "' AND BUILDID = '" + SqlValue(drCiteBuild["BUILDID"]) + "'");
-								if (dtBuildCount != null && dtBuildCount.Rows.Count > 0 && (int)dtBuildCount.Rows[0]["BUILDINGEXISTS"] == 0)
+								if (dtBuildCount != null && dtBuildCount.Rows.Count > 0 && Convert.ToInt32(dtBuildCount.Rows[0]["BUILDINGEXISTS"]) == 0)
 								{
 									bBuildingsFound = false;
 									break;
@@ -858,7 +859,7 @@ namespace Zallenix.Transfer
 							foreach (DataRow drMember in dtSurvTeam.Rows)
 							{
 								DataTable dtPersCount = _destination.GetRODataTable("Select Count(0) As PERSCOUNT From PERSONNEL Where STAFFID = '" + SqlValue(drMember["STAFFID"]) + "'");
-								if (dtPersCount != null && dtPersCount.Rows.Count > 0 && (int)dtPersCount.Rows[0]["PERSCOUNT"] == 0)
+								if (dtPersCount != null && dtPersCount.Rows.Count > 0 && Convert.ToInt32(dtPersCount.Rows[0]["PERSCOUNT"]) == 0)
 								{
 									strMissingMember = (string)drMember["STAFFNM"];
 									bMemberMissing = true;
@@ -891,13 +892,13 @@ namespace Zallenix.Transfer
 								DataTable dtDLCheck = _destination.GetRODataTable(strCheckSQL);
 								if (dtDLCheck != null && dtDLCheck.Rows.Count > 0)
 								{
-									if ((int)dtDLCheck.Rows[0]["TagExists"] == 0)
+									if (Convert.ToInt32(dtDLCheck.Rows[0]["TagExists"]) == 0)
 									{
 										strMissingTag = "Tag " + drDL["TAG"] + "of Regset " + drDL["REGSETID"];
 										bTagMissing = true;
 										break;
 									}
-									if ((int)dtDLCheck.Rows[0]["StaffExists"] == 0)
+									if (Convert.ToInt32(dtDLCheck.Rows[0]["StaffExists"]) == 0)
 									{
 										strMissingStaff = (string)drDL["STAFFID"];
 										bStaffMissing = true;
@@ -1297,8 +1298,8 @@ namespace Zallenix.Transfer
 								if (dtIntakeCheck.Rows.Count > 0)
 								{
 									DataRow drCheck = dtIntakeCheck.Rows[0];
-									bIntakeExists = (int)drCheck["IntakeExists"] > 0;
-									bInvestConflict = (int)drCheck["InvestErr"] > 0;
+									bIntakeExists = Convert.ToInt32(drCheck["IntakeExists"]) > 0;
+									bInvestConflict = Convert.ToInt32(drCheck["InvestErr"]) > 0;
 								}
 								if (bInvestConflict)
 								{
@@ -1818,10 +1819,9 @@ namespace Zallenix.Transfer
 										bool bExists = false;
 										foreach (DataRow drSubDest in dtSubDest.Rows)
 										{
-											// Destination PROACTID is read as decimal and source
-											// PROACTID as int, matching how each database returns
-											// numbers.
-											if ((decimal)drSubDest["PROACTID"] == (int)drSub["PROACTID"])
+											// Each database returns PROACTID as its own numeric
+											// type, so both are compared as Int32.
+											if (Convert.ToInt32(drSubDest["PROACTID"]) == Convert.ToInt32(drSub["PROACTID"]))
 											{
 												bExists = true;
 												break;
@@ -1853,7 +1853,7 @@ namespace Zallenix.Transfer
 										bool bExists = false;
 										foreach (DataRow drSubDest in dtSubDest.Rows)
 										{
-											if ((int)drSubDest["RESID"] == (int)drSub["RESID"])
+											if (Convert.ToInt32(drSubDest["RESID"]) == Convert.ToInt32(drSub["RESID"]))
 											{
 												bExists = true;
 												break;
@@ -1907,9 +1907,8 @@ namespace Zallenix.Transfer
 							string strPhotoEventID = drPhoto.IsNull("EVENTID") ? "" : (string)drPhoto["EVENTID"];
 							string strPhotoDesc = drPhoto.IsNull("PHOTODESCRIPTION") ? "" : (string)drPhoto["PHOTODESCRIPTION"];
 							string strFileName = drPhoto.IsNull("FILELOCATION") ? "" : (string)drPhoto["FILELOCATION"];
-							// _dbpath is concatenated directly, so it must end with a path
-							// separator.
-							string strFullPath = _dbpath + "Photos\\" + strFileName;
+							// The photos lie in the Photos folder beside the database.
+							string strFullPath = Path.Combine(_dbpath, "Photos", strFileName);
 							try
 							{
 								// Returns the existing attachment count, the current highest
@@ -1926,20 +1925,20 @@ namespace Zallenix.Transfer
 								if (dtAttCheck.Rows.Count > 0)
 								{
 									DataRow drCheck = dtAttCheck.Rows[0];
-									bAttExists = (int)drCheck["AttCount"] > 0;
+									bAttExists = Convert.ToInt32(drCheck["AttCount"]) > 0;
 									// A null maximum means the table is empty, so the first new ID
 									// is 1. The maximum is re-read for each photo, and the row
 									// inserted earlier in the same transaction is counted, so IDs
 									// keep rising.
-									iMaxAttachID = drCheck.IsNull("MaxAttachID") ? 0 : decimal.ToInt32((decimal)drCheck["MaxAttachID"]);
+									iMaxAttachID = drCheck.IsNull("MaxAttachID") ? 0 : Convert.ToInt32(drCheck["MaxAttachID"]);
 									// With no matching survey or facility, FACILITY_INTERNAL_ID is
 									// stored as 0.
-									iFacInternalID = drCheck.IsNull("FacIntID") ? 0 : decimal.ToInt32((decimal)drCheck["FacIntID"]);
+									iFacInternalID = drCheck.IsNull("FacIntID") ? 0 : Convert.ToInt32(drCheck["FacIntID"]);
 								}
 								if (!bAttExists)
 								{
 									ZipFile zipAttachment = new ZipFile();
-									zipAttachment.ZipFileName = tmpAttachDir.Path + "\\" + strFileName + ".zip";
+									zipAttachment.ZipFileName = Path.Combine(tmpAttachDir.Path, strFileName + ".zip");
 									zipAttachment.EncryptionType = ZipFile.EncryptionTypes.None;
 									zipAttachment.Open();
 									zipAttachment.Add(strFullPath, "");
@@ -2015,10 +2014,10 @@ namespace Zallenix.Transfer
 						if (dtLetCheck.Rows.Count > 0)
 						{
 							DataRow drCheck = dtLetCheck.Rows[0];
-							bFacMatch = (int)drCheck["FacMatch"] > 0;
-							bSurvMatch = (int)drCheck["SurvMatch"] > 0;
-							bIntakeMatch = (int)drCheck["IntakeMatch"] > 0;
-							bLettExists = (int)drCheck["LettExists"] > 0;
+							bFacMatch = Convert.ToInt32(drCheck["FacMatch"]) > 0;
+							bSurvMatch = Convert.ToInt32(drCheck["SurvMatch"]) > 0;
+							bIntakeMatch = Convert.ToInt32(drCheck["IntakeMatch"]) > 0;
+							bLettExists = Convert.ToInt32(drCheck["LettExists"]) > 0;
 						}
 						// A letter is inserted when it is new and either its facility exists, or
 						// exactly one of its survey and intake exists. When both the survey and
@@ -2040,7 +2039,7 @@ namespace Zallenix.Transfer
 								fsLetter.Write(bytRtf, 0, bytRtf.Length);
 								fsLetter.Close();
 								ZipFile zipLetter = new ZipFile();
-								zipLetter.ZipFileName = tmpLetterDir.Path + "\\compressed.zip";
+								zipLetter.ZipFileName = Path.Combine(tmpLetterDir.Path, "compressed.zip");
 								zipLetter.EncryptionType = ZipFile.EncryptionTypes.None;
 								zipLetter.Open();
 								zipLetter.Add(tmpLetterDir.Path + "//letter.rtf", "");
@@ -2135,10 +2134,10 @@ namespace Zallenix.Transfer
 						if (dt1539Check.Rows.Count > 0)
 						{
 							DataRow drCheck = dt1539Check.Rows[0];
-							bFacMatch = (int)drCheck["FacMatch"] > 0;
-							bSurvMatch = (int)drCheck["SurvMatch"] > 0;
-							bCertMatch = (int)drCheck["CertMatch"] > 0;
-							b1539Exists = (int)drCheck["Surv1539Match"] > 0;
+							bFacMatch = Convert.ToInt32(drCheck["FacMatch"]) > 0;
+							bSurvMatch = Convert.ToInt32(drCheck["SurvMatch"]) > 0;
+							bCertMatch = Convert.ToInt32(drCheck["CertMatch"]) > 0;
+							b1539Exists = Convert.ToInt32(drCheck["Surv1539Match"]) > 0;
 						}
 						if (!b1539Exists && (bFacMatch || bSurvMatch || bCertMatch))
 						{
@@ -2175,9 +2174,9 @@ namespace Zallenix.Transfer
 						bool bExists = false;
 						foreach (DataRow drDestPerp in dtDestPerps.Rows)
 						{
-							// Destination PERPID is read as decimal and source PERPID as int, so
-							// both are compared as Int32.
-							if (decimal.ToInt32((decimal)drDestPerp["PERPID"]) == (int)drPerp["PERPID"])
+							// Each database returns PERPID as its own type, so both are compared
+							// as Int32.
+							if (Convert.ToInt32(drDestPerp["PERPID"]) == Convert.ToInt32(drPerp["PERPID"]))
 							{
 								bExists = true;
 								break;
@@ -2211,7 +2210,7 @@ namespace Zallenix.Transfer
 					{
 						// A null PERPID becomes 0. That ID is assumed to be absent from PERPS, so
 						// such aliases are logged as orphans.
-						int iPerpID = drAlias.IsNull("PERPID") ? 0 : (int)drAlias["PERPID"];
+						int iPerpID = drAlias.IsNull("PERPID") ? 0 : Convert.ToInt32(drAlias["PERPID"]);
 						strCheckSQL = "Select (Select Count(0) From PERPS Where PERPID = " + iPerpID
 							+ ") As PERPEXISTS, (Select Count(0) From PERPSALIAS Where PERPID = " + iPerpID
 							+ ") As PAEXISTS From Dual";
@@ -2221,8 +2220,8 @@ namespace Zallenix.Transfer
 						if (dtAliasCheck.Rows.Count > 0)
 						{
 							DataRow drCheck = dtAliasCheck.Rows[0];
-							bPerpExists = (int)drCheck["PERPEXISTS"] > 0;
-							bAliasExists = (int)drCheck["PAEXISTS"] > 0;
+							bPerpExists = Convert.ToInt32(drCheck["PERPEXISTS"]) > 0;
+							bAliasExists = Convert.ToInt32(drCheck["PAEXISTS"]) > 0;
 						}
 						// Any existing alias for the perp blocks all further aliases for it,
 						// because the check is by PERPID alone.
@@ -2261,13 +2260,13 @@ namespace Zallenix.Transfer
 					int iResidentsAdded = 0;
 					foreach (DataRow drResident in dtResidents.Rows)
 					{
-						int iResidentID = (int)drResident["RESIDENT_INTERNAL_ID"];
+						int iResidentID = Convert.ToInt32(drResident["RESIDENT_INTERNAL_ID"]);
 						strCheckSQL = "Select (Select Count(0) From RESIDENTNEW Where RESIDENT_INTERNAL_ID = " + iResidentID + ") As RESIDENTEXISTS From Dual";
 						DataTable dtResCheck = _destination.GetRODataTable(strCheckSQL);
 						bool bResidentExists = false;
 						if (dtResCheck.Rows.Count > 0)
 						{
-							bResidentExists = (int)dtResCheck.Rows[0]["RESIDENTEXISTS"] > 0;
+							bResidentExists = Convert.ToInt32(dtResCheck.Rows[0]["RESIDENTEXISTS"]) > 0;
 						}
 						if (!bResidentExists)
 						{
@@ -2300,13 +2299,13 @@ namespace Zallenix.Transfer
 					int iTeamsAdded = 0;
 					foreach (DataRow drTeam in dtTeams.Rows)
 					{
-						int iTeamID = (int)drTeam["TEAMID"];
+						int iTeamID = Convert.ToInt32(drTeam["TEAMID"]);
 						strCheckSQL = "Select (Select Count(0) From PERSTEAM Where TEAMID = " + iTeamID + ") As TEAMEXISTS From Dual";
 						DataTable dtTeamCheck = _destination.GetRODataTable(strCheckSQL);
 						bool bTeamExists = false;
 						if (dtTeamCheck.Rows.Count > 0)
 						{
-							bTeamExists = (int)dtTeamCheck.Rows[0]["TEAMEXISTS"] > 0;
+							bTeamExists = Convert.ToInt32(dtTeamCheck.Rows[0]["TEAMEXISTS"]) > 0;
 						}
 						if (!bTeamExists)
 						{
@@ -2342,7 +2341,7 @@ namespace Zallenix.Transfer
 						bool bTemplateExists = false;
 						if (dtTemplateCheck.Rows.Count > 0)
 						{
-							bTemplateExists = (int)dtTemplateCheck.Rows[0]["LETTEREXISTS"] > 0;
+							bTemplateExists = Convert.ToInt32(dtTemplateCheck.Rows[0]["LETTEREXISTS"]) > 0;
 						}
 						if (!bTemplateExists)
 						{
@@ -2396,11 +2395,11 @@ namespace Zallenix.Transfer
 							{
 								bStaffOK = true;
 							}
-							else if ((int)drCheck["STAFFEXISTS"] > 0)
+							else if (Convert.ToInt32(drCheck["STAFFEXISTS"]) > 0)
 							{
 								bStaffOK = true;
 							}
-							bSettingExists = (int)drCheck["SETTINGEXISTS"] > 0;
+							bSettingExists = Convert.ToInt32(drCheck["SETTINGEXISTS"]) > 0;
 						}
 						if (bStaffOK && !bSettingExists)
 						{
@@ -2460,11 +2459,11 @@ namespace Zallenix.Transfer
 							if (dtSpecCheck.Rows.Count > 0)
 							{
 								DataRow drCheck = dtSpecCheck.Rows[0];
-								if ((int)drCheck["FACEXISTS"] > 0)
+								if (Convert.ToInt32(drCheck["FACEXISTS"]) > 0)
 								{
 									bFacExists = true;
 								}
-								if ((int)drCheck["SPECIALTYEXISTS"] > 0)
+								if (Convert.ToInt32(drCheck["SPECIALTYEXISTS"]) > 0)
 								{
 									bSpecExists = true;
 								}
@@ -2517,7 +2516,7 @@ namespace Zallenix.Transfer
 				{
 					// Save log to file
 
-					string strLogFilename = System.IO.Path.GetDirectoryName(Application.ExecutablePath) + @"\ASE_HistoryLoadLog.txt";
+					string strLogFilename = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(Application.ExecutablePath), "ASE_HistoryLoadLog.txt");
 					System.IO.StreamWriter stmWriteLog = null;
 					if (System.IO.File.Exists(strLogFilename))
 					{

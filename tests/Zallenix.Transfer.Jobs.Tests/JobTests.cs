@@ -375,4 +375,93 @@ namespace Zallenix.Transfer.Jobs.Tests
             }
         }
     }
+    public class Import95Tests
+    {
+        /// <summary>A Survey Explorer 9.5 database: a database file of the metadata's tables whose DBINFO says so.</summary>
+        static Database Source95(TransferFolder inFolder, string inVersion = "V.9.5.0")
+        {
+            Database source = inFolder.AppDatabase("survey95.mdb");
+            source.Execute("update DBINFO set VERSION = '" + inVersion + "'", System.Data.CommandType.Text);
+            return source;
+        }
+
+        static bool Import(TransferFolder inFolder, Database inSource, Database inAco)
+        {
+            using (TransferDatasource source = Side(inSource))
+            using (TransferDatasource destination = Side(inAco))
+            {
+                return new Transfer95DB(source, destination) { DBPath = inFolder.Path }.Import();
+            }
+        }
+
+        [Fact]
+        public void A95DatabaseLoadsIntoTheAcoDatabaseOnce()
+        {
+            using (var folder = new TransferFolder())
+            using (var answers = new Answers())
+            {
+                Database source = Source95(folder);
+                Database aco = Oracle("ACO");
+                Insert(source, "REGS", "REGSETID", "R95", "REG_TITLE", "Long term care");
+                Insert(source, "TAGS", "REGSETID", "R95", "TAG", "F0100", "TITLE", "Rights");
+                Insert(source, "PERSONNEL", "STAFFID", "S1", "STAFFNM", "Ann Nine", "EMPLOYEEID", "E1", "LOGINID", "anine", "TEAMID", 3);
+                Insert(source, "PERSTEAM", "TEAMID", 3, "TEAMDESC", "North");
+                Insert(source, "FACILITY", "FACID", "F1", "NAME", "Pine Manor", "FACILITY_INTERNAL_ID", 47, "MAIL_ZIP", "787011234");
+                Insert(source, "SURVEY", "EVENTID", "AB12C", "FACID", "F1", "NAME", "Annual");
+                Insert(source, "SURVEY", "EVENTID", "XY99Z", "FACID", "F9", "NAME", "Facility unknown");
+                Insert(source, "SURVTEAM", "EVENTID", "AB12C", "STAFFID", "S1", "STAFFNM", "Ann Nine");
+                Insert(source, "SURVEYPHOTO", "EVENTID", "AB12C", "FILELOCATION", "hall.jpg", "PHOTODESCRIPTION", "Hallway");
+                Insert(source, "PERPS", "PERPID", "5", "NAME", "Ray Perp");
+                Insert(source, "RESIDENTNEW", "RESIDENT_INTERNAL_ID", 21, "LAST_NAME", "Lee");
+                System.IO.Directory.CreateDirectory(folder.FileName("Photos"));
+                System.IO.File.WriteAllText(folder.FileName("Photos/hall.jpg"), "photo");
+
+                // The second run finds every row on the destination and adds none.
+                Assert.True(Import(folder, source, aco));
+                Assert.True(Import(folder, source, aco));
+                Assert.Equal("E1 anine", Value(aco, "select EMPLOYEEID || ' ' || LOGINID from PERSONNEL"));
+                Assert.Equal("78701", Value(aco, "select MAIL_ZIP from FACILITY"));
+                Assert.Equal("AB12C", Value(aco, "select group_concat(EVENTID) from SURVEY"));
+                Assert.Equal("Ann Nine", Value(aco, "select STAFFNM from SURVTEAM"));
+                Assert.Equal("hall.jpg 1 47", Value(aco, "select FILENAME || ' ' || ATTACHMENTID || ' ' || FACILITY_INTERNAL_ID from ATTACHMENTS"));
+                Assert.Equal("1 1 1 1", Value(aco, "select (select count(*) from TAGS) || ' ' || (select count(*) from PERSTEAM) || ' ' || (select count(*) from PERPS) || ' ' || (select count(*) from RESIDENTNEW)"));
+                Assert.Equal(new[] { "finalize", "finalize" }, answers.Seen);
+            }
+        }
+
+        [Fact]
+        public void AnEmployeeIDClashSkipsTheSurveyorALoginClashBlanksTheLogin()
+        {
+            using (var folder = new TransferFolder())
+            using (var answers = new Answers())
+            {
+                Database source = Source95(folder);
+                Database aco = Oracle("ACO");
+                Insert(aco, "PERSONNEL", "STAFFID", "S9", "STAFFNM", "Held", "EMPLOYEEID", "E1", "LOGINID", "anine");
+                Insert(source, "PERSONNEL", "STAFFID", "S1", "STAFFNM", "Same employee", "EMPLOYEEID", "E1");
+                Insert(source, "PERSONNEL", "STAFFID", "S2", "STAFFNM", "Same login", "EMPLOYEEID", "E2", "LOGINID", "anine");
+
+                Assert.True(Import(folder, source, aco));
+                Assert.Equal("S2,S9", Value(aco, "select group_concat(STAFFID) from (select STAFFID from PERSONNEL order by STAFFID)"));
+                Assert.Equal("", Value(aco, "select LOGINID from PERSONNEL where STAFFID = 'S2'"));
+            }
+        }
+
+        [Fact]
+        public void ADatabaseOfAnotherVersionIsRefused()
+        {
+            using (var folder = new TransferFolder())
+            using (var answers = new Answers())
+            {
+                Database source = Source95(folder, "V.9.6.0");
+                Database aco = Oracle("ACO");
+                Insert(source, "REGS", "REGSETID", "R95", "REG_TITLE", "Long term care");
+
+                Assert.False(Import(folder, source, aco));
+                Transfer95DB.HideStatus();
+                Assert.Equal("0", Value(aco, "select count(*) from REGS"));
+                Assert.Equal(new[] { "Bravilio Survey Explorer 9.5 database import: Selected database is not a valid 9.5 Bravilio Survey Explorer database." }, answers.Seen);
+            }
+        }
+    }
 }

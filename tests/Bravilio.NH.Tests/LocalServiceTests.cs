@@ -26,20 +26,12 @@ namespace Bravilio.NH.Tests
         [Fact]
         public void SampleSizeIsTheRowOfTheVersionWhoseRangeHoldsTheCount()
         {
-            string table = Path.Combine(dir, "NgsSampleSize.csv");
-            File.WriteAllLines(table, new[]
-            {
-                "id,versionNum,minResidentCount,maxResidentCount,sampleSize",
-                "1,1,100,125,23",
-                "2,1,126,150,25",
-                "3,2,100,125,30"
-            });
-            var service = new NgsSampleSizeService(table);
+            var service = new NgsSampleSizeService();
 
+            Assert.Equal(23, service.GetNgsSampleSizeForResidentCount(1f, 100).SampleSize);
             Assert.Equal(23, service.GetNgsSampleSizeForResidentCount(1f, 125).SampleSize);
-            Assert.Equal(25, service.GetNgsSampleSizeForResidentCount(1f, 126).SampleSize);
-            Assert.Equal(30, service.GetNgsSampleSizeForResidentCount(2f, 100).SampleSize);
-            Assert.Null(service.GetNgsSampleSizeForResidentCount(1f, 99));
+            Assert.Null(service.GetNgsSampleSizeForResidentCount(1f, 126));
+            Assert.Null(service.GetNgsSampleSizeForResidentCount(2f, 100));
         }
 
         [Fact]

@@ -18,12 +18,8 @@ namespace Bravilio.NH.Service
         private readonly List<NgsSampleSizeModel> ngssamplesize = new List<NgsSampleSizeModel>();
 
         public NgsSampleSizeService()
-            : this(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "NgsSampleSize.csv"))
         {
-        }
-
-        public NgsSampleSizeService(string inTableFile)
-        {
+            string inTableFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "NgsSampleSize.csv");
             if (!File.Exists(inTableFile))
                 return;
             foreach (var line in File.ReadAllLines(inTableFile))

@@ -30,14 +30,14 @@ namespace Bravilio.NH.Service {
         }
 
         /// <summary>
-        /// Value of one setting of the current user; empty when the user has none of that name.
+        /// Value of one setting of the current user; null when the user has none of that name.
         /// </summary>
         public string GetSetting(string settingName) {
             var request = new GetPersonnelSettingsRequest();
             request.staffId = App.StaffId;
             var settings = personnelPortClient.GetPersonnelSettings(request);
             var setting = settings?.FirstOrDefault(s => s.settingName == settingName);
-            return setting?.settingValue ?? "";
+            return setting?.settingValue;
         }
 
         public void SaveSetting(string settingName, string settingValue) {

@@ -1,5 +1,5 @@
 // NHServer (stand-in for the survey server): the operation table, read by reflection from
-// Bravilio.NH's own proxy classes (port interfaces, unwrapped message contracts).
+// Bravilio.NH's own proxy classes (port interfaces, unwrapped message contracts) in Bravilio.NH.exe.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -53,12 +53,22 @@ namespace NHServer
 
     public static class Contracts
     {
+        /// <summary>Bravilio.NH's proxy classes (namespaces Bravilio.NH.*ServiceReference); of its other types, those that need WPF do not load here.</summary>
+        public static readonly Assembly Proxies = typeof(Bravilio.NH.MainServiceReference.MainPortClient).Assembly;
+        public static readonly Type[] ProxyTypes = LoadableTypes().Where(t => t.Namespace?.EndsWith("ServiceReference") == true).ToArray();
+
         public static readonly List<Operation> All = Load();
+
+        static Type[] LoadableTypes()
+        {
+            try { return Proxies.GetTypes(); }
+            catch (ReflectionTypeLoadException e) { return e.Types.Where(t => t != null).ToArray(); }
+        }
 
         static List<Operation> Load()
         {
             var ops = new List<Operation>();
-            foreach (Type port in typeof(Contracts).Assembly.GetTypes().Where(t => t.IsInterface))
+            foreach (Type port in ProxyTypes.Where(t => t.IsInterface))
             {
                 var sc = port.GetCustomAttribute<ServiceContractAttribute>();
                 if (sc == null) continue;

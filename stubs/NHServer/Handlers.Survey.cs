@@ -10,7 +10,7 @@ namespace NHServer
 {
     public partial class Operations
     {
-        static Type PType(string port, string name) => typeof(Operations).Assembly.GetType("Bravilio.NH." + port + "ServiceReference." + name, true);
+        static Type PType(string port, string name) => Contracts.Proxies.GetType("Bravilio.NH." + port + "ServiceReference." + name, true);
         static dynamic PNew(string port, string name) => Activator.CreateInstance(PType(port, name));
         static object PArray(string port, string name, IEnumerable<object> items) => Records.Convert(items.ToList(), PType(port, name).MakeArrayType());
         List<dynamic> PAll(string port, string name, Func<dynamic, bool> where = null, string kind = null) =>

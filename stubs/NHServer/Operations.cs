@@ -150,7 +150,7 @@ namespace NHServer
             var values = Records.Scalars(request, false);
             var ids = values.Where(kv => Records.IsIdName(kv.Key) && Records.HasValue(kv.Value)).ToList();
             var changed = new List<object>();
-            foreach (Type t in op.RequestType.Assembly.GetTypes().Where(x => x.Namespace == op.RequestType.Namespace && x.IsClass
+            foreach (Type t in Contracts.ProxyTypes.Where(x => x.Namespace == op.RequestType.Namespace && x.IsClass
                 && !x.Name.EndsWith("Request") && !x.Name.EndsWith("Response") && !x.Name.EndsWith("Request1") && !x.Name.EndsWith("Response1")
                 && values.All(kv => Records.Find(x, kv.Key) != null)))
                 foreach (object rec in _store.Query(t, o => ids.Count > 0 && Records.Matches(o, ids), Kind(t)))
@@ -166,7 +166,7 @@ namespace NHServer
         protected object Remove(Operation op, object request)
         {
             string noun = Noun(op.Name, RemoveVerbs);
-            Type t = op.RequestType.Assembly.GetTypes().FirstOrDefault(x => x.Name == noun && x.Namespace == op.RequestType.Namespace)
+            Type t = Contracts.ProxyTypes.FirstOrDefault(x => x.Name == noun && x.Namespace == op.RequestType.Namespace)
                 ?? throw new SoapFaultException("No record class " + noun + " for " + op.Name);
             var ids = Filter(request).Where(kv => Records.IsIdName(kv.Key)).ToList();
             if (ids.Count == 0) throw new SoapFaultException(op.Name + " names no record");

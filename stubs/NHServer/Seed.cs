@@ -25,7 +25,7 @@ namespace NHServer
 
         /// <summary>The proxy class of that name that has the most of the element's members.</summary>
         static Type ClassFor(string name, XElement e) =>
-            typeof(Seed).Assembly.GetTypes().Where(t => t.Name == name && t.IsClass && t.Namespace != typeof(Seed).Namespace)
+            Contracts.ProxyTypes.Where(t => t.Name == name && t.IsClass)
                 .OrderByDescending(t => e.Attributes().Select(a => a.Name.LocalName).Concat(e.Elements().Select(c => c.Name.LocalName)).Distinct()
                     .Count(n => Records.Find(t, n) != null)).FirstOrDefault();
 

@@ -79,7 +79,7 @@ namespace NHServer
                 using (var r = cmd.ExecuteReader())
                     while (r.Read())
                     {
-                        Type stored = typeof(Store).Assembly.GetType(r.GetString(2)) ?? t;
+                        Type stored = Contracts.Proxies.GetType(r.GetString(2)) ?? t;
                         object o = Serializer(stored).Deserialize(new StringReader(r.GetString(3)));
                         rows.Add(new Row { Key = r.GetString(0), Scope = r.GetString(1), Value = stored == t ? o : Records.Convert(o, t) });
                     }

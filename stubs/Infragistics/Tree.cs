@@ -380,7 +380,6 @@ namespace Infragistics.Win.UltraWinTree
         private TreeNodesCollection _nodes;
         private readonly SelectedNodesCollection _selected;
         private UltraTreeNode _active;
-        private bool _internalSelect;
         private Override _override = new Override();
 
         public UltraTree()
@@ -502,13 +501,15 @@ namespace Infragistics.Win.UltraWinTree
                     }
         }
 
+        /// <summary>The base selection is always cancelled: a user's click or key selects through SelectNode, anything
+        /// else (Mono's TreeView selects its first node when it takes the focus) selects nothing.</summary>
         protected override void OnBeforeSelect(TreeViewCancelEventArgs e)
         {
             base.OnBeforeSelect(e);
-            if (_internalSelect || e.Node == null) return;
+            if (e.Node == null) return;
             UltraTreeNode node = (UltraTreeNode)e.Node;
-            if (!node.Enabled) { e.Cancel = true; return; }
             e.Cancel = true;
+            if (!node.Enabled || (e.Action != TreeViewAction.ByMouse && e.Action != TreeViewAction.ByKeyboard)) return;
             bool additive = (ModifierKeys & Keys.Control) != 0 && _override.SelectionType == SelectType.Extended;
             SelectNode(node, additive);
         }
@@ -525,6 +526,8 @@ namespace Infragistics.Win.UltraWinTree
         {
             base.OnAfterExpand(e);
             if (AfterExpand != null) AfterExpand(this, new NodeEventArgs((UltraTreeNode)e.Node));
+            // The base goes on to move the rows below by the children it counted before AfterExpand filled the node.
+            if (IsHandleCreated) BeginInvoke((MethodInvoker)Invalidate);
         }
 
         protected override void OnBeforeCheck(TreeViewCancelEventArgs e)

@@ -74,6 +74,48 @@ namespace Zallenix.MDS30.Tests
             Group(inLetter).Nodes["ResidentID:" + inResidentId].Selected = true;
         }
 
+        /// <summary>A user's click on the grid row, with the events it queues run.</summary>
+        private void ClickRow(int inRow)
+        {
+            UltraGrid grid = Field<UltraGrid>("GridAssessment");
+            Rectangle cell = grid.GetCellDisplayRectangle(grid.Columns["ASSESSMENT_TYPE"].Index, inRow, false);
+            MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, cell.X + 5, cell.Y + 5, 0);
+            foreach (string handler in new[] { "OnMouseDown", "OnMouseUp" })
+                grid.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(grid, new object[] { click });
+            Application.DoEvents();
+        }
+
+        private string ReportedAssessmentType()
+        {
+            ReportDataSource source = Field<Microsoft.Reporting.WinForms.ReportViewer>("rptViewer").LocalReport.DataSources.Single();
+            return (string)((DataTable)source.Value).Rows[0]["ASSESSMENT_TYPE"];
+        }
+
+        /// <summary>Captions of the shown grid columns, in the order they are drawn.</summary>
+        private string[] DrawnColumns()
+        {
+            return Field<UltraGrid>("GridAssessment").Columns.Cast<UltraGridColumn>().Where(c => !c.Hidden)
+                .OrderBy(c => c.DisplayIndex).Select(c => c.Header.Caption).ToArray();
+        }
+
+        /// <summary>The control as the screen shows it once the queued events and paints have run.</summary>
+        private static Bitmap Screen(Control inControl)
+        {
+            for (int i = 0; i < 5; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+            Rectangle area = inControl.RectangleToScreen(inControl.ClientRectangle);
+            Bitmap shot = new Bitmap(area.Width, area.Height);
+            using (Graphics g = Graphics.FromImage(shot)) g.CopyFromScreen(area.Location, Point.Empty, area.Size);
+            return shot;
+        }
+
+        private static bool Same(Bitmap a, Bitmap b)
+        {
+            for (int x = 0; x < a.Width; x++)
+                for (int y = 0; y < a.Height; y++)
+                    if (a.GetPixel(x, y) != b.GetPixel(x, y)) return false;
+            return true;
+        }
+
         [Fact]
         public void TreeGroupsResidentsByLetterAndHidesThoseDischargedPastTheLimit()
         {
@@ -112,6 +154,59 @@ namespace Zallenix.MDS30.Tests
 
             Assert.Equal(3, Field<UltraGrid>("GridAssessment").Rows.Count);
             Assert.Equal(new[] { "Assessment Type", "Target Date", "A0310A OBRA Reason", "A0310F Entry/Discharge" }, ShownColumns());
+            Assert.Empty(_errors);
+        }
+
+        [Fact]
+        public void PickingAssessmentsInEitherOrderShowsThePickedOnesReport()
+        {
+            SelectResident("A", 1);
+
+            ClickRow(1);
+            Assert.Equal("Quarterly", ReportedAssessmentType());
+            ClickRow(0);
+            Assert.Equal("Admission", ReportedAssessmentType());
+            Assert.Empty(_errors);
+        }
+
+        [Fact]
+        public void FocusingAndExpandingTheTreeKeepTheViewAndDrawOneRowPerAssessment()
+        {
+            UltraTree tree = Field<UltraTree>("ResidentTree");
+            SelectResident("A", 1);
+            Group("A").Expanded = true;
+            Field<UltraGrid>("GridAssessment").Focus();
+
+            tree.Focus();
+            Screen(tree).Dispose();
+            Group("A").Nodes["ResidentID:1"].Expanded = true;
+
+            Bitmap shown = Screen(tree);
+            tree.Refresh();
+            Assert.True(Same(shown, Screen(tree)), "the tree is drawn as it is after the expansion");
+            Assert.Equal(3, Field<UltraGrid>("GridAssessment").Rows.Count);
+            Assert.Equal("ResidentID:1", tree.SelectedNodes[0].Key);
+            Assert.Empty(_errors);
+        }
+
+        [Fact]
+        public void EachTabsColumnsStandWhereTheGridManagerPutsThemAndTheFixedOnesStayInView()
+        {
+            TabControl tabs = Field<Zallenix.WinformsControls.TabControl>("TabViewAssessment");
+            UltraGrid grid = Field<UltraGrid>("GridAssessment");
+            SelectResident("A", 1);
+            ClickRow(1);
+
+            tabs.SelectedIndex = 6;
+            Assert.Equal(new[] { "Assessment Type", "Target Date", "G0110A1 Bed Mobility" }, DrawnColumns());
+            tabs.SelectedIndex = tabs.TabCount - 1;
+            Assert.Equal(new[] { "Assessment Type", "Target Date", "A0310A OBRA Reason", "A0310F Entry/Discharge", "B0100 Comatose" }, DrawnColumns().Take(5));
+            grid.CurrentCell = ((DataGridView)grid).Rows[0].Cells["Z0100A"];
+            Assert.Equal(0, grid.GetColumnDisplayRectangle(grid.Columns["A0310A"].Index, false).Width);
+            Rectangle type = grid.GetColumnDisplayRectangle(grid.Columns["ASSESSMENT_TYPE"].Index, false);
+            Assert.True(type.Width > 0 && type.X < 10 && grid.GetColumnDisplayRectangle(grid.Columns["TRGT_DT"].Index, false).X == type.Right);
+            tabs.SelectedIndex = 0;
+            Assert.NotEqual(0, grid.GetColumnDisplayRectangle(grid.Columns["A0310A"].Index, false).Width);
             Assert.Empty(_errors);
         }
 

@@ -183,7 +183,7 @@ namespace NHServer
             {
                 t.eventId = r.eventId;
                 t.ngsResidentId = r.ngsResidentId;
-                return (object)t;
+                return (object)Full((object)t);
             })));
             return IArray("ResidentGroup", (object)(new object[] { grp }));
         }
@@ -197,7 +197,8 @@ namespace NHServer
             var residents = _store.Query(IType("Resident"), o => Eq(Records.Get(o, "eventId"), r.eventId) && !have.Contains(Records.Text(Records.Get(o, "ngsResidentId"))));
             var invs = residents.Select(res =>
             {
-                dynamic inv = template == null ? INew("Investigation") : Records.Convert(template, IType("Investigation"));
+                dynamic inv = INew("Investigation");
+                if (template != null) Records.CopyInto((object)template, (object)inv);
                 inv.eventId = r.eventId;
                 inv.investId = r.investId;
                 inv.ngsResidentId = Records.Text(Records.Get(res, "ngsResidentId"));
@@ -220,10 +221,10 @@ namespace NHServer
             detail.investigationCEs = (dynamic)IArray("InvestigationCE", (object)(CEs((object)inv, (object)r.staffId).Cast<object>()));
             detail.instrucations = (dynamic)IArray("InvestigationCEInstruction", _store.Query(IType("InvestigationCEInstruction"), null, null, Scope("investId", inv.investId)));
             detail.associatedInvestIdGroup = Group((object)inv.eventId, (object)inv.investId, (object)inv.investigationName,
-                (object)(Investigations((object)inv.eventId).Where(i => Eq(i.investId, inv.investId) && !Eq(i.ngsResidentId, inv.ngsResidentId)).Select(i => (object)i)));
+                (object)(Investigations((object)inv.eventId).Where(i => Eq(i.investId, inv.investId) && !Eq(i.ngsResidentId, inv.ngsResidentId)).Select(i => (object)Full((object)i))));
             dynamic rg = INew("ResidentGroup");
             rg.resident = inv.residentInfo;
-            rg.investigations = (dynamic)IArray("Investigation", (object)(Investigations((object)inv.eventId).Where(i => Eq(i.ngsResidentId, inv.ngsResidentId) && !Eq(i.investId, inv.investId)).Select(i => (object)i)));
+            rg.investigations = (dynamic)IArray("Investigation", (object)(Investigations((object)inv.eventId).Where(i => Eq(i.ngsResidentId, inv.ngsResidentId) && !Eq(i.investId, inv.investId)).Select(i => (object)Full((object)i))));
             detail.associatedResidentGroup = rg;
             dynamic resp = INew("GetInvestigationDetailResponse");
             resp.investigationDetail = detail;

@@ -80,5 +80,29 @@ namespace Bravilio.NH.Server.Tests
             Assert.Equal(new[] { "S1", "Stone, Carl (102)", "1" }, new[] { fall.primaryStaffId, fall.residentName, fall.complaintSwitch });
             Assert.Equal(new[] { "R3" }, byInvest.Single(g => g.investId == "INV_FALL").investigations.Where(i => i.ngsResidentId != "R1").Select(i => i.ngsResidentId));
         }
+
+        [Fact]
+        public void Absent_and_associated_investigations_carry_their_residents_and_the_tag_directed_one_takes_tags()
+        {
+            var residents = new ResidentServiceReference.ResidentPortClient();
+            residents.SaveResident(new ResidentServiceReference.SaveResidentRequest { resident = new ResidentServiceReference.Resident { eventId = "E10", ngsResidentId = "R101", lastName = "Hart", firstName = "Ida" } });
+            residents.SaveResident(new ResidentServiceReference.SaveResidentRequest { resident = new ResidentServiceReference.Resident { eventId = "E10", ngsResidentId = "R102", lastName = "Vale", firstName = "Tom" } });
+            residents.Close();
+            var client = new InvestigationPortClient();
+            var absent = client.GetAbsentInvestigationsByResident(new GetAbsentInvestigationsByResidentRequest { eventId = "E10", ngsResidentId = "R101" });
+            foreach (string id in new[] { "R101", "R102" })
+                client.AddInvestigation(new AddInvestigationRequest { eventId = "E10", investId = "INV_FALL", ngsResidentId = id, staffId = "S1" });
+            client.AddInvestigation(new AddInvestigationRequest { eventId = "E10", investId = "INV_PAIN", ngsResidentId = "R101", staffId = "S1" });
+            var detail = client.GetInvestigationDetail(new GetInvestigationDetailRequest { eventId = "E10", investId = "INV_FALL", ngsResidentId = "R101", staffId = "S1" }).investigationDetail;
+            // The Investigations page's tag-directed add: the FTAGDIR template's question 1, answer "00", with the tags chosen.
+            client.AddInvestigation(new AddInvestigationRequest { eventId = "E10", investId = "FTAGDIR", ngsResidentId = "R102", staffId = "S1" });
+            var tagged = client.SaveInvestigationCEResponseTag(new SaveInvestigationCEResponseTagRequest { investigationCEResponseTag = new InvestigationCEResponseTag { eventId = "E10", investId = "FTAGDIR", ngsResidentId = "R102", staffId = "S1", ceId = "1", responseCd = "00", tagId = "F880", severity = 2 } });
+            client.Close();
+
+            Assert.Equal(new[] { "INV_PAIN:Hart", "INV_FALL:Hart", "FTAGDIR:Hart" }, absent.Single().investigations.Select(i => i.investId + ":" + i.residentInfo.lastName));
+            Assert.Equal("Vale", Assert.Single(detail.associatedInvestIdGroup.investigations).residentInfo.lastName);
+            Assert.Equal("Hart", Assert.Single(detail.associatedResidentGroup.investigations).residentInfo.lastName);
+            Assert.Equal("F880", Assert.Single(tagged.investigationCE.responses.Single(r => r.responseCd == "00").highestSeverityByAll).tagId);
+        }
     }
 }

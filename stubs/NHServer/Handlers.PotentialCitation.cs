@@ -1,5 +1,6 @@
 // NHServer (stand-in for the survey server): PotentialCitation port. A tag is one record per event
-// and tag id; its residents (ResponseTags) are kept inside it.
+// and tag id; its residents (ResponseTags) are kept inside it. The tags cited in the event's
+// investigations are its potential citations until the page saves them.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -9,8 +10,33 @@ namespace NHServer
 {
     public partial class Operations
     {
-        List<PotentialCitation> Citations(string eventId) =>
-            _store.Query(typeof(PotentialCitation), o => ((PotentialCitation)o).eventId == eventId).Cast<PotentialCitation>().ToList();
+        /// <summary>
+        /// The event's potential citations: the tags cited in its investigations (as the documentation finds them), each with
+        /// the residents it was cited for (the highest severity of the surveyors), laid over what the page has saved.
+        /// </summary>
+        List<PotentialCitation> Citations(string eventId)
+        {
+            var list = _store.Query(typeof(PotentialCitation), o => ((PotentialCitation)o).eventId == eventId).Cast<PotentialCitation>().ToList();
+            foreach (var tag in CitedTags(eventId).GroupBy(t => (string)t.tagId))
+            {
+                PotentialCitation pc = list.FirstOrDefault(s => s.tagId == tag.Key);
+                if (pc == null) list.Add(pc = new PotentialCitation { eventId = eventId, tagId = tag.Key, tagTitle = PAll("Tags", "Tag", x => Eq(x.tag, tag.Key)).Select(x => (string)x.title).FirstOrDefault() });
+                var residents = (pc.ResponseTags ?? new ResponseTag[0]).ToList();
+                foreach (var cited in tag.GroupBy(t => (string)t.ngsResidentId + "|" + (string)t.investId))
+                {
+                    dynamic t = cited.OrderBy(x => (int)x.severity).Last();
+                    var rt = new ResponseTag
+                    {
+                        eventId = eventId, tagId = tag.Key, residentId = t.ngsResidentId, residentName = ResidentLabel(ResidentOf(eventId, t.ngsResidentId)),
+                        investigationId = t.investId, investigationDescription = Investigation((object)t)?.investigationName,
+                        staffId = t.staffId, surveyorName = SurveyorName(eventId, t.staffId), severity = t.severity
+                    };
+                    if (!residents.Any(m => SameResident(m, rt))) residents.Add(rt);
+                }
+                pc.ResponseTags = residents.ToArray();
+            }
+            return list;
+        }
 
         void PutCitation(PotentialCitation pc) => Keep(pc, o => o.eventId == pc.eventId && o.tagId == pc.tagId);
 

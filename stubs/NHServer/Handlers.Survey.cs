@@ -165,40 +165,72 @@ namespace NHServer
             return resp;
         }
 
-        /// <summary>A report produced from the stored records: an HTML page with the records of the kinds the report lists, for the event its parameters name.</summary>
+        /// <summary>
+        /// A report produced from the stored records: a PDF listing the records of the kinds its file names (the name before
+        /// the first dot, e.g. NgsSrvyTeam.jrxml), for the values its parameters name (the client fills them from the contract).
+        /// </summary>
         object Report(Bravilio.NH.ReportServiceReference.ReportRequest request)
         {
             dynamic r = request;
             dynamic meta = PAll("Report", "ReportMetadata", m => Eq(m.id, r.reportId)).FirstOrDefault()
                 ?? throw new SoapFaultException("No report " + r.reportId);
             var prms = ((Array)r.@params ?? new object[0]).Cast<object>().ToDictionary(p => Records.Text(Records.Get(p, "key")), p => Records.Text(Records.Get(p, "value")), StringComparer.OrdinalIgnoreCase);
-            var html = new StringBuilder("<html><head><meta charset=\"utf-8\"><title>" + Esc(meta.name) + "</title></head><body><h1>" + Esc(meta.name) + "</h1><p>" + Esc(meta.description) + "</p>");
-            foreach (var p in prms) html.Append("<div>" + Esc(p.Key) + ": " + Esc(p.Value) + "</div>");
-            foreach (string kind in Records.Text(Records.Get(meta, "contract")).Split(new[] { ',', ';', ' ' }, StringSplitOptions.RemoveEmptyEntries))
+            var lines = new List<string> { Records.Text(meta.name), Records.Text(meta.description) };
+            lines.AddRange(prms.Select(p => p.Key + ": " + p.Value));
+            foreach (string kind in Records.Text(meta.fileName).Split('.')[0].Split(new[] { ',', ';', ' ' }, StringSplitOptions.RemoveEmptyEntries))
             {
                 var rows = _store.Query(typeof(object), o => prms.All(p => Records.Find(o.GetType(), p.Key) == null || Eq(Records.Get(o, p.Key), p.Value)), kind);
-                html.Append("<h2>" + Esc(kind) + " (" + rows.Count + ")</h2><table border=\"1\">");
-                if (rows.Count > 0)
-                {
-                    var cols = Records.Scalars(rows[0], false).Select(kv => kv.Key).ToList();
-                    html.Append("<tr>" + string.Concat(cols.Select(c => "<th>" + Esc(c) + "</th>")) + "</tr>");
-                    foreach (object row in rows)
-                        html.Append("<tr>" + string.Concat(cols.Select(c => "<td>" + Esc(Records.Text(Records.Get(row, c))) + "</td>")) + "</tr>");
-                }
-                html.Append("</table>");
+                lines.Add("");
+                lines.Add(kind + " (" + rows.Count + ")");
+                if (rows.Count == 0) continue;
+                var cols = Records.Scalars(rows[0], false).Select(kv => kv.Key).Where(c => rows.Any(row => Records.HasValue(Records.Get(row, c)))).ToList();
+                lines.Add(string.Join(" | ", cols));
+                lines.AddRange(rows.Select(row => string.Join(" | ", cols.Select(c => Records.Text(Records.Get(row, c))))));
             }
-            html.Append("</body></html>");
             dynamic report = Activator.CreateInstance(Records.Find(PType("Report", "ReportResponse"), "report").Type);
             Records.CopyInto(meta, report, true);
-            report.reportDocument = Encoding.UTF8.GetBytes(html.ToString());
-            report.extensionCode = "html";
+            report.reportDocument = Pdf(lines);
+            report.extensionCode = "pdf";
             dynamic resp = PNew("Report", "ReportResponse");
             resp.report = report;
             Records.Set(resp, "success", true);
             return resp;
         }
 
-        static string Esc(object s) => System.Security.SecurityElement.Escape(Records.Text(s));
+        /// <summary>A plain PDF of text lines: Helvetica 10 pt, 60 lines a page.</summary>
+        static byte[] Pdf(List<string> lines)
+        {
+            var pages = new List<string>();
+            for (int i = 0; i == 0 || i < lines.Count; i += 60)
+                pages.Add("BT /F1 10 Tf 12 TL 40 770 Td" + string.Concat(lines.Skip(i).Take(60).Select(l => " (" + PdfText(l) + ") '")) + " ET");
+            var objects = new List<string>
+            {
+                "<< /Type /Catalog /Pages 2 0 R >>",
+                "<< /Type /Pages /Count " + pages.Count + " /Kids [" + string.Join(" ", pages.Select((p, i) => (4 + 2 * i) + " 0 R")) + "] >>",
+                "<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica /Encoding /WinAnsiEncoding >>"
+            };
+            for (int i = 0; i < pages.Count; i++)
+            {
+                objects.Add("<< /Type /Page /Parent 2 0 R /MediaBox [0 0 612 792] /Resources << /Font << /F1 3 0 R >> >> /Contents " + (5 + 2 * i) + " 0 R >>");
+                objects.Add("<< /Length " + pages[i].Length + " >>\nstream\n" + pages[i] + "\nendstream");
+            }
+            var pdf = new StringBuilder("%PDF-1.4\n");
+            var offsets = new List<int>();
+            for (int i = 0; i < objects.Count; i++)
+            {
+                offsets.Add(pdf.Length);
+                pdf.Append(i + 1).Append(" 0 obj\n").Append(objects[i]).Append("\nendobj\n");
+            }
+            int xref = pdf.Length;
+            pdf.Append("xref\n0 " + (objects.Count + 1) + "\n0000000000 65535 f \n");
+            foreach (int o in offsets) pdf.Append(o.ToString("D10")).Append(" 00000 n \n");
+            pdf.Append("trailer\n<< /Size " + (objects.Count + 1) + " /Root 1 0 R >>\nstartxref\n" + xref + "\n%%EOF\n");
+            return Encoding.GetEncoding(28591).GetBytes(pdf.ToString());
+        }
+
+        /// <summary>A line as a PDF string: one byte a character (Latin-1), the delimiters escaped.</summary>
+        static string PdfText(string s) =>
+            new string(s.Select(c => c > 255 ? '?' : c < 32 ? ' ' : c).ToArray()).Replace("\\", "\\\\").Replace("(", "\\(").Replace(")", "\\)");
 
         /// <summary>The reference documents are up to date when every resources report's file is in the server's documents folder.</summary>
         object GetPdfFiles(Bravilio.NH.DownloadServiceReference.GetPdfFilesRequest request)

@@ -77,7 +77,7 @@ namespace Bravilio.NH.Server.Tests
         {
             var response = new Dl.DownloadPortClient().GetPdfFiles(new Dl.GetPdfFilesRequest());
             Assert.False(response.success);
-            Assert.Contains("procedures.pdf", response.errorMessage);
+            Assert.Contains("ProceduresGuide.pdf", response.errorMessage);
         }
     }
 }

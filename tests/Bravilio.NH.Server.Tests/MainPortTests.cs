@@ -15,7 +15,7 @@ namespace Bravilio.NH.Server.Tests
             var reqResponse = client.GetResourcesMenu(reqest);
             client.Close();
             Assert.True(reqResponse.success);
-            Assert.Equal(new[] { "1:Procedures Guide:2", "2:Psychosocial Outcome Guide:3" },
+            Assert.Equal(new[] { "1:Procedures Guide:PRCDRSGD", "2:Appendix PP:APDXPP", "3:Psychosocial Outcome Guide:3" },
                 System.Array.ConvertAll(reqResponse.resourcesMenuList, m => m.sortOrder + ":" + m.displayText + ":" + m.reportId));
         }
     }

@@ -26,18 +26,34 @@ namespace Bravilio.NH.Server.Tests
         }
 
         [Fact]
-        public void A_report_is_produced_from_the_records_of_the_event()
+        public void A_report_takes_the_parameters_its_contract_names_and_is_a_pdf_of_the_events_records()
         {
             var client = new Rpt.ReportPortClient();
-            var list = client.ReportList(new Rpt.ReportListRequest { SurveyType = "S" });
-            var report = client.Report(new Rpt.ReportRequest { reportId = "1", @params = new[] { new Rpt.param { key = "eventId", value = "E1" } } }).report;
+            var list = client.ReportList(new Rpt.ReportListRequest { SurveyType = "S" }).report;
+            var team = list.Single(r => r.id == "1");
+            // As the reports screen fills the contract: each child of <params> by its name (EVENTID: the event).
+            var prms = System.Xml.Linq.XElement.Parse(team.contract).Elements().Select(e => new Rpt.param { key = e.Name.LocalName, value = "E1" }).ToArray();
+            var report = client.Report(new Rpt.ReportRequest { reportId = team.id, @params = prms }).report;
             client.Close();
 
-            Assert.Equal(3, list.report.Length);
-            string html = System.Text.Encoding.UTF8.GetString(report.reportDocument);
-            Assert.Equal("html", report.extensionCode);
-            Assert.Contains("NgsSrvyTeam (2)", html);
-            Assert.Contains("Ann Lead", html);
+            string pdf = System.Text.Encoding.GetEncoding(28591).GetString(report.reportDocument);
+            Assert.Equal("R params EVENTID", team.type + " " + System.Xml.Linq.XElement.Parse(team.contract).Name + " " + Assert.Single(prms).key);
+            Assert.Equal("pdf", report.extensionCode);
+            Assert.StartsWith("%PDF-", pdf);
+            Assert.EndsWith("%%EOF\n", pdf);
+            Assert.Contains("(NgsSrvyTeam \\(2\\)) '", pdf);
+            Assert.Contains("Ann Lead", pdf);
+        }
+
+        [Fact]
+        public void The_guides_home_runs_by_id_are_listed_as_documents_of_the_program()
+        {
+            var client = new Rpt.ReportPortClient();
+            var list = client.ReportList(new Rpt.ReportListRequest { SurveyType = "S" }).report;
+            client.Close();
+
+            Assert.Equal(new[] { "PRCDRSGD U file://~ProceduresGuide.pdf", "APDXPP U file://~AppendixPP.pdf" },
+                new[] { "PRCDRSGD", "APDXPP" }.Select(id => list.Where(r => r.id == id).Select(r => r.id + " " + r.type + " " + r.urlName).SingleOrDefault()));
         }
 
         [Fact]

@@ -24,7 +24,7 @@ namespace Bravilio.NH.Server.Tests
 
             Assert.Equal("Dana Admin", survey.administratorName);
             Assert.Equal("Call lights", Assert.Single(survey.offsiteStaffConcerns).concernText);
-            Assert.Equal(new[] { 40, 2 }, new[] { survey.saFacilityCensus, survey.surveyTeamSize });
+            Assert.Equal(new[] { 110, 2 }, new[] { survey.saFacilityCensus, survey.surveyTeamSize });
             Assert.Equal("Complaint residents not in the sample: Hill, Eve (intake I9)", message);
         }
     }

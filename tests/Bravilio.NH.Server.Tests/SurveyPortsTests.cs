@@ -44,11 +44,24 @@ namespace Bravilio.NH.Server.Tests
 
             Assert.Equal("2", thin.sampleStatus);
             Assert.Equal("Riverside Care Center", startup.facilityName);
-            Assert.Equal(11.2f, startup.versionNum);
+            Assert.Equal(1f, startup.versionNum);
             Assert.Equal("S", startup.survCateg);
             Assert.Equal("F1", header.facId);
         }
     
+
+        [Fact]
+        public void The_seeded_survey_has_a_row_in_the_sample_size_table_the_program_ships()
+        {
+            var client = new Ngs.NgsSurveyPortClient();
+            var survey = client.GetNgsSurvey(new Ngs.GetNgsSurveyRequest { eventId = "E1" }).ngsSurvey;
+            client.Close();
+
+            // id,versionNum,minResidentCount,maxResidentCount,sampleSize: Finalize Sample looks up the survey's version and census.
+            string table = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(SurveyPortsTests).Assembly.Location), "../../../../../002_BravilioNH/NgsSampleSize.csv");
+            Assert.Contains(System.IO.File.ReadAllLines(table).Skip(1).Select(l => l.Split(',')),
+                r => float.Parse(r[1]) == survey.versionNum && long.Parse(r[2]) <= survey.facilityCensus && survey.facilityCensus <= long.Parse(r[3]));
+        }
 
         [Fact]
         public void The_entrance_conference_and_its_answers_are_read_back_a_new_save_raising_its_revision()

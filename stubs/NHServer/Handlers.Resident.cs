@@ -9,8 +9,23 @@ namespace NHServer
 {
     public partial class Operations
     {
+        /// <summary>The event's residents, not the facility's own.</summary>
         List<Resident> Residents(object eventId, Func<Resident, bool> where = null) =>
-            All<Resident>(r => Eq(r.eventId, eventId) && (where == null || where(r)));
+            All<Resident>(r => Eq(r.eventId, eventId) && !IsFacility(r) && (where == null || where(r)));
+
+        /// <summary>The facility's own resident (complaints about the facility name it) has MDS number -1.</summary>
+        static bool IsFacility(object resident) => Eq(Records.Get(resident, "mdsResidentNum"), -1);
+
+        GetFacilityResidentForEventResponse GetFacilityResidentForEvent(GetFacilityResidentForEventRequest request) =>
+            new GetFacilityResidentForEventResponse { facilityResidentId = All<Resident>(r => Eq(r.eventId, request.EventKey) && IsFacility(r)).Select(r => r.ngsResidentId).FirstOrDefault() };
+
+        /// <summary>Drops a resident and says which, as the dialog shows it.</summary>
+        DeleteResidentResponse DeleteResident(DeleteResidentRequest request)
+        {
+            Resident r = All<Resident>(x => Eq(x.ngsResidentId, request.Key)).FirstOrDefault();
+            if (r != null) _store.Delete(typeof(Resident), o => Eq(((Resident)o).ngsResidentId, request.Key));
+            return new DeleteResidentResponse { success = r != null, message = r == null ? NotFound(request.Key) : "Resident " + (r.lastName + ", " + r.firstName).Trim(',', ' ') + " was deleted." };
+        }
 
         /// <summary>Changes one resident of the event; false when the event has no such resident.</summary>
         bool ChangeResident(object eventId, object residentId, Action<Resident> change)

@@ -55,11 +55,12 @@ namespace NHServer
             return filter;
         }
 
-        /// <summary>The stored records of a class that match the request.</summary>
+        /// <summary>The stored records of a class that match the request (the facility's own resident only when it asks for it).</summary>
         protected List<object> Find(Type t, object request, string kind = null)
         {
             var filter = Filter(request);
-            return _store.Query(t, o => Records.Matches(o, filter), kind ?? Kind(t), filter);
+            bool noFacility = Eq(Records.Get(request, "IncludeFacility"), false);
+            return _store.Query(t, o => Records.Matches(o, filter) && !(noFacility && IsFacility(o)), kind ?? Kind(t), filter);
         }
 
         /// <summary>The kind a class is kept under: "XThin", the short form of X, reads X's records.</summary>
@@ -129,16 +130,19 @@ namespace NHServer
             if (Records.Find(item.GetType(), "lastUpdatedDate") != null) Records.Set(item, "lastUpdatedDate", DateTime.Now);
         }
 
-        /// <summary>A record saved without its own id takes the id of the stored record that its other ids name (one team member per event and staff id).</summary>
+        /// <summary>
+        /// A record saved without its own id takes the id of the stored record that its other ids name, when they name exactly
+        /// one (one team member per event and staff id); the event alone names none (a new resident of the event), so it gets a new id.
+        /// </summary>
         void KeepOwnId(object item)
         {
             Type t = item.GetType();
             Member own = Records.OwnId(t, Records.KeyMembers(t));
             if (own == null || Records.HasValue(own.Get(item))) return;
             var others = Records.Scalars(item).Where(kv => Records.IsIdName(kv.Key) && kv.Key != own.Name).ToList();
-            if (others.Count == 0) return;
-            object old = _store.Query(t, o => Records.Matches(o, others), Kind(t)).FirstOrDefault();
-            if (old != null) own.Set(item, own.Get(old));
+            if (!others.Any(kv => !string.Equals(kv.Key, "eventId", StringComparison.OrdinalIgnoreCase))) return;
+            var old = _store.Query(t, o => Records.Matches(o, others), Kind(t));
+            if (old.Count == 1) own.Set(item, own.Get(old[0]));
         }
 
         /// <summary>

@@ -71,5 +71,37 @@ namespace Bravilio.NH.Server.Tests
             Assert.True(data.interviewIsReadOnly);
             Assert.Equal("True False 0 1 0", needed.needsDialysis + " " + needed.needsHospice + " " + needed.tbpFurtherInvestigateCount + " " + needed.tbpNoIssueCount + " " + needed.infectionTaskResidentsWithTBPNoIssueCount);
         }
+
+        [Fact]
+        public void New_residents_get_ids_of_their_own_and_a_deleted_one_is_named_in_the_answer()
+        {
+            var client = new ResidentPortClient();
+            var first = client.SaveResident(new SaveResidentRequest { resident = new Resident { eventId = "E12", lastName = "Kirk", firstName = "Amy" } }).resident;
+            var second = client.SaveResident(new SaveResidentRequest { resident = new Resident { eventId = "E12", lastName = "Lowe", firstName = "Ben" } }).resident;
+            var listed = client.GetResidentsForEvent(new GetResidentsForEventRequest { EventKey = "E12" });
+            var deleted = client.DeleteResident(new DeleteResidentRequest { Key = second.ngsResidentId });
+            var missing = client.DeleteResident(new DeleteResidentRequest { Key = second.ngsResidentId });
+            var left = client.GetResidentsForEvent(new GetResidentsForEventRequest { EventKey = "E12" });
+            client.Close();
+
+            Assert.NotEqual(first.ngsResidentId, second.ngsResidentId);
+            Assert.Equal(new[] { "Kirk", "Lowe" }, listed.Select(r => r.lastName).OrderBy(n => n));
+            Assert.Equal("True Resident Lowe, Ben was deleted.", deleted.success + " " + deleted.message);
+            Assert.False(missing.success);
+            Assert.Equal("Kirk", Assert.Single(left).lastName);
+        }
+
+        [Fact]
+        public void The_facility_resident_is_found_for_the_event_and_listed_only_when_asked_for()
+        {
+            var client = new ResidentPortClient();
+            string id = client.GetFacilityResidentForEvent(new GetFacilityResidentForEventRequest { EventKey = "E1" }).facilityResidentId;
+            var with = client.GetResidentsForEvent(new GetResidentsForEventRequest { EventKey = "E1", IncludeFacility = true });
+            var without = client.GetResidentsForEvent(new GetResidentsForEventRequest { EventKey = "E1" });
+            client.Close();
+
+            Assert.Equal(-1, with.Single(r => r.ngsResidentId == id).mdsResidentNum);
+            Assert.DoesNotContain(without, r => r.ngsResidentId == id);
+        }
     }
 }

@@ -91,10 +91,10 @@ namespace NHServer
 
         static bool IsArbitration(FacilityTask t) => (t.triggeredTaskReason ?? "").IndexOf("arbitration", StringComparison.OrdinalIgnoreCase) >= 0;
 
-        /// <summary>Adds the arbitration task when the event's entrance conference says arbitration is in use.</summary>
+        /// <summary>Adds the arbitration task when the event's entrance conference says arbitration is in use ("Y", as its screen saves it).</summary>
         ArbitrationTaskTriggerResponse ArbitrationTaskTrigger(ArbitrationTaskTriggerRequest request)
         {
-            bool arbitration = PAll("EntranceConference", "EntranceConference", c => Eq(c.eventId, request.eventId) && Eq(c.arbitrationSwitch, "1")).Any();
+            bool arbitration = PAll("EntranceConference", "EntranceConference", c => Eq(c.eventId, request.eventId) && Eq(c.arbitrationSwitch, "Y")).Any();
             if (arbitration)
                 foreach (FacilityTask t in TaskTemplates().Where(IsArbitration))
                     if (Task(request.eventId, t.taskId) == null) NewTask(request.eventId, t.taskId, t.triggeredTaskReason);

@@ -14,7 +14,8 @@ namespace Bravilio.NH.Server.Tests
             var client = new FacilityTaskPortClient();
             client.FacilityTasksTrigger(new FacilityTasksTriggerRequest { eventId = "E4" });
             var before = client.GetFacilityTasks(new GetFacilityTasksRequest { eventId = "E4", staffId = "S1" }).Select(t => t.taskId).OrderBy(t => t).ToArray();
-            new Ent.EntranceConferencePortClient().SaveEntranceConference(new Ent.SaveEntranceConferenceRequest { entranceConference = new Ent.EntranceConference { eventId = "E4", arbitrationSwitch = "1" } });
+            // "Y": the value the entrance conference screen saves (its arbitration combo offers Y and N).
+            new Ent.EntranceConferencePortClient().SaveEntranceConference(new Ent.SaveEntranceConferenceRequest { entranceConference = new Ent.EntranceConference { eventId = "E4", arbitrationSwitch = "Y" } });
             client.ArbitrationTaskTrigger(new ArbitrationTaskTriggerRequest { eventId = "E4" });
             bool arbitration = client.GetFacilityTasksThin(new GetFacilityTasksThinRequest { eventId = "E4" }).Any(t => t.taskId == "ARBITRATION");
 

@@ -845,8 +845,8 @@ internal partial class Module1
         else
         {
             // When a minimum is recorded, an application older than that minimum is refused before
-            // any other check is made.
-            if (appVersion < allowedVersion)
+            // any other check is made; an application without a version goes on to "cannot compare".
+            if (appVersion != null && appVersion < allowedVersion)
             {
                 System.Windows.Forms.MessageBox.Show("The transfer file is incompatible with the current application version (" + appVersionText + ").\n" + "An application version of " + allowedVersionText + " or later is required to import this file.\n" + "This import can not be completed.", "Application out of Date");
                 return false;

@@ -1,6 +1,7 @@
 // Host command "transfer-survey": exports surveys of the application database to a transfer file,
 // or imports surveys of a transfer file into it (TransferSurvey), with the survey selection, merge
-// and finalize dialogs and the complaint, MDS 3.0, STAR and LTCSP sub-transfers.
+// and finalize dialogs and the complaint, MDS 3.0, STAR and LTCSP sub-transfers. The native host's
+// version gates and error handling are 001's own (Module1).
 //   transfer-survey export FILE EVENTID... [-nodialog] [-alwayssource]
 //   transfer-survey import FILE [EVENTID...] [-nodialog] [-alwayssource]
 // Without event IDs an import offers every survey of the file. -nodialog skips the selection.
@@ -68,6 +69,14 @@ namespace Zallenix.Host
                     }
                 }
 
+                // 001's version gates: an import checks the file's version (and the minimum it
+                // records), an export into an existing file that file's version.
+                if (export ? !parameters.NewTransferFile && !Module1.CheckExportVersion(destination.Version) : !Module1.CheckImportVersion(source))
+                {
+                    Console.WriteLine("Nothing transferred");
+                    return 1;
+                }
+
                 TransferSurvey transfer = new TransferSurvey(source, destination, parameters);
                 bool transferred = args.Contains("-nodialog")
                     ? transfer.TransferMultipleSurveys(eventIDs)
@@ -82,8 +91,7 @@ namespace Zallenix.Host
             }
             catch (Exception e)
             {
-                TransferParent.HideStatus();
-                TransferParent.ShowUserFriendlyException(new Exception("An error occured during transfer", e));
+                Module1.HandleTransferException(e);
                 return 1;
             }
             finally

@@ -101,7 +101,8 @@ public class VersionGateTests : IDisposable
 	{
 		AppData.Instance.ApplicationVersion = null;
 		Assert.False(Answering("OK", () => Module1.CheckImportVersion(Source("2.1.0"))));
-		Assert.Single(captions);
+		Assert.False(Answering("OK", () => Module1.CheckImportVersion(Source("2.1.0", "2.0.0"))));
+		Assert.Equal(new[] { "", "Version Mismatch" }, captions);
 	}
 
 	[Fact]

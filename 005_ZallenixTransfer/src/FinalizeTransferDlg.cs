@@ -31,6 +31,12 @@ namespace Zallenix.Transfer
 			_logGrid.RowHeadersVisible = false;
 			_logGrid.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
 			_logGrid.DataSource = inTransferLog._messageTable;
+			// The log keeps each entry's type as its number; the grid shows the type's name.
+			_logGrid.CellFormatting += (sender, e) =>
+			{
+				if (_logGrid.Columns[e.ColumnIndex].DataPropertyName == "MSGTYPE" && e.Value is string)
+					e.Value = ((TransferLog.LogMessageType)Convert.ToInt32(e.Value)).ToString();
+			};
 
 			_okButton = new Button();
 			_okButton.Name = "okButton";

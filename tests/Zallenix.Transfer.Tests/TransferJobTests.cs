@@ -2,6 +2,8 @@ using System;
 using System.Collections.Specialized;
 using System.Data;
 using System.IO;
+using System.Linq;
+using System.Windows.Forms;
 using Xunit;
 using Zallenix.Core;
 using Zallenix.Db;
@@ -47,6 +49,18 @@ namespace Zallenix.Transfer.Tests
                 writer.Flush();
                 writer.BaseStream.Position = 0;
                 Assert.Equal("Photo was missing from the transfer file", new StreamReader(writer.BaseStream).ReadToEnd().Trim());
+            }
+        }
+
+        [Fact]
+        public void FinalizeDialogShowsTheTypesByName()
+        {
+            var log = new TransferLog();
+            log.Add(TransferLog.LogMessageType.VALUECHANGE, "NAME set to source value Annual");
+            using (var dialog = new FinalizeTransferDlg(log))
+            {
+                dialog.Show();
+                Assert.Equal("VALUECHANGE", dialog.Controls.OfType<DataGridView>().Single().Rows[0].Cells[0].FormattedValue);
             }
         }
     }

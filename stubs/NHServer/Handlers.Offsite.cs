@@ -23,7 +23,7 @@ namespace NHServer
                 s.versionNum = Convert.ToSingle(Records.Get(ngs, "versionNum") ?? 0f);
                 s.saFacilityCensus = Convert.ToInt32(Records.Get(ngs, "facilityCensus") ?? 0);
             }
-            var residents = OfEvent("Resident", eventId).Where(r => !IsFacility(r)).ToList();
+            var residents = Residents(eventId);
             s.numOfInitialPoolResidents = residents.Count;
             s.surveyTeamSize = OfEvent("NgsSrvyTeam", eventId).Count;
             s.unAssignedOffsiteResidents = residents.Where(r => Blank(Records.Get(r, "assignedSurveyor")))

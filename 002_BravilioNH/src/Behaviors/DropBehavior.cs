@@ -42,7 +42,7 @@ namespace Bravilio.NH.Behaviors
         }
 
         /// <summary>
-        /// The old and new values are not used; the command is looked up at drop time, so rebinding
+        /// The old value is not used; the command is looked up at drop time, so rebinding
         /// it takes effect on the next drop.
         /// </summary>
         private static void PreviewDropCommandPropertyChangedCallBack(
@@ -52,26 +52,33 @@ namespace Bravilio.NH.Behaviors
             if (uiElement == null) return;
 
             // Hooked to Drop, this handler runs whatever preview command is set at the moment of
-            // the drop; every change of the property attaches one more handler.
-            uiElement.Drop += async (sender, args) =>
-            {
-                await Application.Current.Dispatcher.InvokeAsync(() => GetPreviewDropCommand(uiElement).Execute(args));
-                args.Handled = true;
-            };
+            // the drop; the element holds at most one such handler, and none while the property is null.
+            uiElement.Drop -= OnPreviewDrop;
+            if (inEventArgs.NewValue != null) uiElement.Drop += OnPreviewDrop;
         }
+
+        private static async void OnPreviewDrop(object sender, DragEventArgs args)
+        {
+            args.Handled = true;
+            await Application.Current.Dispatcher.InvokeAsync(() => GetPreviewDropCommand((UIElement)sender).Execute(args));
+        }
+
         private static void DropCommandPropertyChangedCallBack(
             DependencyObject inDependencyObject, DependencyPropertyChangedEventArgs inEventArgs)
         {
             var uiElement = inDependencyObject as UIElement;
             if (uiElement == null) return;
 
-            uiElement.Drop += async (sender, args) =>
-            {
-                // Execute receives the DragEventArgs directly, so the bound command has to cast
-                // its parameter to read the dropped data.
-                await Application.Current.Dispatcher.InvokeAsync(() => GetDropCommand(uiElement).Execute(args));
-                args.Handled = true;
-            };
+            uiElement.Drop -= OnDrop;
+            if (inEventArgs.NewValue != null) uiElement.Drop += OnDrop;
+        }
+
+        private static async void OnDrop(object sender, DragEventArgs args)
+        {
+            // Execute receives the DragEventArgs directly, so the bound command has to cast
+            // its parameter to read the dropped data.
+            args.Handled = true;
+            await Application.Current.Dispatcher.InvokeAsync(() => GetDropCommand((UIElement)sender).Execute(args));
         }
     }
 }

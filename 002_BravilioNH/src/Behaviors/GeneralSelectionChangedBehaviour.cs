@@ -22,6 +22,7 @@ namespace Bravilio.NH.Behaviors
 
             if (selector != null)
             {
+                selector.SelectionChanged -= SelectionChanged;
                 selector.SelectionChanged += SelectionChanged;
             }
         }

@@ -22,6 +22,7 @@ namespace Bravilio.NH.Behaviors
             {
                 // The command value carried in the change arguments is not used here; it is read
                 // again from the control when the event fires.
+                mcb.MCBSelectionChanged -= MCBSelectionChanged;
                 mcb.MCBSelectionChanged += MCBSelectionChanged;
             }
         }

@@ -18,8 +18,8 @@ namespace Bravilio.NH.Behaviors
                 new PropertyMetadata(PropertyChangedCallback));
 
         /// <summary>
-        /// Runs for every Command change, so setting Command more than once adds the handler again
-        /// and the command then runs once per subscription.
+        /// Runs for every Command change; the handler is detached before it is attached so a
+        /// selector holds at most one subscription.
         /// </summary>
         public static void PropertyChangedCallback(DependencyObject depObj, DependencyPropertyChangedEventArgs args)
         {
@@ -28,6 +28,7 @@ namespace Bravilio.NH.Behaviors
             var ucbox = (Selector)depObj;
             if (ucbox != null)
             {
+                ucbox.SelectionChanged -= SelectionChanged;
                 ucbox.SelectionChanged += SelectionChanged;
             }
         }
@@ -113,7 +114,7 @@ namespace Bravilio.NH.Behaviors
         /// </summary>
         public static IEnumerable<DataGridRow> GetDataGridRows(DataGrid grid)
         {
-            var itemsSource = grid.ItemsSource;
+            var itemsSource = grid?.ItemsSource;
 
             // A grid with no ItemsSource yields nothing even if Items holds entries.
             if (null == itemsSource || grid.Items == null)

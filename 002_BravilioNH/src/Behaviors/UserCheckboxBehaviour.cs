@@ -20,13 +20,14 @@ namespace Bravilio.NH.Behaviors
 
         /// <summary>
         /// CommandParameter shares this callback, so the property name check keeps it from
-        /// subscribing Click; each Command change still adds another handler.
+        /// subscribing Click; each Command change keeps a single handler.
         /// </summary>
         public static void PropertyChangedCallback(DependencyObject depObj, DependencyPropertyChangedEventArgs args)
         {
             var checkBox = (CheckBox)depObj;
             if (checkBox != null && args.Property.Name == "Command")
             {
+                checkBox.Click -= Click;
                 checkBox.Click += Click;
             }
         }

@@ -20,14 +20,15 @@ namespace Bravilio.NH.Behaviors
 				new PropertyMetadata(PropertyChangedCallback));
 
 		/// <summary>
-		/// With no property name check, setting Command and CommandParameter each subscribe, so the
-		/// command can run twice per change.
+		/// Setting Command and CommandParameter both land here; the handler is removed before it is
+		/// added, so the command runs once per change.
 		/// </summary>
 		public static void PropertyChangedCallback(DependencyObject depObj, DependencyPropertyChangedEventArgs args)
 		{
 			var ucbox = (Selector)depObj;
 			if (ucbox != null)
 			{
+				ucbox.SelectionChanged -= SelectionChanged;
 				ucbox.SelectionChanged += SelectionChanged;
 			}
 		}

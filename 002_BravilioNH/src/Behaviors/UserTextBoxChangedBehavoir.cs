@@ -19,8 +19,8 @@ namespace Bravilio.NH.Behaviors
                 new PropertyMetadata(PropertyChangedCallback));
 
         /// <summary>
-        /// Only a Command change subscribes LostFocus; repeated Command changes add more handlers
-        /// and repeat the command.
+        /// Only a Command change subscribes LostFocus; repeated Command changes keep a single handler
+        /// per text box.
         /// </summary>
         public static void PropertyChangedCallback(DependencyObject depObj, DependencyPropertyChangedEventArgs args)
         {
@@ -28,6 +28,7 @@ namespace Bravilio.NH.Behaviors
             var textBox = (TextBox)depObj;
             if (textBox != null && args.Property.Name == "Command")
             {
+                textBox.LostFocus -= LostFocus;
                 textBox.LostFocus += LostFocus;
             }
         }

@@ -232,8 +232,9 @@ namespace Bravilio.NH
                             }
                         }
                     }
-                    catch (Exception)
+                    catch (Exception ex)
                     {
+                        Dispatcher.BeginInvoke(new Action(() => MessageBox.Show(this, ex.Message, "Error", MessageBoxButton.OK, MessageBoxImage.Error)));
                     }
                 }
                 handled = true;

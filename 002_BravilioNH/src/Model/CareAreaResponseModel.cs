@@ -46,9 +46,15 @@ namespace Bravilio.NH.Model
             else
             {
                 // This branch does not run the setter, so no probes are added and interviewDoc
-                // stays null until SOAPObject is assigned.
+                // is created here.
                 _SOAPObject = new InterviewData();
                 _SOAPObject.careAreaId = inCA.CareAreaId;
+                InterviewDoc doc = new InterviewDoc();
+                doc.eventId = App.EventId;
+                doc.surveyorId = App.StaffId;
+                doc.careAreaId = inCA.CareAreaId;
+                doc.ngsResidentId = _resident.NgsResidentId;
+                _SOAPObject.interviewDoc = doc;
                 _SOAPObject.interviewResponse = new InterviewResponse[] {};
                 _SOAPObject.isComplaint = false;
                 _SOAPObject.isVisible = true;
@@ -161,6 +167,7 @@ namespace Bravilio.NH.Model
             if (e.PropertyName == "IsAnswered")
             {
                 RaisePropertyChanged("IsComplete");
+                RaisePropertyChanged("IsFurtherInvestigation");
             }
             if (e.PropertyName == "IsFurtherInvestigation")
             {

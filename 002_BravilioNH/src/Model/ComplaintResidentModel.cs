@@ -194,6 +194,7 @@ namespace Bravilio.NH.Model
                 {
                     initialPoolStatus = value;
                     RaisePropertyChanged("InitialPoolStatus");
+                    RaisePropertyChanged("InitialPoolSwitch");
                 }
             }
         }
@@ -220,8 +221,8 @@ namespace Bravilio.NH.Model
 
             set
             {
-                // Changing InitialPoolStatus raises no change for this property, so bound views
-                // are not told the derived value moved.
+                // Changing InitialPoolStatus also raises a change for this property, so bound
+                // views are told the derived value moved.
                 if (this.initialPoolSwitch != value)
                 {
                     this.initialPoolSwitch = value;

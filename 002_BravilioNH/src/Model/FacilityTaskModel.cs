@@ -61,7 +61,7 @@ namespace Bravilio.NH.Model {
             set {
                 if (_m_NgsID != value) {
                     _m_NgsID = value;
-                    RaisePropertyChanged("NgsFacilityTaskID");
+                    RaisePropertyChanged("NgsFacilityTaskId");
                 }
             }
         }
@@ -95,7 +95,7 @@ namespace Bravilio.NH.Model {
             set {
                 if (_m_done != value) {
                     _m_done = value;
-                    RaisePropertyChanged("FacilityTaskDone");
+                    RaisePropertyChanged("TaskCompleted");
                 }
             }
         }
@@ -593,7 +593,7 @@ namespace Bravilio.NH.Model {
                 set {
                     if (_m_response != value) {
                         _m_response = value;
-                        RaisePropertyChanged("Probe_response");
+                        RaisePropertyChanged("Response");
                     }
                 }
             }
@@ -1540,7 +1540,7 @@ namespace Bravilio.NH.Model {
                 set {
                     if (_m_NgsMatrixID != value) {
                         _m_NgsMatrixID = value;
-                        RaisePropertyChanged("NgsTaskMatrixID");
+                        RaisePropertyChanged("NgsTaskMatrixId");
                     }
                 }
             }

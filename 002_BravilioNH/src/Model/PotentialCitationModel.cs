@@ -236,8 +236,8 @@ namespace Bravilio.NH.Model
             if (lContainer.Tags.FirstOrDefault(item => item == inTag) == null)
             {
                 lContainer.Tags.Add(inTag);
-                // OrderTagsByID swaps in a new collection instance. Anything holding the earlier
-                // Tags collection does not see the new order.
+                // OrderTagsByID reorders the Tags collection in place, so bound views see the new
+                // order.
                 lContainer.OrderTagsByID();
             }
         }
@@ -903,7 +903,15 @@ namespace Bravilio.NH.Model
 
         public void OrderTagsByID()
         {
-            _movedTags = new ObservableCollection<PotentialCitationTagModel>(_movedTags.OrderBy(tag => tag.TagID));
+            List<PotentialCitationTagModel> lSorted = _movedTags.OrderBy(tag => tag.TagID).ToList();
+            for (int lIndex = 0; lIndex < lSorted.Count; ++lIndex)
+            {
+                int lOldIndex = _movedTags.IndexOf(lSorted[lIndex]);
+                if (lOldIndex != lIndex)
+                {
+                    _movedTags.Move(lOldIndex, lIndex);
+                }
+            }
         }
 
         public PotentialCitationTagModel ParentNode

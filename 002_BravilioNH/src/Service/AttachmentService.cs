@@ -168,8 +168,7 @@ namespace Bravilio.NH.Service
                 {
                     fileInfo.IsReadOnly = false;
                 }
-                // A write failure is ignored, and the method goes on to launch whatever file is at
-                // that path.
+                // A write failure is reported as a message, and nothing is launched.
                 try
                 {
                     using (var file = fileInfo.OpenWrite())
@@ -183,6 +182,7 @@ namespace Bravilio.NH.Service
                 catch(Exception)
                 { 
                     // Apparently it's possible to get the "file stream is locked" error again - even after we attempted a cleanup
+                    return "Attachment can not be viewed.\r\n";
                 }
 
                 // Don't let them open an executable
@@ -229,13 +229,24 @@ namespace Bravilio.NH.Service
             var request = new SaveAttachmentRequest();
             request.attachment = inAttachment.SOAPObject;
 
+            var previousDescription = request.attachment.description;
+            var previousCategoryCode = request.attachment.attachmentCategoryCode;
             // Since these are the two fields that can be changed
             request.attachment.description = inAttachment.Description;
             request.attachment.attachmentCategoryCode = inAttachment.CategoryCode;
-            var response = attachmentPortClient.SaveAttachment(request);
-            // The model keeps the server's returned copy, which becomes the baseline for the next
-            // no-change comparison.
-            inAttachment.SOAPObject = response.attachment;
+            try
+            {
+                var response = attachmentPortClient.SaveAttachment(request);
+                // The model keeps the server's returned copy, which becomes the baseline for the next
+                // no-change comparison.
+                inAttachment.SOAPObject = response.attachment;
+            }
+            catch
+            {
+                request.attachment.description = previousDescription;
+                request.attachment.attachmentCategoryCode = previousCategoryCode;
+                throw;
+            }
         }
 
         /// <summary>
@@ -517,9 +528,15 @@ namespace Bravilio.NH.Service
                 fileHeader.bfSize = fileSize;
                 fileHeader.bfReserved1 = 0;
                 fileHeader.bfReserved2 = 0;
-                // Pixel data starts after both headers and the colour table, which has four bytes
+                // Pixel data starts after both headers, any bitfield masks and the colour table, which has four bytes
                 // per entry: with biClrUsed 256 the offset is 14 + 40 + 1024 = 1078.
-                fileHeader.bfOffBits = fileHeaderSize + infoHeaderSize + infoHeader.biClrUsed * 4;
+                int colourCount = infoHeader.biClrUsed;
+                if (colourCount == 0 && infoHeader.biBitCount > 0 && infoHeader.biBitCount <= 8)
+                {
+                    colourCount = 1 << infoHeader.biBitCount;
+                }
+                int maskBytes = (infoHeader.biCompression == 3 && infoHeaderSize == 40) ? 12 : 0;
+                fileHeader.bfOffBits = fileHeaderSize + infoHeaderSize + maskBytes + colourCount * 4;
 
                 byte[] fileHeaderBytes = BinaryStructConverter.ToByteArray<BITMAPFILEHEADER>(fileHeader);
                 var dibormatStream = new MemoryStream();

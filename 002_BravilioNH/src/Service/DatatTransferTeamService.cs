@@ -38,10 +38,24 @@ namespace Bravilio.NH.Service
         {
             if (inDisposing)
             {
-                personnelPortClient.Close();
+                try
+                {
+                    personnelPortClient.Close();
+                }
+                catch
+                {
+                    personnelPortClient.Abort();
+                }
                 personnelPortClient = null;
 
-                ngsSrvyTeamPortClient.Close();
+                try
+                {
+                    ngsSrvyTeamPortClient.Close();
+                }
+                catch
+                {
+                    ngsSrvyTeamPortClient.Abort();
+                }
                 ngsSrvyTeamPortClient = null;
             }
         }
@@ -89,7 +103,7 @@ namespace Bravilio.NH.Service
                 getUserRequest.staffId = team.staffId;
                 var user = personnelPortClient.GetPersonnel(getUserRequest);
 
-                dataTransferTeams.Add(Marshal(team, user.personnel));
+                dataTransferTeams.Add(Marshal(team, user.personnel ?? new Personnel()));
             }
 
             return dataTransferTeams;
@@ -185,7 +199,7 @@ namespace Bravilio.NH.Service
             {
                 combo = src.AseServerIP;
             }
-            else if (src.AseServerName != null && src.AseServerName != " ")
+            else if (!string.IsNullOrWhiteSpace(src.AseServerName))
             {
                 combo = src.AseServerName;
             }

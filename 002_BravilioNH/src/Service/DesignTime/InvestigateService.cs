@@ -322,8 +322,8 @@ namespace Bravilio.NH.Service.DesignTime
             // Titled blocks of markup text that become the investigation's AdditionalInstructions,
             // one per section: observations first, then the interview.
             var instructions = new ObservableCollection<InvestigateModel.Instruction>();
-            instructions.Add(new InvestigateModel.Instruction { Title = "Observations", Instructions = "http://schemas.microsoft.com/winfx/2006/xaml/presentation'><List><ListItem><Paragraph>Observe wound care and assess the wound (observe as soon as possible)</Paragraph></ListItem><ListItem><Paragraph>How are care planned interventions being implemented?</Paragraph></ListItem><ListItem><Paragraph>How are staff following the care plan?</Paragraph></ListItem></List></Section>" });
-            instructions.Add(new InvestigateModel.Instruction { Title = "Resident or Resident Representative Interview", Instructions = "http://schemas.microsoft.com/winfx/2006/xaml/presentation'<List><ListItem><Paragraph>Did your wound develop in the facility?  If so, do you know how it occurred?</Paragraph></ListItem><ListItem><Paragraph>Has staff talked to you about your risk for the wound and how they plan to reduce the risk?</Paragraph></ListItem><ListItem><Paragraph>How are they treating your wound?</Paragraph></ListItem></List></Section>" });
+            instructions.Add(new InvestigateModel.Instruction { Title = "Observations", Instructions = "<Section xmlns='http://schemas.microsoft.com/winfx/2006/xaml/presentation'><List><ListItem><Paragraph>Observe wound care and assess the wound (observe as soon as possible)</Paragraph></ListItem><ListItem><Paragraph>How are care planned interventions being implemented?</Paragraph></ListItem><ListItem><Paragraph>How are staff following the care plan?</Paragraph></ListItem></List></Section>" });
+            instructions.Add(new InvestigateModel.Instruction { Title = "Resident or Resident Representative Interview", Instructions = "<Section xmlns='http://schemas.microsoft.com/winfx/2006/xaml/presentation'><List><ListItem><Paragraph>Did your wound develop in the facility?  If so, do you know how it occurred?</Paragraph></ListItem><ListItem><Paragraph>Has staff talked to you about your risk for the wound and how they plan to reduce the risk?</Paragraph></ListItem><ListItem><Paragraph>How are they treating your wound?</Paragraph></ListItem></List></Section>" });
             #endregion
 
             #region SurveyorList
@@ -410,9 +410,9 @@ namespace Bravilio.NH.Service.DesignTime
                 IsEnabled = true,
                 Probes = probelist,
                 RevisionNum = 0,
-                CreatedDate = DateTime.Parse("12/23/2016"),
+                CreatedDate = new DateTime(2016, 12, 23),
                 CreatedBy = "ZALLENIX",
-                LastUpdatedDate = DateTime.Parse("12/23/2016"),
+                LastUpdatedDate = new DateTime(2016, 12, 23),
                 LastUpdatedBy = "ZALLENIX",
             }); 
             #endregion

@@ -25,7 +25,7 @@ namespace Bravilio.NH.Service.DesignTime
         {
             // Only the explicit Dispose path closes the client. The finalizer passes false and
             // leaves the managed client untouched.
-            if (inDisposing)
+            if (inDisposing && _m_reportPortClient != null)
             {
                 _m_reportPortClient.Close();
                 _m_reportPortClient = null;

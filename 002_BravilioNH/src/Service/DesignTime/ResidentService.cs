@@ -69,9 +69,8 @@ namespace Bravilio.NH.Service.DesignTime
 
         public List<ResidentModel> GetResidentsForEventAndInterviewReasons(string inEventId, string inInterviewReasons, bool includeFacility = false)
         {
-            // ResidentInterviewReasons holds a collection, so comparing it with a string never
-            // matches and this always returns an empty list.
-            return residents.FindAll(resident => resident.EventId.Equals(inEventId) && resident.ResidentInterviewReasons.Equals(inInterviewReasons));
+            // Matches residents that have an interview reason with the code inside the given "%" pattern.
+            return residents.FindAll(resident => resident.EventId.Equals(inEventId) && resident.ResidentInterviewReasons.Any(reason => reason.ReasonInterviewedCode == inInterviewReasons.Trim('%')));
         }
 
         /// <summary>
@@ -452,9 +451,8 @@ namespace Bravilio.NH.Service.DesignTime
             residentInterviewReasons.Add(new ResidentInterviewReasonModel { NgsResidentInterviewReasonId = "101", NgsResidentId = "1", EventId = App.EventId, ReasonInterviewedCode = "01", ReasonOtherText = "" });
             residentInterviewReasons = new System.Collections.ObjectModel.ObservableCollection<ResidentInterviewReasonModel>();
             residentInterviewReasons.Add(new ResidentInterviewReasonModel { NgsResidentInterviewReasonId = "102", NgsResidentId = "1", EventId = App.EventId, ReasonInterviewedCode = "03", ReasonOtherText = "" });
-            // ResidentInterviewReasons stays a collection, so the string compare in
-            // GetResidentsForEventAndInterviewReasons and the "05" test in
-            // GetSampleCandidatesForEvent never match it.
+            // ResidentInterviewReasons stays a collection, so the "05" test in
+            // GetSampleCandidatesForEvent never matches it.
             newResident.ResidentInterviewReasons = residentInterviewReasons;
 
             var residentSurveyorSorts = new System.Collections.ObjectModel.ObservableCollection<ResidentSurveyorSortModel>();
@@ -559,9 +557,9 @@ namespace Bravilio.NH.Service.DesignTime
                 SortOrder = 4,
                 ResidentModels = new System.Collections.ObjectModel.ObservableCollection<ResidentModel>(residents.FindAll(p => p.CareAreas.Where(q => q.CareAreaId == "CA004").ToList().Count > 0)),
                 RevisionNum = 0,
-                CreatedDate = DateTime.Parse("12/21/2016 12:00:00 AM"),
+                CreatedDate = DateTime.Parse("12/21/2016 12:00:00 AM", System.Globalization.CultureInfo.InvariantCulture),
                 CreatedBy = "ZALLENIX",
-                LastUpdatedDate = DateTime.Parse("12/21/2016 12:00:00 AM"),
+                LastUpdatedDate = DateTime.Parse("12/21/2016 12:00:00 AM", System.Globalization.CultureInfo.InvariantCulture),
                 LastUpdatedBy = "ZALLENIX",
             });
             // The Dialysis group filters on "CA035", so it shows the same resident as Smoking.
@@ -575,9 +573,9 @@ namespace Bravilio.NH.Service.DesignTime
                 SortOrder = 32,
                 ResidentModels = new System.Collections.ObjectModel.ObservableCollection<ResidentModel>(residents.FindAll(p => p.CareAreas.Where(q => q.CareAreaId == "CA035").ToList().Count > 0)),
                 RevisionNum = 0,
-                CreatedDate = DateTime.Parse("12/21/2016 12:00:00 AM"),
+                CreatedDate = DateTime.Parse("12/21/2016 12:00:00 AM", System.Globalization.CultureInfo.InvariantCulture),
                 CreatedBy = "ZALLENIX",
-                LastUpdatedDate = DateTime.Parse("12/21/2016 12:00:00 AM"),
+                LastUpdatedDate = DateTime.Parse("12/21/2016 12:00:00 AM", System.Globalization.CultureInfo.InvariantCulture),
                 LastUpdatedBy = "ZALLENIX",
             });
             caresidents.Add(new CareAreaResidentsModel
@@ -590,9 +588,9 @@ namespace Bravilio.NH.Service.DesignTime
                 SortOrder = 35,
                 ResidentModels = new System.Collections.ObjectModel.ObservableCollection<ResidentModel>(residents.FindAll(p => p.CareAreas.Where(q => q.CareAreaId == "CA035").ToList().Count > 0)),
                 RevisionNum = 0,
-                CreatedDate = DateTime.Parse("12/21/2016 12:00:00 AM"),
+                CreatedDate = DateTime.Parse("12/21/2016 12:00:00 AM", System.Globalization.CultureInfo.InvariantCulture),
                 CreatedBy = "ZALLENIX",
-                LastUpdatedDate = DateTime.Parse("12/21/2016 12:00:00 AM"),
+                LastUpdatedDate = DateTime.Parse("12/21/2016 12:00:00 AM", System.Globalization.CultureInfo.InvariantCulture),
                 LastUpdatedBy = "ZALLENIX",
             });
         }

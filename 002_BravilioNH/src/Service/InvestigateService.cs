@@ -55,7 +55,18 @@ namespace Bravilio.NH.Service
         {
             if(inDisposing)
             {
-                _m_investPortClient.Close();
+                try
+                {
+                    _m_investPortClient.Close();
+                }
+                catch (CommunicationException)
+                {
+                    _m_investPortClient.Abort();
+                }
+                catch (System.TimeoutException)
+                {
+                    _m_investPortClient.Abort();
+                }
                 _m_investPortClient = null;
             }
         }

@@ -51,7 +51,13 @@ namespace Bravilio.NH.Service {
             // alone.
             if (inDisposing) {
                 // Clean up the managed objects here 
-                ngsSrvyTeamPortClient.Close();
+                try {
+                    ngsSrvyTeamPortClient.Close();
+                } catch (System.ServiceModel.CommunicationException) {
+                    ngsSrvyTeamPortClient.Abort();
+                } catch (TimeoutException) {
+                    ngsSrvyTeamPortClient.Abort();
+                }
                 ngsSrvyTeamPortClient = null;
             }
         }

@@ -1,6 +1,7 @@
 /*
  * Wraps the tags web service client to fetch one tag's detail, search tags by text and list
- * unmapped tags. Every request takes its event id from App.EventId. Only GetTagDetail catches
+ * unmapped tags. Requests take their event id from App.EventId, except GetUnmappedTags, which
+ * uses the event id it is given. Only GetTagDetail catches
  * errors; the other two calls let service exceptions reach the caller.
  */
 using System;
@@ -73,8 +74,8 @@ namespace Bravilio.NH.Service {
 
         public List<Tag> GetUnmappedTags(string inEventId) {
             var request = new GetUnmappedTagsRequest();
-            // The event id sent here comes from App.EventId.
-            request.eventId = App.EventId;
+            // The event id sent here is the one given by the caller.
+            request.eventId = inEventId;
             return tagsPortClient.GetUnmappedTags(request).ToList();
         }
     }

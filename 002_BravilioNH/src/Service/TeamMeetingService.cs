@@ -77,11 +77,11 @@ namespace Bravilio.NH.Service {
                     inErrorMessage = getTeamMeetingResponse.errorMessage;
                 }
 
-                if (getTeamMeetingResponse.teamMeeting.teamMeetingNotes != null) {
+                if (getTeamMeetingResponse.teamMeeting != null && getTeamMeetingResponse.teamMeeting.teamMeetingNotes != null) {
                     inNotes = getTeamMeetingResponse.teamMeeting.teamMeetingNotes;
                 }
 
-                if (getTeamMeetingResponse.teamMeeting.questionAndAnswer != null) {
+                if (getTeamMeetingResponse.teamMeeting != null && getTeamMeetingResponse.teamMeeting.questionAndAnswer != null) {
                     // Initialize the Capacity of the List
                     questions.Capacity = getTeamMeetingResponse.teamMeeting.questionAndAnswer.Length;
                     foreach (var teamMeetingQuestionAndAnswerServiceNode in getTeamMeetingResponse.teamMeeting.questionAndAnswer)

@@ -102,6 +102,7 @@ namespace Bravilio.NH.ViewModel
                 {
                     this._includeCmp = value;
                     RaisePropertyChanged("IncludeCmp");
+                    RaisePropertyChanged("SourceList");
                 }
             }
         }
@@ -126,9 +127,9 @@ namespace Bravilio.NH.ViewModel
                     if (_includeCmp)
                     {
                         ResidentGroupModel cmpModel = ServiceLocator.Current.GetInstance<IInvestigateService>().GetInvestigationForResident(App.EventId, this._selectedResident);
-                        // With no absent investigations, the complaint group is added as is. It
-                        // may be null, and the loop below would then throw.
-                        if (investList.Count == 0)
+                        // With no absent investigations, the complaint group is added as is when
+                        // it exists.
+                        if (investList.Count == 0 && cmpModel != null)
                         {
                             investList.Add(cmpModel);
                         }
@@ -201,6 +202,7 @@ namespace Bravilio.NH.ViewModel
                 {
                     this._selectedResident = value;
                     RaisePropertyChanged("SelectedResidentId");
+                    RaisePropertyChanged("SourceList");
                 }
             }
         }

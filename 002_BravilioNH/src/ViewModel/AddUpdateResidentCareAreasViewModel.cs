@@ -26,10 +26,10 @@ namespace Bravilio.NH.ViewModel
 	{
 		private readonly IFrameNavigationService navigationService;
 		/// <summary>
-		/// This is static, so every instance shares one dictionary; each constructor rebuilds it,
-		/// and a CA056 removal on one instance changes what all instances see.
+		/// Each instance has its own dictionary, built by its constructor, so a CA056 removal on
+		/// one instance does not change what other instances see.
 		/// </summary>
-		private static Dictionary<string, object> careAreaList;
+		private Dictionary<string, object> careAreaList;
 		private string _other = "";
 
 		//default interview type = SM
@@ -401,6 +401,30 @@ namespace Bravilio.NH.ViewModel
 						ObservableCollection<ResidentTriggeredCareAreaRespModel> observcollection = new ObservableCollection<ResidentTriggeredCareAreaRespModel>();
 						observcollection.Add(respModel);
 						Resident.CareAreas.Add(new ResidentTriggeredCareAreaModel { CareAreaId = item.Value.ToString(), Description = item.Key.ToString(), InterviewResps = observcollection });
+					}
+					else
+					{
+						ResidentTriggeredCareAreaModel existingCA = careAreasCopy.Find(it => it.CareAreaId == item.Value.ToString());
+						bool hasResp = false;
+						if (existingCA.InterviewResps == null)
+						{
+							existingCA.InterviewResps = new ObservableCollection<ResidentTriggeredCareAreaRespModel>();
+						}
+						foreach (var ca in existingCA.InterviewResps)
+						{
+							if ((this.InterviewType.Equals("CMP") && ca.InterviewType.Equals("CMP")) || this.InterviewType != "CMP")
+							{
+								hasResp = true;
+								if (ca.AnswerId == "")
+								{
+									ca.AnswerId = "02";
+								}
+							}
+						}
+						if (!hasResp)
+						{
+							existingCA.InterviewResps.Add(new ResidentTriggeredCareAreaRespModel { AnswerId = "02", CareAreaId = item.Value.ToString(), EventId = App.EventId, SurveyorId = App.StaffId, NgsResidentId = Resident.NgsResidentId, InterviewType = this._interviewtype });
+						}
 					}
 				}
 			}

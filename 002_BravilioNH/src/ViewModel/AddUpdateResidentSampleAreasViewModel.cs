@@ -52,9 +52,9 @@ namespace Bravilio.NH.ViewModel {
             CompCareAreasValidateCommand = new ViewCommand((o) => CompCareAreasValidate(o));
 
             List<CareAreaModel> careArea = ServiceLocator.Current.GetInstance<IInterviewService>().GetAllCareAreas();
-            // Null descriptions sort after every non-null one. When both are null the result is 1
-            // either way, which is not a consistent ordering for List.Sort.
-            careArea.Sort((x, y) =>  (x?.Description != null ? (y?.Description != null ? x.Description.CompareTo(y.Description) : -1) : 1));
+            // Null descriptions sort after every non-null one. Two null descriptions compare as
+            // equal.
+            careArea.Sort((x, y) =>  (x?.Description != null ? (y?.Description != null ? x.Description.CompareTo(y.Description) : -1) : (y?.Description != null ? 1 : 0)));
 
             careAreaList = new Dictionary<string, object>();
             
@@ -271,7 +271,7 @@ namespace Bravilio.NH.ViewModel {
 
         /// <summary>
         /// Runs from the child dialog's Done event. The flag and values it sets stay on this
-        /// instance after the dialog closes, so later removals can see an earlier dialog's result.
+        /// instance after the dialog closes; the flag is reset before each dialog opens.
         /// </summary>
         public void SelectCARemovalReasonSaveandClose(SelectCARemovalReason selectRemovalReason) {
             _caAnswer = ((SelectCARemovalReasonViewModel)selectRemovalReason.DataContext).Answer;
@@ -334,11 +334,10 @@ namespace Bravilio.NH.ViewModel {
                     ResidentTriggeredCareAreaModel deletedCareArea = deletingCareArea.Find(it => it.CareAreaId == item);
 
                     // Removing inside foreach is allowed here only because break leaves the loop
-                    // straight away. Note this runs before the complaint check below, so a
-                    // complaint area that stays is still dropped from _casForComp.
+                    // straight away. A complaint area that stays is kept in _casForComp.
                     foreach (var conRemove in _casForComp)
                     {
-                        if (conRemove.CareAreaId == deletedCareArea.CareAreaId)
+                        if (conRemove.CareAreaId == deletedCareArea.CareAreaId && !(deletedCareArea.InterviewResps != null && deletedCareArea.InterviewResps.Any(i => i.InterviewType == "CMP")))
                         {
                             _casForComp.Remove(conRemove);
                             break;
@@ -392,10 +391,11 @@ namespace Bravilio.NH.ViewModel {
                                 viewModel.ResidentCareAreaRemoved = new ResidentCareAreaRemovedModel() { NgsResidentId = deletedCareArea.NgsResidentId, EventId = App.EventId, CareAreaId = item };
                                 removalReasonView.DataContext = viewModel;
                                 removalReasonView.Owner = Application.Current.MainWindow;
+                                _caRemovalReasonSaved = false;
                                 removalReasonView.ShowDialog();
-                                // The flags are never reset before the dialog opens, so a result
-                                // left from an earlier removal can apply when this dialog is
-                                // cancelled. Only reason "01" writes the chosen answer. Any other
+                                // The saved flag is reset before the dialog opens, so only a
+                                // result saved in this dialog applies. Only reason "01" writes
+                                // the chosen answer. Any other
                                 // reason leaves the responses unchanged, which keeps the area.
                                 if (_caRemovalReasonSaved && _caRemovalReason == "01") {
                                     foreach (var respM in deletedCareArea.InterviewResps) {

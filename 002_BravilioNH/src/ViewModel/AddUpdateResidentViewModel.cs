@@ -167,10 +167,8 @@ namespace Bravilio.NH.ViewModel
         {
             get
             {
-                // The list constructor throws when ResidentInterviewReasons or Resident is null,
-                // so the null test below never returns false; callers need a non-null reason
-                // collection.
-                List<ResidentInterviewReasonModel> tMP = new List<ResidentInterviewReasonModel>(Resident?.ResidentInterviewReasons);
+                // A null Resident or reason collection leaves tMP null, so no rationale is needed.
+                List<ResidentInterviewReasonModel> tMP = Resident?.ResidentInterviewReasons != null ? new List<ResidentInterviewReasonModel>(Resident.ResidentInterviewReasons) : null;
                 if (tMP != null)
                     tMP.Exists(it => it.ReasonInterviewedCode == "06");
                 else
@@ -437,6 +435,7 @@ namespace Bravilio.NH.ViewModel
                 if (_roAskIPReason)
                 {
                     //R/O showing sample must have removal reason
+                    _removalReasonSaved = false;
                     ShowSelectRemovalReason(residentM.NgsResidentId, App.StaffId, Resident.OffsiteSwitch == 1, false, true);
                     // Loops until a reason is saved; the message offers only OK, so the dialog
                     // cannot be closed without one.
@@ -499,7 +498,7 @@ namespace Bravilio.NH.ViewModel
             { newSrvyrId = App.StaffId; }
             else
             { newSrvyrId = _origSrvyr; }
-            if (Resident.AssignedSurveyor == " ")
+            if (Resident.AssignedSurveyor == " " || (Resident.AssignedSurveyor == null && _origSrvyr != null))
             {
                 Resident.AssignedSurveyor = "";
             }
@@ -552,6 +551,7 @@ namespace Bravilio.NH.ViewModel
                         //RO must have removal reason
                         if (Resident.NgsResidentId != null)
                         {
+                            _removalReasonSaved = false;
                             ShowSelectRemovalReason(Resident.NgsResidentId, newSrvyrId, Resident.OffsiteSwitch == 1, false, true);
                             if ((!_removalReasonSaved) && (!_removalReasonSaved))
                             {

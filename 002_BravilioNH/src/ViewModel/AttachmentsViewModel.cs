@@ -76,6 +76,7 @@ namespace Bravilio.NH.ViewModel
                 // Reloading discards any delete marks that have not been purged yet.
                 _attachments = ServiceLocator.Current.GetInstance<IAttachmentService>().GetAttachmentList();
                 RaisePropertyChanged("Attachments");
+                RaisePropertyChanged("ShowPurgeButton");
             }
             );
 

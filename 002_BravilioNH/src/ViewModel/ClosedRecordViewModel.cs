@@ -114,7 +114,7 @@ namespace Bravilio.NH.ViewModel
                         // name with blanks last.
                         if (x?.FullName == null)
                         {
-                            return 1;
+                            return y?.FullName == null ? 0 : 1;
                         }
                         else
                         {

@@ -70,9 +70,8 @@ namespace Bravilio.NH.ViewModel
                         {
                             return false;
                         }
-                        // This is a substring match on the id list text, so an id contained inside
-                        // a longer listed id also matches.
-                        if (_intakeIdList.IndexOf(crm.IntakeId) >= 0)
+                        // The comma-joined id list is split, so only a whole listed id matches.
+                        if (Array.IndexOf(_intakeIdList.Split(','), crm.IntakeId) >= 0)
                         {
                             return true;
                         }

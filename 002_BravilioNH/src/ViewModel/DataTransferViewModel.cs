@@ -664,10 +664,10 @@ namespace Bravilio.NH.ViewModel {
                             // Records each member whose pull succeeded. Step 2 checks this string
                             // with IndexOf to decide which members receive the merged data.
                             if (copyToList != "") {
-                                copyToList += stdMod.StaffId;
+                                copyToList += stdMod.StaffId + "|";
                             }
                             else {
-                                copyToList = stdMod.StaffId;
+                                copyToList = "|" + stdMod.StaffId + "|";
                             }
                             sResults += ("Data Sharing Step 1: Data Successfully Copied from Member: " + stdMod.SurveyorName + ".\r\n");
                         }
@@ -678,7 +678,7 @@ namespace Bravilio.NH.ViewModel {
                     //copy results back out to team members
                     if (copyToList != "") {
                         foreach (DataTransferTeamModel stdMod in stTM)  {
-                            if (stdMod.StaffId == App.StaffId || copyToList.IndexOf(stdMod.StaffId) < 0) { 
+                            if (stdMod.StaffId == App.StaffId || copyToList.IndexOf("|" + stdMod.StaffId + "|") < 0) { 
                                 continue;
                             }
 

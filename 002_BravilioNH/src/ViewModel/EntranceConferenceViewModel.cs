@@ -107,9 +107,13 @@ namespace Bravilio.NH.ViewModel
             //initialize the questions
             _allQuestions?.Clear();
             _allQuestions = null;
-            // Any load messages end up in msgs and are never shown; Questions may be null if the
+            // Any load messages in msgs are shown to the user; Questions may be null if the
             // service returns nothing.
             _allQuestions = ServiceLocator.Current.GetInstance<IEntranceConferenceService>().GetQuestions(out msgs);
+            if (!String.IsNullOrEmpty(msgs))
+            {
+                MessageBox.Show(Application.Current.MainWindow, msgs);
+            }
         }
 
         public bool OldQuestions

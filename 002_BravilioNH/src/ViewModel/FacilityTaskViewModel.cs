@@ -1026,8 +1026,8 @@ namespace Bravilio.NH.ViewModel
         /// Replaces a probe in Probes, matched by ProbeID, with the version returned by the
         /// service, and keeps the visible list in order. lastVisIdxof is the last visible probe
         /// before the match, so an inserted probe lands right after it. For example, if visible
-        /// probes sit at indexes 0 and 2 and the match is at 3, then lastVisIdxof=2, while the
-        /// insert position used is that raw index +1 applied to the visible list. If no ProbeID
+        /// probes sit at indexes 0 and 2 and the match is at 3, then lastVisIdxof=2, and the
+        /// insert position is just after that probe's place in the visible list. If no ProbeID
         /// matches, oldProbe stays null and the visibility checks throw.
         /// </summary>
         private void _updateProbe(FacilityTaskModel.Probe newProbe)
@@ -1067,7 +1067,7 @@ namespace Bravilio.NH.ViewModel
             }
             else if (!oldProbe.IsVisible && newProbe.IsVisible)
             {
-                this._m_visibleprobes.Insert(lastVisIdxof+1, newProbe);
+                this._m_visibleprobes.Insert(lastVisIdxof < 0 ? 0 : this._m_visibleprobes.IndexOf(_m_task.Probes[lastVisIdxof]) + 1, newProbe);
             }
         }
 
@@ -1455,7 +1455,7 @@ namespace Bravilio.NH.ViewModel
                 if (sngl.Count != 0)            // anything added to the list
                 {               
                     // The UI list changes only if the database add succeeds. The on-report flag is
-                    // set for the added residents even if the add fails.
+                    // set for the added residents only when the add succeeds.
                     if (ServiceLocator.Current.GetInstance<IFacilityTaskService>().AddOrUpdateResident(sngl.ToArray()))   //add to db
                     {
                         foreach (FacilityTaskModel.Resident r in sngl)
@@ -1478,8 +1478,8 @@ namespace Bravilio.NH.ViewModel
                                 }
                             }
                         }                        
+                        ResidentPickerViewModel.SetOnReportFlag(addedResidents.ToArray());
                     }
-                    ResidentPickerViewModel.SetOnReportFlag(addedResidents.ToArray());
                 }
                 RaisePropertyChanged("AllResidentText");
             }

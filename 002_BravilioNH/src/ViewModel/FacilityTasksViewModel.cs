@@ -97,7 +97,7 @@ namespace Bravilio.NH.ViewModel
 
                 // Sorts by name with null-named tasks after named ones; for example "B", null, "A"
                 // becomes "A", "B", null.
-                _m_tasks.Sort((x, y) => x?.FacilityTaskName != null ? y?.FacilityTaskName != null ? x.FacilityTaskName.CompareTo(y.FacilityTaskName) : -1 : 1);
+                _m_tasks.Sort((x, y) => x?.FacilityTaskName != null ? y?.FacilityTaskName != null ? x.FacilityTaskName.CompareTo(y.FacilityTaskName) : -1 : y?.FacilityTaskName != null ? 1 : 0);
 
                 // Both helpers work on _m_tasks, so they must run after it is loaded and filtered.
                 _setFacTaskAllSurveyors();
@@ -335,21 +335,21 @@ namespace Bravilio.NH.ViewModel
             {
                 if (App.IsLeader)
                 {
-                    // Keys are staff id plus the surname part before the comma; IndexOf returns -1
-                    // for a name with no comma, and Substring then throws.
-                    allStaff.Add(surv.StaffId + "-" + surv.SurveyorName.Substring(0, surv.SurveyorName.IndexOf(",")), surv.StaffId + "~0~0");
+                    // Keys are staff id plus the surname part before the comma; a name with no
+                    // comma is used whole.
+                    allStaff.Add(surv.StaffId + "-" + surv.SurveyorName.Split(',')[0], surv.StaffId + "~0~0");
                 }
                 else
                 {
                     if (App.StaffId == surv.StaffId)
                     {
-                        allStaff.Add(surv.StaffId + "-" + surv.SurveyorName.Substring(0, surv.SurveyorName.IndexOf(",")), surv.StaffId + "~0~0");
+                        allStaff.Add(surv.StaffId + "-" + surv.SurveyorName.Split(',')[0], surv.StaffId + "~0~0");
                     }
                     else
                     {
                         // The "~1~0" suffix marks the entry so its checkbox is disabled;
                         // non-leaders may only change their own assignment.
-                        allStaff.Add(surv.StaffId + "-" + surv.SurveyorName.Substring(0, surv.SurveyorName.IndexOf(",")), surv.StaffId + "~1~0");//Disable the checkboxes
+                        allStaff.Add(surv.StaffId + "-" + surv.SurveyorName.Split(',')[0], surv.StaffId + "~1~0");//Disable the checkboxes
                     }
 
                 }

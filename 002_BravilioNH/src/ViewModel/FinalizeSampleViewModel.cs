@@ -93,9 +93,9 @@ namespace Bravilio.NH.ViewModel
             {
                 if (x.ResidentModels.Count == 0 && y.ResidentModels.Count == 0)
                 {
-                    if (x?.ShortDescription == "Dialysis" || x?.ShortDescription == "Hospice" || x.ShortDescription == "Vent/Trach")
+                    if ((x?.ShortDescription == "Dialysis" || x?.ShortDescription == "Hospice" || x.ShortDescription == "Vent/Trach") && !(y?.ShortDescription == "Dialysis" || y?.ShortDescription == "Hospice" || y.ShortDescription == "Vent/Trach"))
                         return -1;
-                    else if (y?.ShortDescription == "Dialysis" || y?.ShortDescription == "Hospice" || y.ShortDescription == "Vent/Trach")
+                    else if ((y?.ShortDescription == "Dialysis" || y?.ShortDescription == "Hospice" || y.ShortDescription == "Vent/Trach") && !(x?.ShortDescription == "Dialysis" || x?.ShortDescription == "Hospice" || x.ShortDescription == "Vent/Trach"))
                         return 1;
                     return x.ShortDescription.CompareTo(y.ShortDescription);
                 }
@@ -558,7 +558,12 @@ namespace Bravilio.NH.ViewModel
                     // Residents with any sample area in the selected menu entry's map sort before
                     // those without.
                     Dictionary<string, string> dict = ServiceLocator.Current.GetInstance<IResidentService>().GetSampleMenuMapForMenu(_selectedSortArea);
-                    _resList.Sort((x, y) => x.SampleAreas.Where(i => dict.ContainsKey(i.CareAreaId)).Count() <= 0 || y.SampleAreas.Where(i => dict.ContainsKey(i.CareAreaId)).Count() <= 0 ? (x.SampleAreas.Where(i => dict.ContainsKey(i.CareAreaId)).Count() != 0 ? -1 : 1) : x.FullName.CompareTo(y.FullName));
+                    _resList.Sort((x, y) =>
+                    {
+                        bool xIn = x.SampleAreas.Where(i => dict.ContainsKey(i.CareAreaId)).Count() > 0;
+                        bool yIn = y.SampleAreas.Where(i => dict.ContainsKey(i.CareAreaId)).Count() > 0;
+                        return xIn == yIn ? x.FullName.CompareTo(y.FullName) : (xIn ? -1 : 1);
+                    });
                 }
 
                 foreach (ResidentModel model in _resList)
@@ -566,10 +571,11 @@ namespace Bravilio.NH.ViewModel
                     string staff = model.AssignedSurveyor;
                     if (staff != null)
                     {
-                        // Every AssignedSurveyor on a listed resident must be a StaffId on the
-                        // event team, or the indexer throws KeyNotFoundException.
-                        string surveyorName = staffList[staff];
-                        model.AssignedSurveyorDisplay = surveyorName;
+                        // An AssignedSurveyor that is not a StaffId on the event team gets no
+                        // display name from the team list.
+                        string surveyorName;
+                        if (staffList.TryGetValue(staff, out surveyorName))
+                            model.AssignedSurveyorDisplay = surveyorName;
                     }
                 }
 
@@ -1799,7 +1805,7 @@ namespace Bravilio.NH.ViewModel
 
             // Only an exact ResidentModel opens the editor. Anything else shows the selection
             // message.
-            if (o.GetType() == typeof(ResidentModel))
+            if (o != null && o.GetType() == typeof(ResidentModel))
             {
                 vm.Resident = (ResidentModel)o;
             }

@@ -69,9 +69,10 @@ namespace Bravilio.NH.ViewModel
             base.OnNavigateTo(parameters);
             // The list is fetched again on every navigation and replaces the previous collection.
             _docs = ServiceLocator.Current.GetInstance<DocumentationService>().GetFormalDocumentation();
+            RaisePropertyChanged("Documents");
             // Each visit starts with no selection, which keeps the detail panel hidden until a
             // document is picked.
-            _selectedDocument = null;
+            SelectedDocument = null;
         }
 
         #endregion

@@ -121,6 +121,7 @@ namespace Bravilio.NH.ViewModel
       // Refresh leader name in case it was changed on another device
       List<NgsSrvyTeamModel> teamMembers = ServiceLocator.Current.GetInstance<INgsSrvyTeamService>().GetNgsSrvyTeamForEventId(App.EventId);
       _leaderName = teamMembers.Find(i => i.LeaderSwitch == 1)?.SurveyorName;
+      RaisePropertyChanged("LeaderName");
     }
 
     public string EventId

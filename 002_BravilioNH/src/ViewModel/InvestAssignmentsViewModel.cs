@@ -287,12 +287,12 @@ namespace Bravilio.NH.ViewModel
                                         ? (x.AssignedSurveyorName != y.AssignedSurveyorName
                                                 ? x.AssignedSurveyorName.CompareTo(y.AssignedSurveyorName)
                                                 : x.ResidentName != y.ResidentName
-                                                  ? x.ResidentName.CompareTo(y.ResidentName)
+                                                  ? string.Compare(x.ResidentName, y.ResidentName)
                                                   : x.InvestigateName.CompareTo(y.InvestigateName))
                                         : (-1)
                             : ((y?.AssignedSurveyorName != null && y?.AssignedSurveyorName.Trim().Length != 0)
                                   ? (1) : x.ResidentName != y.ResidentName
-                                           ? x.ResidentName.CompareTo(y.ResidentName)
+                                           ? string.Compare(x.ResidentName, y.ResidentName)
                                            : x.InvestigateName.CompareTo(y.InvestigateName)));
                 }
                 else if (_selectedSort == "Investigative Area")
@@ -385,9 +385,9 @@ namespace Bravilio.NH.ViewModel
                             currlev = new Level(si.ResidentName, "Resident", si.ResidentID, si.InvestType);
                             currGroup = currlev.Name;
                         }
-                        // Because subGroup holds the name with " (COMP)" attached, it is compared
-                        // against the raw InvestigateName. For complaint rows the two never match,
-                        // so each complaint row opens its own investigation child.
+                        // subGroup holds the raw InvestigateName, without " (COMP)" attached, so
+                        // it is compared like for like and rows of one investigation share one
+                        // child.
                         if (subGroup != si.InvestigateName)
                         {
                             string complaintText = "";
@@ -396,7 +396,7 @@ namespace Bravilio.NH.ViewModel
                                 complaintText = " (COMP)";
                             }
                             chillev = new Level(si.InvestigateName + complaintText, "Investigation", si.InvestigateID, si.InvestType);
-                            subGroup = chillev.Name;
+                            subGroup = si.InvestigateName;
                             currlev.AddChild(chillev);
                         }
                         assignlev = new Level(si.AssignedSurveyorName + " - " + si.AssignedSurveyorWorkload, "Surveyor", si.AssignedSurveyorId, si.InvestType);

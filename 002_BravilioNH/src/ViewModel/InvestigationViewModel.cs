@@ -1164,7 +1164,7 @@ namespace Bravilio.NH.ViewModel
 							}
 						}
 					}
-					if (probe.Response.Tags != null && "false".Equals(probe.Response.MultiTag))
+					if (probe.Response.Tags != null && probe.Response.Tags.Count > 0 && "false".Equals(probe.Response.MultiTag))
 					{
 						foreach (var severityItem in probe.SeverityGroup)
 						{
@@ -1394,7 +1394,7 @@ namespace Bravilio.NH.ViewModel
 								{
 									// The tags of the No answer are gathered for every visible CE
 									// that has a checked answer, which prefills the picker.
-									foreach (var tag in inTagList)
+									foreach (var tag in inTagList ?? new string[0])
 									{
 										toAdd.Add(tag);
 									}
@@ -1455,7 +1455,7 @@ namespace Bravilio.NH.ViewModel
 							{
 								if (answerItem.IsChecked)
 								{
-									foreach (var tag in inTagList)
+									foreach (var tag in inTagList ?? new string[0])
 									{
 										var resultTag = selectedTags.FirstOrDefault(item => item == tag);
 										// if not found then add to the removal list
@@ -1481,7 +1481,7 @@ namespace Bravilio.NH.ViewModel
 				foreach (var probe in this._currentInvestigation.Probes)
 				{
 					string[] JResp = null;
-					foreach (var answerItem in probe.AnswerGroup)
+					foreach (var answerItem in probe.AnswerGroup ?? new ObservableCollection<InvestigateModel.AnswerGroupItem>())
 					{
 						if (answerItem.Label == "No")
 						{
@@ -1491,7 +1491,7 @@ namespace Bravilio.NH.ViewModel
 
 
 					// Now go through the marked list and clear answers
-					foreach (var tag in JResp)
+					foreach (var tag in JResp ?? new string[0])
 					{
 						var result = markedTags.FirstOrDefault(item => item == tag);
 						if (result != null)
@@ -1532,7 +1532,7 @@ namespace Bravilio.NH.ViewModel
 						bool isCEMarked = false;
 						foreach (var tag in selectedTags)
 						{
-							var result = JResp.FirstOrDefault(item => item == tag);
+							var result = JResp?.FirstOrDefault(item => item == tag);
 							if (result != null)
 							{
 								isCEMarked = true;
@@ -1711,6 +1711,10 @@ namespace Bravilio.NH.ViewModel
 							{
 								inAnswerItem.IsChecked = true;
 							}
+							if ("00".Equals(inAnswerItem.ItemValue))
+							{
+								inTagList = inAnswerItem.TagList;
+							}
 							// AllResponseCD is cleared in the surveyor view, so only the combined
 							// view carries the highest response.
 							inProbe.AllResponseCD = null;
@@ -1752,7 +1756,7 @@ namespace Bravilio.NH.ViewModel
 								{
 									// Check for maximum value which indicates that the 
 									// user has selected the highest significance for a citation
-									if (inProbe.Response.Tags[0].TagCD.Equals(inProbe.Response.Tags[0].TagCD))
+									if (inTagList != null && 1 == inTagList.Length && inTagList[0].Equals(inProbe.Response.Tags[0].TagCD))
 									{
 										if (inAnswerItem.ItemValue == inProbe.Response.Tags[0].Severity.ToString())
 										{

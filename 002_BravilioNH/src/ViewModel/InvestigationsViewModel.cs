@@ -508,10 +508,11 @@ namespace Bravilio.NH.ViewModel
                     InvestigateModel Addinvestigation = null;
                     // first check if the tag investigation already exists, if so then get it
                     bool exists = false;
-                    // Reading Investigations rebuilds the list with the current filters. An
-                    // existing "FTAGDIR" row hidden by "My Investigations" or hide-complete is not
-                    // found, and a new one is added.
-                    foreach (InvestigateModel tmp in Investigations)
+                    // The unfiltered investigations are read from the service, so an existing
+                    // "FTAGDIR" row is found even when "My Investigations" or hide-complete hides
+                    // it from the grid.
+                    foreach (ResidentGroupModel resInvest in ServiceLocator.Current.GetInstance<IInvestigateService>().GetInvestigationsByResident(App.EventId))
+                    foreach (InvestigateModel tmp in resInvest.Investigations)
                     {
                         if (tmp.InvestigateID == "FTAGDIR" && tmp.ResidentID == _selectedResident && App.EventId == tmp.EventID)
                         {
@@ -547,8 +548,8 @@ namespace Bravilio.NH.ViewModel
                     // add the 'current' logged in user and at least one other (if one or more of the tags are already cited)
                     // Obviously the first time the FTAGDIR inv shows up it will not have any assigned staff, so assigned current user
                     // all subsequent assignments for FTAGDIR come from the state settings
-                    List<Surveyor> tmpInvAssignedSurveyors =
-                        new List<Surveyor>(Addinvestigation.AssignedSurveyors);
+                    List<Surveyor> tmpInvAssignedSurveyors = Addinvestigation.AssignedSurveyors != null
+                        ? new List<Surveyor>(Addinvestigation.AssignedSurveyors) : new List<Surveyor>();
 
                     // The current user is assigned only when not already among the surveyors, so
                     // repeated tag citations do not add duplicate assignments.
@@ -676,6 +677,7 @@ namespace Bravilio.NH.ViewModel
             String tmpFullDescrip = null;
             // Surveyors with recorded data block removal. Their IDs and names are listed in the
             // warning, and the method returns without asking for a rationale.
+            if (inv.AssignedSurveyors != null)
             foreach (Surveyor surv in inv.AssignedSurveyors)
             {
                 if (surv.HasData)

@@ -203,6 +203,8 @@ namespace Bravilio.NH.ViewModel
             // service call throws, construction fails.
             _resourcesList = new ObservableCollection<ReportMenuItem>();
             MainPortClient client = new MainPortClient();
+            try
+            {
             GetResourcesMenuRequest reqest = new GetResourcesMenuRequest();
             reqest.eventId = App.EventId;
             var reqResponse = client.GetResourcesMenu(reqest);
@@ -221,6 +223,12 @@ namespace Bravilio.NH.ViewModel
                 }
              }
             client.Close();
+            }
+            catch
+            {
+                client.Abort();
+                throw;
+            }
          }
 
         public ICommand HomeCommand { get; set; }
@@ -607,6 +615,8 @@ namespace Bravilio.NH.ViewModel
             MailMessage ltcMailMsg = new MailMessage(fromAdd, sendTo, "Selected server logs from the LTCSP server",
                 "Attached are compressed encrypted LTCSP server log files.");
 
+            using (ltcMailMsg)
+            {
             // attach the attachments
             String attachedFileNames = "";
             KeyValuePair<string,string> outVal;
@@ -632,6 +642,7 @@ namespace Bravilio.NH.ViewModel
             ltcMailMsg.Save(unsentDraftFile);
 
             return unsentDraftFile;
+            }
         }
 
 

@@ -848,10 +848,9 @@ namespace Bravilio.NH.ViewModel
 
                 }
 
-                // Leaving the pool always clears the surveyor, even after a cancelled removal
-                // dialog restored it above. Because this runs last, a cancel restores the pool
-                // status but not the assignment.
-                if (IP == "N")
+                // Leaving the pool clears the surveyor, except when a cancelled removal dialog
+                // restored the pool status and the assignment above.
+                if (IP == "N" && (residentModel.InitialPoolStatus == "N" || _removalReasonSaved))
                 {
                     residentModel.AssignedSurveyor = null;
                 }
@@ -1511,10 +1510,11 @@ namespace Bravilio.NH.ViewModel
                         }
                         intakeIdList = String.Join(",", tasks);
 
-                        // When no other complaint resident remains, the task's complaint switch is
-                        // turned off and its intake list cleared. Otherwise the switch stays on
-                        // with the updated list.
-                        if (facTaskCount <= 0)
+                        // When no other complaint resident remains (or, for a task without
+                        // residents, no other intake id), the task's complaint switch is turned off
+                        // and its intake list cleared. Otherwise the switch stays on with the
+                        // updated list.
+                        if (facTaskCount <= 0 && (fm.HasResidents || tasks.Count == 0))
                         {
                             fm = ServiceLocator.Current.GetInstance<IFacilityTaskService>().SetFacilityTaskComplaintSwitch(App.EventId, okvp.Value.ToString(), App.StaffId, "0", null);
                         }
@@ -1575,7 +1575,7 @@ namespace Bravilio.NH.ViewModel
                                 if (("BENNOTICE").Equals(fm.FacilityTaskID) && resSize >= 3)
                                 {
                                     MessageBox.Show("For the " + fm.FacilityTaskName + " Facility Task, only 3 residents are allowed", "Resident Limit", MessageBoxButton.OK, MessageBoxImage.Warning);
-                                    return;
+                                    continue;
                                 }
                                 List<FacilityTaskModel.Resident> residents = new List<FacilityTaskModel.Resident>(1);
                                 residents.Add(new FacilityTaskModel.Resident
@@ -1654,9 +1654,7 @@ namespace Bravilio.NH.ViewModel
                         {
                             if (ag.IsChecked)
                             {
-                                // This assumes every probe with a checked answer also has a "No"
-                                // group. A missing one leaves right null.
-                                foreach (string tag in right)
+                                foreach (string tag in right ?? new string[0])
                                 {
                                     selectedTags.Add(tag);
                                 }
@@ -1707,7 +1705,7 @@ namespace Bravilio.NH.ViewModel
                         {
                             if (ag.IsChecked)
                             {
-                                foreach (string tag in right)
+                                foreach (string tag in right ?? new string[0])
                                 {
                                     var selTag = selected.FirstOrDefault(item => item == tag);
                                     if (selTag == null)
@@ -1732,6 +1730,7 @@ namespace Bravilio.NH.ViewModel
                 //Now add wrongs to the new wrongs.
                 foreach (var probe in investigation.Probes)
                 {
+                    if (probe.AnswerGroup == null) { continue; }
                     var right = default(string[]);
                     foreach (var ag in probe.AnswerGroup)
                     {
@@ -1740,7 +1739,7 @@ namespace Bravilio.NH.ViewModel
                             right = ag.TagList;
                         }
                     }
-                    foreach (string tag in right)
+                    foreach (string tag in right ?? new string[0])
                     {
                         var selTag = wrongs.FirstOrDefault(item => item == tag);
                         if (selTag != null)
@@ -1784,7 +1783,7 @@ namespace Bravilio.NH.ViewModel
                         var showProbe = false;
                         foreach (var item in selected)
                         {
-                            var selTag = right.FirstOrDefault(tag => tag == item);
+                            var selTag = right?.FirstOrDefault(tag => tag == item);
                             if (selTag != null)
                             {
                                 showProbe = true;
@@ -1849,9 +1848,9 @@ namespace Bravilio.NH.ViewModel
                 if (task.IntakeIdList != null)
                 {
                     bool hasComplaintResident = false;
-                    // This dereferences rM. It assumes the caller loaded a resident, although
-                    // AddFacTask passes null when the complaint has no linked resident.
-                    if (rM.NgsResidentId.Equals(App.FacilityResidentId))
+                    // rM is null when the complaint has no linked resident, and then no task
+                    // resident matches.
+                    if (rM != null && rM.NgsResidentId.Equals(App.FacilityResidentId))
                     {
                         hasComplaintResident = true;
                     }
@@ -1862,16 +1861,15 @@ namespace Bravilio.NH.ViewModel
                         {
                             foreach (FacilityTaskModel.Resident r in task.Residents)
                             {
-                                if (r.NgsResidentID == rM.NgsResidentId && r.Complaint == 1)
+                                if (r.NgsResidentID == rM?.NgsResidentId && r.Complaint == 1)
                                 {
                                     hasComplaintResident = true;
                                 }
                             }
                         }
                     }
-                    // IndexOf is a substring match on the comma-joined list, so an id that appears
-                    // inside a longer id also matches.
-                    if (task.IntakeIdList.IndexOf(intakeId) >= 0)
+                    // The comma-joined list is split, so only a whole intake id matches.
+                    if (task.IntakeIdList.Split(',').Contains(intakeId))
                     {
                         if (!task.HasResidents || (task.HasResidents & hasComplaintResident))
                         {

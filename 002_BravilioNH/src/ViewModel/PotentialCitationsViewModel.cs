@@ -62,6 +62,7 @@ namespace Bravilio.NH.ViewModel {
       });
 
       _selectAlternativeTagCommand = new ViewCommand((o) => {
+        if (SelectedTag == _emptyTag) return;
         var findTag = new TagPickerNoCite();
         // Preselect the current alternative tag so the picker opens with it checked.
         if (!string.IsNullOrEmpty(SelectedTag.ReasonNotCitedTag)) {

@@ -162,7 +162,7 @@ namespace Bravilio.NH.ViewModel
           // slot, and it removes every entry that shares the ID.
           for (int cnt = allRptCollection.Count - 1; cnt > -1; --cnt )
           {
-            if (_m_currentContextCollection[outCnt].NgsReportID.Equals(allRptCollection[cnt].NgsReportID))
+            if (string.Equals(_m_currentContextCollection[outCnt].NgsReportID, allRptCollection[cnt].NgsReportID))
               allRptCollection.RemoveAt(cnt);
           }
         }

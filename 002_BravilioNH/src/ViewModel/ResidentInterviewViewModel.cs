@@ -313,7 +313,7 @@ namespace Bravilio.NH.ViewModel
                 // This uses the same rule as OnNavigateTo. Setting Mode refreshes the list only
                 // when the mode actually changes, so the else branch refreshes explicitly for the
                 // case where the mode stays the same.
-                if (CurrentResident.InterviewStatus != "01" && !CurrentResident.RepresentativeInterviewSwitch)
+                if (CurrentResident.InterviewStatus != "01" && !CurrentResident.RepresentativeInterviewSwitch && Mode != InterviewMode.OBSERVATION)
                 {
                     Mode = InterviewMode.OBSERVATION;
                 }
@@ -321,6 +321,8 @@ namespace Bravilio.NH.ViewModel
                 {
                     RefreshCareAreaList();
 
+                    RaisePropertyChanged("ViewTitle");
+                    RaisePropertyChanged("IsPageEnabled");
                     RaisePropertyChanged("CareAreas");
                     RaisePropertyChanged("CareAreasForPullout");
                     RaisePropertyChanged("HasComplaint");

@@ -625,9 +625,7 @@ namespace Bravilio.NH.ViewModel {
                         }
                         foreach (InvestigateModel.AnswerGroupItem agi in ip.AnswerGroup) {
                             if (agi.IsChecked) {
-                                // Assumes every probe that has a checked answer also has an answer
-                                // labelled "No".
-                                foreach (string t in noArray) {
+                                foreach (string t in noArray ?? new string[0]) {
                                     returnedT.Add(t);
                                 }
                             }
@@ -675,7 +673,7 @@ namespace Bravilio.NH.ViewModel {
                         }
                         foreach (InvestigateModel.AnswerGroupItem agi in ip.AnswerGroup) {
                             if (agi.IsChecked) {
-                                foreach (string tag in noArray) {
+                                foreach (string tag in noArray ?? new string[0]) {
                                     string sItem = returnedT.FirstOrDefault(item => item == tag);
 
                                     if (sItem == null) {
@@ -735,7 +733,7 @@ namespace Bravilio.NH.ViewModel {
                         }
                         itemFound = false;
                         foreach (string tag in returnedT) {
-                            string sItem = noArray.FirstOrDefault(item => item == tag);
+                            string sItem = noArray?.FirstOrDefault(item => item == tag);
                             if (sItem != null) {
                                 itemFound = true;
                             }

@@ -541,8 +541,8 @@ namespace Bravilio.NH.ViewModel
                     // "ANN" with last name "LEE".
                     if (_searchText.Trim().IndexOf(" ") > 0)
                     {
-                        searchFirstName = (string)_searchText.Substring(0, _searchText.Trim().IndexOf(" ")); 
-                        searchlastName = (string)_searchText.Substring(_searchText.Trim().IndexOf(" ") + 1); 
+                        searchFirstName = (string)_searchText.Trim().Substring(0, _searchText.Trim().IndexOf(" ")); 
+                        searchlastName = (string)_searchText.Trim().Substring(_searchText.Trim().IndexOf(" ") + 1); 
                     }
                     // Comparisons are case-insensitive exact matches on room, last name or first
                     // name, not prefix matches. The ?. keeps residents with null fields from
@@ -702,14 +702,14 @@ namespace Bravilio.NH.ViewModel
 
                         if (x.SurveyorSorts.Count > 0)
                         {
-                            // Assumes that a resident with any sort entries has one for the
-                            // current staff member. Find returns null otherwise.
-                            iX = xList.Find(it => it.StaffId == App.StaffId).StaffSortValue;
+                            // A resident without an entry for the current staff member keeps
+                            // the default value.
+                            iX = xList.Find(it => it.StaffId == App.StaffId)?.StaffSortValue ?? 99999;
                         }
 
                         if (y.SurveyorSorts.Count > 0)
                         {
-                            iY = yList.Find(it => it.StaffId == App.StaffId).StaffSortValue;
+                            iY = yList.Find(it => it.StaffId == App.StaffId)?.StaffSortValue ?? 99999;
                         }
 
                         if (iX == iY)
@@ -781,13 +781,13 @@ namespace Bravilio.NH.ViewModel
                 foreach (ResidentModel rs in rList)
                 {
                     // AssignedSurveyor holds a staff id. The display text comes from staffList,
-                    // and an id missing from it makes the indexer throw. An empty string works
-                    // only if "" is a key, and staffList holds " ", not "".
+                    // and an id missing from it makes the indexer throw. A blank id shows the
+                    // blank " " entry.
                     string rStaffId = rs.AssignedSurveyor;
 
                     if (rStaffId != null)
                     {
-                        string sShortName = staffList[rStaffId];
+                        string sShortName = staffList[rStaffId.Trim() == "" ? " " : rStaffId];
                         rs.AssignedSurveyorDisplay = sShortName;
                     }
                 }
@@ -1043,8 +1043,7 @@ namespace Bravilio.NH.ViewModel
                         foreach (var item in probe.AnswerGroup)
                         {
                             // The tag list of the answer labelled "No" is the set of tags a probe
-                            // can carry. It stays null if there is no "No" answer, and the loop
-                            // below then throws.
+                            // can carry. It stays null if there is no "No" answer.
                             if (item.Label == "No")
                             {
                                 noTags = item.TagList;
@@ -1055,7 +1054,7 @@ namespace Bravilio.NH.ViewModel
                         {
                             if (item.IsChecked)
                             {
-                                foreach (var tag in noTags)
+                                foreach (var tag in noTags ?? new string[0])
                                 {
                                     selectedTags.Add(tag);
                                 }
@@ -1107,7 +1106,7 @@ namespace Bravilio.NH.ViewModel
                         {
                             if (item.IsChecked)
                             {
-                                foreach (var tag in noTags)
+                                foreach (var tag in noTags ?? new string[0])
                                 {
                                     string t = selectedTags.FirstOrDefault(item2 => item2 == tag);
                                     if (t == null)
@@ -1128,6 +1127,7 @@ namespace Bravilio.NH.ViewModel
                 // severities. If the save returns null, the local tags are cleared too.
                 foreach (var probe in investigation.Probes)
                 {
+                    if (probe.AnswerGroup == null) continue;
                     string[] noTags = null;
                     foreach (var item in probe.AnswerGroup)
                     {
@@ -1137,7 +1137,7 @@ namespace Bravilio.NH.ViewModel
                         }
                     }
 
-                    foreach (var tag in noTags)
+                    foreach (var tag in noTags ?? new string[0])
                     {
                         if (toRemove.FirstOrDefault(item => item == tag) != null)
                         {
@@ -1177,7 +1177,7 @@ namespace Bravilio.NH.ViewModel
                         bool pass = false;
                         foreach (var tag in selectedTags)
                         {
-                            if (noTags.FirstOrDefault(item => item == tag) != null)
+                            if (noTags != null && noTags.FirstOrDefault(item => item == tag) != null)
                             {
                                 pass = true;
                             }
@@ -1276,10 +1276,14 @@ namespace Bravilio.NH.ViewModel
                     ResidentModel rsm = toUpdate[i];
                     rsm.IsSelectedInGrid = false;
                     string prevStaff = "";
-                    if (((SelectionChangedEventArgs)o).RemovedItems.Count > 0)
+                    if (rsm != rM)
                     {
-                        // The previous surveyor is read from the combo box's removed item, so it
-                        // is the same for every resident in the batch.
+                        prevStaff = rsm.AssignedSurveyor ?? "";
+                    }
+                    else if (((SelectionChangedEventArgs)o).RemovedItems.Count > 0)
+                    {
+                        // For the changed row, the previous surveyor is read from the combo box's
+                        // removed item.
                         prevStaff = ((KeyValuePair<string, string>)((SelectionChangedEventArgs)o).RemovedItems[0]).Key.ToString() ?? "";
                     }
                     string prevOriginalStaff = "";
@@ -1588,7 +1592,7 @@ namespace Bravilio.NH.ViewModel
                         vM.Resident = toUpdate[0];
                     }
                 }
-                else if (o.GetType() == typeof(ResidentModel))
+                else if (o != null && o.GetType() == typeof(ResidentModel))
                 {
                     vM.Resident = (ResidentModel)o; 
                 }

@@ -81,8 +81,9 @@ namespace Bravilio.NH.ViewModel
             foreach (var currRM in _currRsdntList)
             {
                 // Only residents whose flag differs from the freshly loaded copy are saved; Find
-                // returns null for one that has since disappeared, which would throw.
-                if (rsdntList.Find(x => x.NgsResidentId== currRM.NgsResidentId).OnReport != currRM.OnReport)
+                // returns null for one that has since disappeared, and that one is skipped.
+                ResidentModel freshRM = rsdntList.Find(x => x.NgsResidentId== currRM.NgsResidentId);
+                if (freshRM != null && freshRM.OnReport != currRM.OnReport)
                 {
                     // Closed-record entries are copies, so the change is applied to the matching
                     // closed-record model and saved through its own service call.

@@ -88,7 +88,7 @@ namespace Bravilio.NH.ViewModel
         {
             get
             {
-                if (Resident != null)
+                if (Resident != null && Resident.ResidentInterviewReasons != null)
                 {
                     // Code "06" holds the identified concern; its ReasonOtherText is the
                     // rationale. The getter returns null unless that text is non-empty.

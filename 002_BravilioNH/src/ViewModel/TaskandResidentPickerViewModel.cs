@@ -115,8 +115,8 @@ namespace Bravilio.NH.ViewModel
             }
             set
             {
-                // Assumes _selectedTaskId is never null; it starts as an empty string.
-                if (!_selectedTaskId.Equals(value))
+                // _selectedTaskId starts as an empty string but may hold null once the binding clears it.
+                if (!string.Equals(_selectedTaskId, value))
                 {
                     _selectedTaskId = value;
                     RaisePropertyChanged("SelectedTaskId");
@@ -252,6 +252,10 @@ namespace Bravilio.NH.ViewModel
                     break;
                 }
                 i = i + 1;
+            }
+            if (i >= tmodels.Count)
+            {
+                return;
             }
             foreach (var t in tmodels[i].AssignedSurveyors)
             {

@@ -157,6 +157,8 @@ namespace Zallenix.Core
                 _major = Convert.ToInt32(page[0]);
                 _minor = Convert.ToInt32(page[1]);
                 _revision = Convert.ToInt32(page[2]);
+                _minor_rev = 0;
+                _data = 0;
                 // With four parts, a "d" anywhere makes the fourth part the data revision, e.g.
                 // "1.2.3d7" gives data 7 and minor revision 0. Without a "d", the fourth part is
                 // the minor revision.

@@ -129,12 +129,18 @@ namespace Zallenix.Core
         /// </summary>
         public static void Show(string inCaption, Exception inException)
         {
-            Form form = new ExceptionReporter(inException) { Text = inCaption };
-            form.ShowDialog();
+            using (Form form = new ExceptionReporter(inException) { Text = inCaption })
+            {
+                form.ShowDialog();
+            }
         }
 
         private void detailButton_Click(object sender, EventArgs e)
         {
+            if (_exception == null)
+            {
+                return;
+            }
             // The button's own label records which view is showing. If the label set in
             // InitializeComponent stopped matching this string, the first click would fall to the
             // else branch and show the short text again.

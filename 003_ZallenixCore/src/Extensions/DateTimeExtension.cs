@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 namespace Zallenix.Core.Extensions
 {
@@ -16,11 +17,11 @@ namespace Zallenix.Core.Extensions
       // time gets the full form with a 12-hour clock and AM or PM.
       if ((inDateTime.Hour == 0 && inDateTime.Minute == 0 && inDateTime.Second == 0))
       {
-        text = inDateTime.ToString(DATE_FORMAT);
+        text = inDateTime.ToString(DATE_FORMAT, CultureInfo.InvariantCulture);
       }
       else
       {
-        text = inDateTime.ToString(DATE_TIME_FORMAT);
+        text = inDateTime.ToString(DATE_TIME_FORMAT, CultureInfo.InvariantCulture);
       }
 
       return text;
@@ -28,11 +29,11 @@ namespace Zallenix.Core.Extensions
 
     public static string ToDateOnlyString(this DateTime inDateTime)
     {
-      return inDateTime.ToString(DATE_FORMAT);
+      return inDateTime.ToString(DATE_FORMAT, CultureInfo.InvariantCulture);
     }
     public static string ToDateTimeString(this DateTime inDateTime)
     {
-      return inDateTime.ToString(DATE_TIME_FORMAT);
+      return inDateTime.ToString(DATE_TIME_FORMAT, CultureInfo.InvariantCulture);
     }
 
     public static DateTime ClearMillisecond(this DateTime inDateTime)

@@ -62,7 +62,7 @@ namespace System.Management
         }
     }
 
-    public class ManagementObjectCollection : IEnumerable
+    public class ManagementObjectCollection : IEnumerable, IDisposable
     {
         private readonly List<ManagementObject> _objects;
 
@@ -71,9 +71,11 @@ namespace System.Management
         public int Count { get { return _objects.Count; } }
 
         public IEnumerator GetEnumerator() { return _objects.GetEnumerator(); }
+
+        public void Dispose() { }
     }
 
-    public class ManagementObjectSearcher
+    public class ManagementObjectSearcher : IDisposable
     {
         private readonly ManagementScope _scope;
         private readonly ObjectQuery _query;
@@ -131,6 +133,8 @@ namespace System.Management
             }
             return new ManagementObjectCollection(objects.ToList());
         }
+
+        public void Dispose() { }
 
         private static ManagementObject Make(params object[] nameValues)
         {

@@ -20,9 +20,10 @@ namespace Zallenix.Core.RemoteDatabaseLocator
 
 		public static string CreateNetwork()
 		{
+			RemoteDatabaseLocator rdl = null;
 			try {
 				BRAVILIOWirelessNetworkManager2 aw = new BRAVILIOWirelessNetworkManager2();
-				RemoteDatabaseLocator rdl = new RemoteDatabaseLocator();
+				rdl = new RemoteDatabaseLocator();
 
 				rdl.OnMessageReceived += new RemoteDatabaseLocator.MessageReceived(aw.OnResponseReceived);
 				rdl.ReturnLocal = true;
@@ -42,6 +43,9 @@ namespace Zallenix.Core.RemoteDatabaseLocator
 
 				return aw._SvcResponse;
 			} catch (Exception ex) {
+				if (rdl != null) {
+					try { rdl.Close(); } catch { }
+				}
 				return "Error:  " + ex.Message;
 			}
 		}
@@ -145,18 +149,16 @@ namespace Zallenix.Core.RemoteDatabaseLocator
 		{
 			Hashtable hashIPs = new Hashtable();
 
-			ManagementObjectSearcher mosIPConfigs = new ManagementObjectSearcher("SELECT * FROM Win32_NetworkAdapterConfiguration");
-			ManagementObjectCollection colIPConfigs = mosIPConfigs.Get();
-
+			using (ManagementObjectSearcher mosIPConfigs = new ManagementObjectSearcher("SELECT * FROM Win32_NetworkAdapterConfiguration"))
+			using (ManagementObjectCollection colIPConfigs = mosIPConfigs.Get()) {
 			foreach (ManagementObject mo in colIPConfigs) {
 				if (mo["IPAddress"] != null) {
 					if (((string[])mo["IPAddress"]).Length > 0) {
 						// Backslashes and quotes are escaped so the caption can sit inside the
 						// quoted WQL string.
 						string caption = mo["Caption"].ToString().Replace("\\", "\\\\").Replace("'", "\\'");
-						ManagementObjectSearcher mosAdapters = new ManagementObjectSearcher(@"\\localhost\root\CIMV2", "Select NetConnectionID from Win32_NetworkAdapter where Caption = '" + caption + "'");
-						ManagementObjectCollection colAdapters = mosAdapters.Get();
-
+						using (ManagementObjectSearcher mosAdapters = new ManagementObjectSearcher(@"\\localhost\root\CIMV2", "Select NetConnectionID from Win32_NetworkAdapter where Caption = '" + caption + "'"))
+						using (ManagementObjectCollection colAdapters = mosAdapters.Get()) {
 						foreach (ManagementObject moAdapter in colAdapters) {
 							if (!hashIPs.ContainsKey(moAdapter["NetConnectionID"].ToString())) {
 								hashIPs.Add(moAdapter["NetConnectionID"].ToString(), ((string[])mo["IPAddress"])[0]);
@@ -167,8 +169,10 @@ namespace Zallenix.Core.RemoteDatabaseLocator
 								break;
 							}
 						}
+						}
 					}
 				}
+			}
 			}
 
 			return hashIPs;

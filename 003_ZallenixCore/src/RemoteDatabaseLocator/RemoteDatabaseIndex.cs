@@ -55,6 +55,8 @@ namespace Zallenix.Core.RemoteDatabaseLocator
 
             RemoteDatabaseIndex ri = new RemoteDatabaseIndex();
             RemoteDatabaseLocator rdl = new RemoteDatabaseLocator();
+            try
+            {
 
 			ri._targetDatabaseName = databaseName;
 			rdl.OnMessageReceived += new RemoteDatabaseLocator.MessageReceived(ri.OnDatabaseFound);
@@ -65,7 +67,11 @@ namespace Zallenix.Core.RemoteDatabaseLocator
             while (ri._targetDatabaseIP == null && timeLimit > DateTime.Now)
                 System.Threading.Thread.Sleep(100);
 
-			rdl.Close();
+			}
+			finally
+			{
+				rdl.Close();
+			}
 
             if (ri._targetDatabaseIP == null)
                 return "";

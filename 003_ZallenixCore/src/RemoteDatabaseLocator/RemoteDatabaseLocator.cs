@@ -47,11 +47,17 @@ namespace Zallenix.Core.RemoteDatabaseLocator
 			IPEndPoint _ep = new IPEndPoint(IPAddress.Loopback,_TcpPort);
 
 			_MessageClient = new Socket(AddressFamily.InterNetwork,SocketType.Stream,ProtocolType.Tcp);
-			_MessageClient.Connect(IPAddress.Loopback,_TcpPort);
+			try {
+				_MessageClient.Connect(IPAddress.Loopback,_TcpPort);
+			} catch {
+				_MessageClient.Close();
+				throw;
+			}
 			
 			// The receive loop runs until the service closes the socket, a read fails, or a
 			// "Close" text arrives.
 			_ClientThread = new System.Threading.Thread(this.StartMessageReceive);
+			_ClientThread.IsBackground = true;
 			_ClientThread.Start();
 		}
 
@@ -71,6 +77,7 @@ namespace Zallenix.Core.RemoteDatabaseLocator
 
 				// If zero bytes received then we have lost the connection and should exit the loop...
 				if (recv == 0) {
+					_MessageClient.Close();
 					return;
 				} else {					
 					//Convert the data to string and process the string
@@ -78,8 +85,9 @@ namespace Zallenix.Core.RemoteDatabaseLocator
 					ASCIIEncoding encoding = new ASCIIEncoding();
 					string data = encoding.GetString(bytes, 0, recv);
 
-					// Any chunk containing "Close", even inside a message, stops this thread.
-					if (data.IndexOf("Close") > -1) {
+					// Only a chunk that is exactly the raw "Close" text stops this thread.
+					if (data.Trim() == "Close") {
+						_MessageClient.Close();
 						_ClientThread.Abort();
 						return;
 					}

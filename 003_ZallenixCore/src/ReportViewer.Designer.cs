@@ -29,6 +29,10 @@ namespace Zallenix.Core
 				{
 					components.Dispose();
 				}
+				if(_reportDocument != null)
+				{
+					_reportDocument.Dispose();
+				}
 			}
 			base.Dispose( disposing );
 		}

@@ -195,7 +195,7 @@ namespace Zallenix.Core
 		/// </summary>
 		~Semaphore()
 		{
-			// Runs the same clean-up, including FreeLock, when Dispose was never called.
+			// Runs the same clean-up, except FreeLock, when Dispose was never called.
 			Dispose(false);
 		}
 
@@ -218,9 +218,10 @@ namespace Zallenix.Core
 		/// disposed where this is called.  Be sure to call this with true from Dispose.</remarks>
 		protected virtual void Dispose(bool inDisposing)
 		{
-			// The lock is released first because FreeLock needs both _db and the connection;
+			// When disposing, the lock is released first because FreeLock needs both _db and the connection;
 			// clearing _db afterwards makes any later FreeLock or Dispose call return early.
-			FreeLock();
+			if (inDisposing)
+				FreeLock();
 
 			if (_interiorConnection != null)
 			{
@@ -293,10 +294,17 @@ namespace Zallenix.Core
 		/// </summary>
 		public void	FreeLock()
 		{
-			// Nothing to do when no lock is held, when a promoted lock was already exclusive, or
-			// after Dispose has cleared the database.
-			if (_lockId == 0 || _keepLocked || _db == null)
+			// Nothing to do when no lock is held or after Dispose has cleared the database; a
+			// promoted lock that was already exclusive is only forgotten.
+			if (_lockId == 0 || _db == null)
 				return;
+
+			if (_keepLocked)
+			{
+				_keepLocked = false;
+				_lockId = 0;
+				return;
+			}
 
 			string sql;
 
@@ -311,6 +319,7 @@ namespace Zallenix.Core
 
 			// Cleared so a second FreeLock call does not run the statement again.
 			_lockId = 0;
+			_demoteOnFree = false;
 		}
 
 		/// <summary>
@@ -658,7 +667,7 @@ namespace Zallenix.Core
 						Quote(inFacId), 
 						Quote(inEventId), 
 						Quote(inTagId), 
-						Quote(StaffId),
+						Quote(inStaffId),
 						inExclusive ? "1" : "0",
 						AppData.Instance.AppID);
 					

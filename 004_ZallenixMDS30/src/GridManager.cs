@@ -188,7 +188,7 @@ namespace Zallenix.MDS30
                     using (DbDataAdapter oada = db.GetDataAdapter())
                     {
                         oada.SelectCommand = cmd;
-                        db.GetDataAdapter(cmd).Fill(dt);
+                        oada.Fill(dt);
                     }
                 }
                 this._FillViewCols(dt);
@@ -198,7 +198,7 @@ namespace Zallenix.MDS30
                     using (DbDataAdapter oada = db.GetDataAdapter())
                     {
                         oada.SelectCommand = cmd;
-                        db.GetDataAdapter(cmd).Fill(dt);
+                        oada.Fill(dt);
                     }
                 }
                 this._FillColValDesc(dt);

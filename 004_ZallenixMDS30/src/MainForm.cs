@@ -50,7 +50,7 @@ namespace Zallenix.MDS30
         string _m_ResId;
 
         /// <summary>
-        /// A single ReportDataSource that LoadReport renames, refills and adds again for each data
+        /// The ReportDataSource that LoadReport creates anew, names, fills and adds for each data
         /// set of the chosen report.
         /// </summary>
         ReportDataSource _m_RptDataSrc;
@@ -475,6 +475,7 @@ namespace Zallenix.MDS30
                     // A new stream is opened for each data set because getReportSql reads it with
                     // a StreamReader, and disposing that reader closes the stream.
                     Stream asmRptStrm = asm.GetManifestResourceStream(reportName);
+                    _m_RptDataSrc = new ReportDataSource();
                     _m_RptDataSrc.Name = s;
 					
                     // Load SQL
@@ -565,7 +566,7 @@ namespace Zallenix.MDS30
 
             // Load SQL - remove all line breaks
             out_Sql = ((curNode == null) ? ( null ) : ( curNode.InnerText.Replace( "\r", " " ) ));
-            out_Sql = ((curNode == null) ? ( null ) : ( curNode.InnerText.Replace( "\n", " " ) ));
+            out_Sql = ((curNode == null) ? ( null ) : ( out_Sql.Replace( "\n", " " ) ));
 
             return out_Sql;
         }

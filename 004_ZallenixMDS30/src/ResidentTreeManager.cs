@@ -232,6 +232,12 @@ namespace Zallenix.MDS30
                     if (exc.GetType().Name.Equals("ArgumentException") && exc.Message.Contains("Key not found"))
                     {
                         displayName = row["LAST_NAME"].ToString() + ", " + row["FIRST_NAME"].ToString();
+                        string dischargeStatus = row["DISCHARGE_CODE"].ToString();
+
+                        if (AppData.Instance.Database.DatabaseType.Equals(DatabaseTypes.Oracle) && row["CURRENT_FAC_INTERNAL_ID"].ToString() != _m_FacIntId)
+                        {
+                            displayName = displayName + " - Currently at: " + row["FAC_NAME"].ToString() + " (CCN:" + row["PRVDR_NUM"].ToString() + ")";
+                        }
 
                         strKey = "ResidentID:" + row["RESIDENT_INTERNAL_ID"];
                         root = _m_ResidentTreeCtrl.Nodes[0].Nodes["Alpha: Other"];
@@ -239,11 +245,25 @@ namespace Zallenix.MDS30
                         uNode.DataKey = int.Parse(row["RESIDENT_INTERNAL_ID"].ToString());
                         if (row["GENDER"].ToString().Equals("1"))
                         {
-                            uNode.Override.NodeAppearance.Image = _m_ImgLst.Images["icon_male"];
+                            if (dischargeStatus == "10" || dischargeStatus == "11" || dischargeStatus == "12")
+                            {
+                                uNode.Override.NodeAppearance.Image = _m_ImgLst.Images["discharged_male"];
+                            }
+                            else
+                            {
+                                uNode.Override.NodeAppearance.Image = _m_ImgLst.Images["icon_male"];
+                            }
                         }
                         else
                         {
-                            uNode.Override.NodeAppearance.Image = _m_ImgLst.Images["icon_female"];
+                            if (dischargeStatus == "10" || dischargeStatus == "11" || dischargeStatus == "12")
+                            {
+                                uNode.Override.NodeAppearance.Image = _m_ImgLst.Images["discharged_female"];
+                            }
+                            else
+                            {
+                                uNode.Override.NodeAppearance.Image = _m_ImgLst.Images["icon_female"];
+                            }
                         }
 
                         strNodeName = "Node";
@@ -253,7 +273,7 @@ namespace Zallenix.MDS30
                     }
                     else
                     {
-                        throw new Exception(msg + ": Error loading resident into tree node", exc.InnerException);
+                        throw new Exception(msg + ": Error loading resident into tree node", exc);
                     }
                 }
 

@@ -107,6 +107,10 @@ namespace Zallenix.Transfer
                 try
                 {
                     keyColumns[pos] = inTable.Columns[keys[pos]];
+                    if (keyColumns[pos] == null)
+                    {
+                        throw new KeyNotFoundException("Column " + keys[pos] + " is not in the data table.");
+                    }
                 }
                 catch (Exception e)
                 {

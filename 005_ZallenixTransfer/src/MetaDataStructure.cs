@@ -40,16 +40,18 @@ namespace Zallenix.Transfer
 		/// </summary>
 		public static MetaDataStructure GetInstance()
 		{
-			// This check runs outside the lock, so two threads arriving together can each build
-			// and load their own instance; the last one assigned is the one kept.
+			// This check runs outside the lock; the instance is checked again under the lock and
+			// is published only after Load has completed.
 			if (_thisInstance != null) return _thisInstance;
 			if (AppData.Instance.DataPath == null) throw new Exception("MetaDataStructure DataPath must be set before the class can be instantiated.");
 			lock (_instanceLock)
 			{
+				if (_thisInstance != null) return _thisInstance;
 				try
 				{
-					_thisInstance = new MetaDataStructure();
-					_thisInstance.Load();
+					MetaDataStructure newInstance = new MetaDataStructure();
+					newInstance.Load();
+					_thisInstance = newInstance;
 				}
 				catch (Exception thisEx)
 				{
@@ -293,9 +295,11 @@ namespace Zallenix.Transfer
 			{
 				throw new Exception("Schema upgrade failed for database " + inDatabase.ProviderName, thisEx);
 			}
-			// The connection is disposed only on success; if an exception is thrown it is never
-			// disposed.
-			conn.Dispose();
+			finally
+			{
+				// The connection is disposed whether or not an exception is thrown.
+				conn.Dispose();
+			}
 		}
 
 		//Pass in the new version for the software being upgraded to.

@@ -248,6 +248,7 @@ namespace Zallenix.Transfer
       Infragistics.Win.Appearance appearance22 = new Infragistics.Win.Appearance();
       Infragistics.Win.Appearance appearance23 = new Infragistics.Win.Appearance();
       Infragistics.Win.Appearance appearance1 = new Infragistics.Win.Appearance();
+      this.components = new System.ComponentModel.Container();
       this.mainRowsLayoutPanel = new Zallenix.WinformsControls.TableLayoutPanel();
       this.dualGridsLayoutPanel = new Zallenix.WinformsControls.TableLayoutPanel();
       this._sourceGB = new Zallenix.WinformsControls.GroupBox();

@@ -333,6 +333,7 @@ namespace Zallenix.Transfer
                 // populate our internal row info
                 _sourceRecords = new TransferRecordInfoCollection();
                 _destinationRecords = new TransferRecordInfoCollection();
+                _comparisonGroups = null;
 
                 TransferRecordInfo info;
                 foreach (DataRow row in _sourceDataTable.Rows)

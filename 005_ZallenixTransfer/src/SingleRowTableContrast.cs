@@ -375,6 +375,7 @@ namespace Zallenix.Transfer
                     // WriteTransfer gets logChanges false under simplified logging, so value
                     // changes appear only in the summary counts below; missing-field messages are
                     // logged either way.
+                    DataRow writtenRow = rowInfo.DestinationRow;
                     rowInfo.WriteTransfer(!_simplifiedLogging);
 
                     if (mustCreateDestinationRow)
@@ -396,9 +397,9 @@ namespace Zallenix.Transfer
                     // matched the existing value stays Unchanged and is not counted. Example:
                     // three transferred rows, one new, one with a changed field and one where
                     // nothing differed, give one add, one change and nothing for the third.
-                    if (rowInfo.PerformTransfer)
+                    if (rowInfo.PerformTransfer && writtenRow != null)
                     {
-                        DataRowState rowState = rowInfo.DestinationRow.RowState;
+                        DataRowState rowState = writtenRow.RowState;
                         if (rowState == DataRowState.Added)
                         {
                             rowsTransferredAdds++;
@@ -431,9 +432,10 @@ namespace Zallenix.Transfer
                     foreach (DataRow destinationRow in _destinationDataTable.Rows)
                     {
                         bool mustDelete = false;
-                        // mustDelete is set when the row is paired with some TransferRowInfo; only
-                        // rows where it stays false are deleted, so paired rows are kept.
-                        if (destinationRowsInUse.ContainsKey(destinationRow)) mustDelete = true;
+                        // mustDelete is set when the row is paired with some TransferRowInfo or is
+                        // already deleted; only rows where it stays false are deleted, so paired
+                        // rows are kept.
+                        if (destinationRowsInUse.ContainsKey(destinationRow) || destinationRow.RowState == DataRowState.Deleted) mustDelete = true;
 
                         if (!mustDelete)
                         {
@@ -508,18 +510,20 @@ namespace Zallenix.Transfer
                                     // Selects one column of one source row, located by the source
                                     // row's primary key, inside the source transaction.
                                     string sqlStatement = "select " + fieldInfo.FieldName + " from " + GetTableName(_source.Database) + " where " + _metaTable.GeneratePrimaryKeySQLFromDataRow(rowInfo.SourceRow);
-                                    DbCommand command = _source.Database.GetCommand(_source.Connection, sqlStatement, CommandType.Text);
-                                    command.Transaction = _source.Transaction;
-                                    using (DbDataReader dataReader = _source.Database.GetDataReader(command))
+                                    using (DbCommand command = _source.Database.GetCommand(_source.Connection, sqlStatement, CommandType.Text))
                                     {
-                                        dataReader.Read();
-                                        sourceValue = dataReader.GetValue(dataReader.GetOrdinal(fieldInfo.FieldName));
-                                        // A second row means the key did not identify a single
-                                        // row, and the transfer stops rather than copying one of
-                                        // them.
-                                        if (dataReader.Read())
+                                        command.Transaction = _source.Transaction;
+                                        using (DbDataReader dataReader = _source.Database.GetDataReader(command))
                                         {
-                                            throw new Exception("Returned more than one row when transferring LOB for " + sqlStatement);
+                                            dataReader.Read();
+                                            sourceValue = dataReader.GetValue(dataReader.GetOrdinal(fieldInfo.FieldName));
+                                            // A second row means the key did not identify a single
+                                            // row, and the transfer stops rather than copying one of
+                                            // them.
+                                            if (dataReader.Read())
+                                            {
+                                                throw new Exception("Returned more than one row when transferring LOB for " + sqlStatement);
+                                            }
                                         }
                                     }
                                 }
@@ -532,13 +536,15 @@ namespace Zallenix.Transfer
                                 // into the SQL text, and the row is found by the destination row's
                                 // primary key within the destination transaction.
                                 string update = "update " + GetTableName(_destination.Database) + " set " + fieldInfo.FieldName + " = :LOB where " + _metaTable.GeneratePrimaryKeySQLFromDataRow(rowInfo.DestinationRow);
-                                DbCommand commandToWrite = _destination.Database.GetCommand(_destination.Connection, update, CommandType.Text);
-                                commandToWrite.Transaction = _destination.Transaction;
-                                DbParameter bindVar = _destination.Database.GetParameter("LOB");
-                                bindVar.Direction = ParameterDirection.Input;
-                                bindVar.Value = transformedValue;
-                                commandToWrite.Parameters.Add(bindVar);
-                                commandToWrite.ExecuteNonQuery();
+                                using (DbCommand commandToWrite = _destination.Database.GetCommand(_destination.Connection, update, CommandType.Text))
+                                {
+                                    commandToWrite.Transaction = _destination.Transaction;
+                                    DbParameter bindVar = _destination.Database.GetParameter("LOB");
+                                    bindVar.Direction = ParameterDirection.Input;
+                                    bindVar.Value = transformedValue;
+                                    commandToWrite.Parameters.Add(bindVar);
+                                    commandToWrite.ExecuteNonQuery();
+                                }
                             }
                         }
                     }

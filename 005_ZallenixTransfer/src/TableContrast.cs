@@ -391,7 +391,7 @@ namespace Zallenix.Transfer
             }
             catch (Exception e)
             {
-                throw new Exception("Error while generating select statement", e);
+                throw new Exception("Error while generating select statement: " + e.Message, e);
             }
         }
 

@@ -276,15 +276,15 @@ namespace Zallenix.Transfer
 				//
                 string sql = "";
 
-				// The row-value NOT IN syntax (INTAKEID, ALGID) is not valid T-SQL, yet this
+				// A correlated Not Exists check matches on (INTAKEID, ALGID); this
 				// statement runs only when the destination is SQL Server.
 				sql = "Delete From COMP_ALG_QUAL Where INTAKEID In " + intakeIDTransferSet 
-					+ " And (INTAKEID, ALGID) Not In (Select INTAKEID, ALGID From COMP_ALG Where INTAKEID In " + intakeIDTransferSet + ")"; 
+					+ " And Not Exists (Select 1 From COMP_ALG Where COMP_ALG.INTAKEID = COMP_ALG_QUAL.INTAKEID And COMP_ALG.ALGID = COMP_ALG_QUAL.ALGID)"; 
 
                 this._destination.ExecuteSQL(sql);
 
 				sql = "Delete From COMP_DL Where INTAKEID In " + intakeIDTransferSet 
-					+ " And (INTAKEID, ALGID) Not In (Select INTAKEID, ALGID From COMP_ALG Where INTAKEID In " + intakeIDTransferSet + ")"; 
+					+ " And Not Exists (Select 1 From COMP_ALG Where COMP_ALG.INTAKEID = COMP_DL.INTAKEID And COMP_ALG.ALGID = COMP_DL.ALGID)"; 
 
 
 				this._destination.ExecuteSQL( sql );

@@ -57,8 +57,11 @@ namespace Zallenix.Transfer
 
                 TransferParent.HideStatus();
 
-                FinalizeTransferDlg dlg = new FinalizeTransferDlg(_transferLog);
-                System.Windows.Forms.DialogResult x = dlg.ShowDialog();
+                System.Windows.Forms.DialogResult x;
+                using (FinalizeTransferDlg dlg = new FinalizeTransferDlg(_transferLog))
+                {
+                    x = dlg.ShowDialog();
+                }
 
                 // Any dialog result other than OK, such as closing the dialog, rolls back
                 // everything just saved and returns false.

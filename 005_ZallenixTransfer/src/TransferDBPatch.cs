@@ -219,7 +219,7 @@ namespace Zallenix.Transfer
                     }
                     else
                     {
-                        table = destinationDataSource.GetRODataTable("select CONVERT(int, left(APP_VRSN_NUM, locate(APP_VRSN_NUM, '.')-1)) MajVN, right(APP_VRSN_NUM, length(APP_VRSN_NUM) - locate(APP_VRSN_NUM, '.')) MinVN, DBPATCH.*, VALDESC from DBPATCH, LOOKUPVALUES WHERE LOOKUPVALUES.TABLENAME='DBPATCH' AND LOOKUPVALUES.COLUMNNAME='CHG_TYPE_CD' AND RTRIM(LOOKUPVALUES.VALUE)=RTRIM(CHG_TYPE_CD) and INSTLD_SW is null ORDER BY MajVN, MinVn, DB_VRSN_NUM, OPRTN_SRT_CD, PATCH_ITM_ID");
+                        table = destinationDataSource.GetRODataTable("select CONVERT(int, left(APP_VRSN_NUM, locate(APP_VRSN_NUM, '.')-1)) MajVN, right(APP_VRSN_NUM, length(APP_VRSN_NUM) - locate(APP_VRSN_NUM, '.')) MinVN, DBPATCH.*, VALDESC from DBPATCH, LOOKUPVALUES WHERE LOOKUPVALUES.TABLENAME='DBPATCH' AND LOOKUPVALUES.COLUMNNAME='CHG_TYPE_CD' AND RTRIM(LOOKUPVALUES.VALUE)=RTRIM(CHG_TYPE_CD) and INSTLD_SW is null ORDER BY MajVN, CONVERT(int, left(right(APP_VRSN_NUM, length(APP_VRSN_NUM) - locate(APP_VRSN_NUM, '.')), locate(right(APP_VRSN_NUM, length(APP_VRSN_NUM) - locate(APP_VRSN_NUM, '.')) || '.', '.')-1)), MinVn, DB_VRSN_NUM, OPRTN_SRT_CD, PATCH_ITM_ID");
                     }
 
                     // Rows run in the query's order. The first failure marks that patch '0' and
@@ -280,11 +280,13 @@ namespace Zallenix.Transfer
                                         if (e.Message.ToLower().Contains("external environment cannot be started"))
                                         {
                                             // For this message, the code waits half a second,
-                                            // stops and restarts Java, and then sets INSTLD_SW to
-                                            // '1' for the row. Any other error is rethrown.
+                                            // stops and restarts Java, retries the install, and
+                                            // then sets INSTLD_SW to '1' for the row. Any other
+                                            // error is rethrown.
                                             Thread.Sleep(500);
                                             destinationDataSource.ExecuteSQL("stop java");
                                             destinationDataSource.ExecuteSQL("start java");
+                                            destinationDataSource.ExecuteSQL(tmp + " '" + jarFile.Replace("'", "''") + "'");
                                             destinationDataSource.ExecuteSQL("update dbpatch set instld_sw='1' where patch_itm_id=" + row["PATCH_ITM_ID"].ToString());
                                         }
                                         else

@@ -151,6 +151,10 @@ namespace Zallenix.Transfer
 			}
 			catch (Exception exp)
 			{
+				if (_zipFile != null) _zipFile.Dispose();
+				_zipFile = null;
+				if (_temporaryDirectory != null) _temporaryDirectory.Dispose();
+				_temporaryDirectory = null;
                 // Every failure, including the TransferUserException checks above, reaches the
                 // caller wrapped in a plain Exception.
                 throw new Exception("Error occured while creating transfer file " + inFilename, exp);

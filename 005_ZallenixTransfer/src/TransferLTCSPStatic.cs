@@ -71,14 +71,16 @@ namespace Zallenix.Transfer
             // version listed in the source's NGS_VRSN.
             if (_source.Database.DatabaseType == DatabaseTypes.Oracle)
             {  
-                LTCSPStaticVersionSelectDlg dlg = new LTCSPStaticVersionSelectDlg(_source);
-                // Closing the dialog with anything but OK returns false before any transaction is
-                // opened, so nothing is written.
-                if (dlg.ShowDialog() != DialogResult.OK) return false;
+                using (LTCSPStaticVersionSelectDlg dlg = new LTCSPStaticVersionSelectDlg(_source))
+                {
+                    // Closing the dialog with anything but OK returns false before any transaction is
+                    // opened, so nothing is written.
+                    if (dlg.ShowDialog() != DialogResult.OK) return false;
 
-                // The dialog's TransferList supplies the chosen version IDs, and each is handled
-                // by the per-version loop.
-                return TransferMultipleVersions(dlg.TransferList);
+                    // The dialog's TransferList supplies the chosen version IDs, and each is handled
+                    // by the per-version loop.
+                    return TransferMultipleVersions(dlg.TransferList);
+                }
             }
             else
                 return TransferMultipleVersions();

@@ -76,8 +76,8 @@ namespace Zallenix.Transfer
 
                     using (SingleRowTableContrast contrast = GetSingleRowTableContrast("LETTERS", letters))
                     {
-                        // The summary later reports every contrasted row as transferred, whether
-                        // it is new, changed or unchanged.
+                        // Starts from every contrasted row; the counts below narrow it to the rows
+                        // that are actually saved.
                         letterCount = contrast.Rows.Count;
 
                         int changeCount = 0;
@@ -99,6 +99,7 @@ namespace Zallenix.Transfer
                                 changeCount++;
                             }
                         }
+                        letterCount = numNew + changeCount;
 
                         // The question is asked only when existing letters would be overwritten;
                         // when there are only new rows, the save runs straight away.
@@ -123,6 +124,7 @@ namespace Zallenix.Transfer
                                 // Narrows every row to a new-only transfer, so destination letters
                                 // that differ are left as they are.
                                 contrast.AllTransferOnlyNew();
+                                letterCount = numNew;
                             }
                         }
                         // The commit below runs only after Save and the summary message, so an
@@ -145,9 +147,10 @@ namespace Zallenix.Transfer
             }
             catch (Exception e)
             {
-                // A TransferCancelAllException ends this step with a message and a false result;
+                // A cancel ends this step with a message and a false result;
                 // any other exception goes on to the caller.
-                if (e is TransferCancelAllException)
+                _destination.Transaction.Rollback();
+                if (e is TransferCancelException || e is TransferCancelAllException)
                 {
                     MessageBox.Show("Transfer of Letters aborted by user.");
                     return false;
@@ -157,6 +160,7 @@ namespace Zallenix.Transfer
                     throw e;
                 }
             }
+            _destination.Transaction.Rollback();
             return false;
 
         }

@@ -325,9 +325,9 @@ namespace Zallenix.Transfer
 					"This information will not be transferred. ";
 				sGenericError += " Error - " + ex.Message.ToString();
 				MessageBox.Show(sGenericError);
-				// Errors are shown to the user and still return true, so the caller cannot tell a
+				// Errors are shown to the user and return false, so the caller can tell a
 				// failed run from a successful one by the result.
-				return true;
+				return false;
 			}
 
 			HideStatus();

@@ -313,14 +313,16 @@ namespace Zallenix.Transfer
 			// dialog appears on top of the state dialog if this is not the first transfer.
 			HideStatus();
 
-			SingleRowMergeDlg singleRowMergeDlg = new SingleRowMergeDlg(contrast);
-			if (dialogTitle != null) {
-				singleRowMergeDlg.Text = dialogTitle;
-			}
-			// Any result other than OK, including closing the window, cancels the transfer.
-			if (singleRowMergeDlg.ShowDialog() != DialogResult.OK)
+			using (SingleRowMergeDlg singleRowMergeDlg = new SingleRowMergeDlg(contrast))
 			{
-				throw (new TransferCancelException());
+				if (dialogTitle != null) {
+					singleRowMergeDlg.Text = dialogTitle;
+				}
+				// Any result other than OK, including closing the window, cancels the transfer.
+				if (singleRowMergeDlg.ShowDialog() != DialogResult.OK)
+				{
+					throw (new TransferCancelException());
+				}
 			}
 		}
 
@@ -358,10 +360,12 @@ namespace Zallenix.Transfer
 			// dialog appears on top of the state dialog if this is not the first transfer.
 			HideStatus();
 
-			MultipleRowMergeDlg multipleRowMergeDlg = new MultipleRowMergeDlg(contrast);
-			if (multipleRowMergeDlg.ShowDialog() != DialogResult.OK)
+			using (MultipleRowMergeDlg multipleRowMergeDlg = new MultipleRowMergeDlg(contrast))
 			{
-				throw (new TransferCancelException());
+				if (multipleRowMergeDlg.ShowDialog() != DialogResult.OK)
+				{
+					throw (new TransferCancelException());
+				}
 			}
 
 		}
@@ -419,25 +423,27 @@ namespace Zallenix.Transfer
 				MDField field = row.GetFieldMetadata(fieldName);
 				MDTable table = row.TableContrast.MetaTable;
 
-				TextMergeDlg textMergeDlg = new TextMergeDlg(field, srcFieldValue, dstFieldValue);
-				if ( title == null )
+				using (TextMergeDlg textMergeDlg = new TextMergeDlg(field, srcFieldValue, dstFieldValue))
 				{
-					// The primary key comes from the source row, because the destination row may
-					// not yet have one.
-					textMergeDlg.Text = string.Format("Merge text for {0} on {1} ({2})", field.ColumnDescription, table.TableDescription, table.GeneratePrimaryKeyStringFromDatarow(row.SourceRow)); 
-				}
-				else
-				{
-					textMergeDlg.Text = title; 
-				}
+					if ( title == null )
+					{
+						// The primary key comes from the source row, because the destination row may
+						// not yet have one.
+						textMergeDlg.Text = string.Format("Merge text for {0} on {1} ({2})", field.ColumnDescription, table.TableDescription, table.GeneratePrimaryKeyStringFromDatarow(row.SourceRow)); 
+					}
+					else
+					{
+						textMergeDlg.Text = title; 
+					}
 
-				if (textMergeDlg.ShowDialog() != DialogResult.OK)
-				{
-					throw (new TransferCancelException());
-				}
+					if (textMergeDlg.ShowDialog() != DialogResult.OK)
+					{
+						throw (new TransferCancelException());
+					}
 
-				// The text the user edited in the dialog becomes the merged value.
-				row.SetTextMergeValue(fieldName, textMergeDlg.DestinationText);
+					// The text the user edited in the dialog becomes the merged value.
+					row.SetTextMergeValue(fieldName, textMergeDlg.DestinationText);
+				}
 
 			}
 		}

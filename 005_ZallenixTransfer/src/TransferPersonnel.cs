@@ -152,7 +152,7 @@ namespace Zallenix.Transfer
                                 src.Save();
                                 userCnt++;
 
-                                log.Add(TransferLog.LogMessageType.Information, "Successfully Transfered " + (string)row["STAFFID"] + "(" + (string)row["STAFFNM"] + ")");
+                                log.Add(TransferLog.LogMessageType.Information, "Successfully Transfered " + row["STAFFID"] + "(" + row["STAFFNM"] + ")");
                             }
                         }
 						catch
@@ -160,7 +160,7 @@ namespace Zallenix.Transfer
 							// Any exception for this row, including a cancelled prompt, becomes
 							// one error entry. Rows already saved stay pending in the open
 							// transaction.
-							log.Add(TransferLog.LogMessageType.Error, "Error during Transfer of " + (string)row["STAFFID"] + "(" + (string)row["STAFFNM"] + ")");
+							log.Add(TransferLog.LogMessageType.Error, "Error during Transfer of " + row["STAFFID"] + "(" + row["STAFFNM"] + ")");
 						}
 					}
 
@@ -200,6 +200,11 @@ namespace Zallenix.Transfer
 			}
 			catch(Exception theEx)
 			{
+				if(_destination.Transaction != null)
+				{
+					_destination.Transaction.Rollback();
+				}
+
 				// Only TransferCancelAllException gets the abort message. Every other exception is
 				// wrapped and shown below.
 				if(theEx is TransferCancelAllException)
@@ -445,6 +450,7 @@ namespace Zallenix.Transfer
 								// false. Later rows are not visited.
 								if(errEx is TransferCancelException)
 								{
+									_destination.Transaction.Rollback();
 									TransferParent.HideStatus();
 									MessageBox.Show("Surveyor Synchronization cancelled by user.");
 					

@@ -389,7 +389,11 @@ namespace Zallenix.Transfer
                     SingleRowTableContrast.TransferRowInfo row = contrast.Rows[0];
 
                     if (!row.DestinationEmpty)
+                    {
+                        TransferParent.HideStatus();
+                        _destination.Transaction.Rollback();
                         return false;
+                    }
 
                     // AllUseSource takes every column from the source row, and then the ID column
                     // is overwritten with the new ID, so the copy differs from the original only

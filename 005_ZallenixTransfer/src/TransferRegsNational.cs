@@ -219,8 +219,8 @@ namespace Zallenix.Transfer
                 // Status is hidden before the modal dialog, and the rollback runs only after the
                 // user closes it.
                 HideStatus();
-                FinalizeTransferDlg dlg = new FinalizeTransferDlg(_transferLog);
-                dlg.ShowDialog();
+                using (FinalizeTransferDlg dlg = new FinalizeTransferDlg(_transferLog))
+                    dlg.ShowDialog();
                 _destination.Transaction.Rollback();
                 // A single-set cancel returns false so the batch continues; cancel-all is rethrown
                 // after the rollback so TransferMultipleRegs can stop.

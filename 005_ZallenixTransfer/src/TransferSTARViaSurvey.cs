@@ -153,26 +153,26 @@ namespace Zallenix.Transfer
                         // describes the incoming row.
                         dtQstns = _source.GetRODataTable("SELECT qstn_txt FROM star_srvy_cstm_qstns cq WHERE cq.staffid = '" + SqlText(ri.GetSourceValue("STAFFID").ToString()) + "' AND cq.star_srvy_cstm_qstns_id = '" + SqlText(ri.GetSourceValue("KECC_ID").ToString()) + "'");
 
-                        if (dtQstns.Rows.Count == 0)
-                            return;
+                        if (dtQstns.Rows.Count != 0)
+                        {
+                            dr = dtQstns.Rows[0];
 
-                        dr = dtQstns.Rows[0];
-
-                        // Only the first 35 characters go into the dialog title, and the format
-                        // string adds "..." after them.
-                        matchQuestionText = dr["qstn_txt"].ToString().Left(35);
+                            // Only the first 35 characters go into the dialog title, and the format
+                            // string adds "..." after them.
+                            matchQuestionText = dr["qstn_txt"].ToString().Left(35);
+                        }
                     }
                     else
                     {
                         //Get Qstn Text for the message window
                         dtQstns = _source.GetRODataTable("SELECT qstn_txt FROM star_srvy_qstns q WHERE q.star_srvy_vrsn_id = '" + SqlText(starVrsnId) + "' AND q.kecc_id = '" + SqlText(ri.GetSourceValue("KECC_ID").ToString()) + "'");
 
-                        if (dtQstns.Rows.Count == 0)
-                            return;
+                        if (dtQstns.Rows.Count != 0)
+                        {
+                            dr = dtQstns.Rows[0];
 
-                        dr = dtQstns.Rows[0];
-
-                        matchQuestionText = dr["qstn_txt"].ToString().Left(35);
+                            matchQuestionText = dr["qstn_txt"].ToString().Left(35);
+                        }
                     }
 
 
@@ -212,24 +212,24 @@ namespace Zallenix.Transfer
                     // the parent answer, matched on answer id and staff id.
                     dtAswrs = _source.GetRODataTable("SELECT kecc_id, STAR_SRVY_VRSN_ID FROM star_srvy_aswrs a WHERE a.STAR_SRVY_ASWRS_ID = '" + SqlText(starAswrsId) + "' AND a.STAFFID = '" + SqlText(staFFId) + "'");
 
-                    if (dtAswrs.Rows.Count == 0)
-                        return;
+                    if (dtAswrs.Rows.Count != 0)
+                    {
+                        drAswr = dtAswrs.Rows[0];
 
-                    drAswr = dtAswrs.Rows[0];
-
-                    kecId = drAswr["kecc_id"].ToString();
-                    starVrsnId = drAswr["STAR_SRVY_VRSN_ID"].ToString();
+                        kecId = drAswr["kecc_id"].ToString();
+                        starVrsnId = drAswr["STAR_SRVY_VRSN_ID"].ToString();
+                    }
 
                     //Get Qstn Text for the message window
                     dtQstns = _source.GetRODataTable("SELECT qstn_txt FROM star_srvy_qstns q WHERE q.star_srvy_vrsn_id = '" + SqlText(starVrsnId) + "' AND q.kecc_id = '" + SqlText(kecId) + "'");
 
-                    if (dtQstns.Rows.Count == 0)
-                        return;
+                    if (dtQstns.Rows.Count != 0)
+                    {
+                        drQstn = dtQstns.Rows[0];
 
-                    drQstn = dtQstns.Rows[0];
-
-                    // Cut to 35 characters for the dialog title, the same as for answers.
-                    matchQuestionText = drQstn["qstn_txt"].ToString().Left(35);
+                        // Cut to 35 characters for the dialog title, the same as for answers.
+                        matchQuestionText = drQstn["qstn_txt"].ToString().Left(35);
+                    }
 
                     //Perform the merge for each row
                     ShowSingleRowMergeDlgIfApplicable(ri, string.Format("Merge fields for STAR answer to '{0}...', staff id: {1}, survey: {2}",
@@ -265,24 +265,24 @@ namespace Zallenix.Transfer
                     // the parent answer in the source.
                     dtAswrs = _source.GetRODataTable("SELECT kecc_id, STAR_SRVY_VRSN_ID FROM star_srvy_aswrs a WHERE a.STAR_SRVY_ASWRS_ID = '" + SqlText(starAswrsId) + "' AND a.STAFFID = '" + SqlText(staFFId) + "'");
 
-                    if (dtAswrs.Rows.Count == 0)
-                        return;
+                    if (dtAswrs.Rows.Count != 0)
+                    {
+                        drAswr = dtAswrs.Rows[0];
 
-                    drAswr = dtAswrs.Rows[0];
-
-                    kecId = drAswr["kecc_id"].ToString();
-                    starVrsnId = drAswr["STAR_SRVY_VRSN_ID"].ToString();
+                        kecId = drAswr["kecc_id"].ToString();
+                        starVrsnId = drAswr["STAR_SRVY_VRSN_ID"].ToString();
+                    }
 
                     //Get Qstn Text for the message window
                     dtQstns = _source.GetRODataTable("SELECT qstn_txt FROM star_srvy_qstns q WHERE q.star_srvy_vrsn_id = '" + SqlText(starVrsnId) + "' AND q.kecc_id = '" + SqlText(kecId) + "'");
 
-                    if (dtQstns.Rows.Count == 0)
-                        return;
+                    if (dtQstns.Rows.Count != 0)
+                    {
+                        drQstn = dtQstns.Rows[0];
 
-                    drQstn = dtQstns.Rows[0];
-
-                    // Cut to 35 characters for the dialog title, the same as for answers.
-                    matchQuestionText = drQstn["qstn_txt"].ToString().Left(35);
+                        // Cut to 35 characters for the dialog title, the same as for answers.
+                        matchQuestionText = drQstn["qstn_txt"].ToString().Left(35);
+                    }
 
                     //Perform the merge for each row
                     ShowSingleRowMergeDlgIfApplicable(ri, string.Format("Merge fields for STAR answer to '{0}...', staff id: {1}, survey: {2}",

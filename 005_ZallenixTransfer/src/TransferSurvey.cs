@@ -387,6 +387,7 @@ namespace Zallenix.Transfer
             bool isQisSurvey = false;
             bool isLTCSP = false;
             bool bMDS30 = false;
+            bool generalTablesMarked = false;
             StringCollection building = new StringCollection();
             StringCollection afterMergeAslExceptionIds = new StringCollection();
             try
@@ -621,7 +622,7 @@ namespace Zallenix.Transfer
                     {
                         Semaphore semSource = _source.Semaphores.AddNew();
                         // A return of zero means the lock was not granted; locks taken here are
-                        // released only on success, by ClearAll at the end.
+                        // released by ClearAll at the end or on rollback.
                         if (semSource.EventLock(facID, eventID, true) == 0)
                         {
                             throw new TransferUserException(string.Format(
@@ -1207,9 +1208,8 @@ namespace Zallenix.Transfer
                             string missingIDs = "";
                             foreach (SingleRowTableContrast.TransferRowInfo pInfo in contrastPersonnel.Rows)
                             {
-                                // This check looks at the source type, unlike the SURVTEAM check,
-                                // which looks at the destination.
-                                if (_source.Database.DatabaseType == DatabaseTypes.ORACLE && pInfo.DestinationEmpty)
+                                // Like the SURVTEAM check, this looks at the destination type.
+                                if (_destination.Database.DatabaseType == DatabaseTypes.ORACLE && pInfo.DestinationEmpty)
                                 {
                                     missingIDs = missingIDs + pInfo.GetSourceValue("STAFFNM") + "(" + pInfo.GetSourceValue("STAFFID") + ")\n";
                                 }
@@ -1419,6 +1419,12 @@ namespace Zallenix.Transfer
                                     if(DstAttachID > i)
                                         i = DstAttachID;
                                 }
+                                foreach (SingleRowTableContrast.TransferRowInfo srcInfo in contrastAttachments.Rows)
+                                {
+                                    int SrcAttachID = TransferHelper.ConvertToInt(srcInfo.GetSourceValue("ATTACHMENTID"));
+                                    if(SrcAttachID > i)
+                                        i = SrcAttachID;
+                                }
                                 if(foundKey)
                                 {
                                     i += 1; 
@@ -1553,6 +1559,7 @@ namespace Zallenix.Transfer
 
                     // Marked done even for Oracle destinations, which skip the copy.
                     parms.GeneralTablesHaveBeenTransferred = true;
+                    generalTablesMarked = true;
 #endregion
                 }
 
@@ -1672,6 +1679,12 @@ namespace Zallenix.Transfer
                 // Every failure rolls back everything not already committed for this survey,
                 // including the work of the helpers.
                 _destination.Transaction.Rollback();
+                if (generalTablesMarked)
+                {
+                    parms.GeneralTablesHaveBeenTransferred = false;
+                }
+                _source.Semaphores.ClearAll();
+                _destination.Semaphores.ClearAll();
 
                 if (loEX is TransferCancelException)
                 {
@@ -1699,12 +1712,18 @@ namespace Zallenix.Transfer
                 if (result != DialogResult.OK)
                 {
                     _destination.Transaction.Rollback();
+                    if (generalTablesMarked)
+                    {
+                        parms.GeneralTablesHaveBeenTransferred = false;
+                    }
+                    _source.Semaphores.ClearAll();
+                    _destination.Semaphores.ClearAll();
                     return false;
                 }
             }
 
-            // Locks are released only after this commit; on the failure paths above they are not
-            // cleared here.
+            // Locks are released after this commit; the failure paths above release them on
+            // rollback.
             _destination.Transaction.Commit();
 
 #region Tell _transferParameters knows that this facility has been transfered.

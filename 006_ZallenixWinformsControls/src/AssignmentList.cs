@@ -758,10 +758,9 @@ namespace Zallenix.WinformsControls {
                 lrRow = returnTable.NewRow();
                 lrRow["Key"] = lvCurNode.Key.ToString();
 
-                if (this.DestinationShowNodeCount) {
-                    // With counting on, every top-level text must carry the suffix, and CreateTree
-                    // adds it only when more than one level is defined. Without the suffix,
-                    // IndexOf returns -1 and Substring throws.
+                if (this.DestinationShowNodeCount && this.DestinationLevels.GetUpperBound(0) > 0) {
+                    // With counting on and more than one level, CreateTree wrote the suffix into
+                    // every top-level text.
                     lrRow["Value"] = (lvCurNode.Text.Substring(0, lvCurNode.Text.IndexOf(" (" + DestinationNodeCountLabel)));
                     // lnLen is the length of " (" + label + " = ", which for "Workload" is 2 + 8 +
                     // 3 = 13. In "Team A (Workload = 4)", 21 characters long, the suffix starts at
@@ -771,7 +770,8 @@ namespace Zallenix.WinformsControls {
                     lrRow["WorkLoad"] = Convert.ToInt32(lvCurNode.Text.Substring(lvCurNode.Text.IndexOf(" (" + DestinationNodeCountLabel) + lnLen, lvCurNode.Text.Length - (lvCurNode.Text.IndexOf(" (" + DestinationNodeCountLabel) + lnLen) - 1));
                 } else {
                     lrRow["Value"] = lvCurNode.Text;
-                    // With counting off, the whole text is the value and the workload is always 0.
+                    // With counting off or a single level, the whole text is the value and the
+                    // workload is always 0.
                     lrRow["WorkLoad"] = 0;
                 }
                 returnTable.Rows.Add(lrRow);
@@ -806,7 +806,7 @@ namespace Zallenix.WinformsControls {
                 lrRow = returnTable.NewRow();
                 lrRow["Key"] = lvCurNode.Key.ToString();
 
-                if (this.SourceShowNodeCount) {
+                if (this.SourceShowNodeCount && this.SourceLevels.GetUpperBound(0) > 0) {
                     lrRow["Value"] = (lvCurNode.Text.Substring(0, lvCurNode.Text.IndexOf(" (" + SourceNodeCountLabel)));
                     lnLen = SourceNodeCountLabel.Length + 5;
                     lrRow["WorkLoad"] = Convert.ToInt32(lvCurNode.Text.Substring(lvCurNode.Text.IndexOf(" (" + SourceNodeCountLabel) + lnLen, lvCurNode.Text.Length - (lvCurNode.Text.IndexOf(" (" + SourceNodeCountLabel) + lnLen) - 1));

@@ -147,9 +147,9 @@ namespace Zallenix.WinformsControls
                 }
                 catch
                 {
-                    // Text that does not parse ends the check without changing IsInvalid or
-                    // e.Cancel, so the previous state stays and the focus leaves.
-                    return;
+                    // Text that does not parse counts as invalid, so IsInvalid is set and
+                    // the focus stays in the control.
+                    lRetVal = false;
                 }
                 if (lRetVal)
                 {

@@ -53,7 +53,9 @@ namespace Zallenix.WinformsControls
         {
             if (inControl != null)
             {
-                foreach (Control innerControl in inControl.Controls)
+                Control[] innerControls = new Control[inControl.Controls.Count];
+                inControl.Controls.CopyTo(innerControls, 0);
+                foreach (Control innerControl in innerControls)
                 {
                     // Children are handled before their parent. Only undisposed Infragistics based
                     // controls are disposed; others are left to their owners.

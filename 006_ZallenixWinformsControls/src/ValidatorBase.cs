@@ -48,6 +48,8 @@ namespace Zallenix.WinformsControls
         private Color _errorColor;
         private Brush _errorBrush;
         private Font _errorFont;
+        private Brush _defaultErrorBrush;
+        private Font _defaultErrorFont;
         private string _errorMessage;
         /// <summary>
         /// Protected so subclasses can read it; writing the field directly skips the repaint that
@@ -68,6 +70,11 @@ namespace Zallenix.WinformsControls
             if (disposing && components != null)
             {
                 components.Dispose();
+            }
+            if (disposing && _defaultErrorBrush != null)
+            {
+                _defaultErrorBrush.Dispose();
+                _defaultErrorFont.Dispose();
             }
             base.Dispose(disposing);
         }
@@ -195,6 +202,10 @@ namespace Zallenix.WinformsControls
             get { return _controlToValidate; }
             set 
             { 
+                if (_controlToValidate != null)
+                {
+                    _controlToValidate.Validating -= new CancelEventHandler(ValidatorBase_Validating);
+                }
                 _controlToValidate = value;
                 // Removing the handler before adding it keeps a single subscription when the same
                 // control is assigned again, because delegates for the same target and method
@@ -256,10 +267,10 @@ namespace Zallenix.WinformsControls
             InitializeComponent();
 
             // Initial graphical elements.
-            _errorBrush = new SolidBrush(Color.Red);
+            _errorBrush = _defaultErrorBrush = new SolidBrush(Color.Red);
             // Red bold text by default; ErrorBrush and ErrorFont can replace the brush and font
             // afterwards.
-            _errorFont = new Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(178)));
+            _errorFont = _defaultErrorFont = new Font("Tahoma", 8.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(178)));
         }
 
         #endregion
@@ -300,7 +311,7 @@ namespace Zallenix.WinformsControls
             base.OnPaint(e);
             StringFormat format = new StringFormat();
             format.Alignment = StringAlignment.Near;
-            Rectangle r = e.ClipRectangle;
+            Rectangle r = this.ClientRectangle;
             string errorMsg = "";
             // A null or empty ErrorMessage falls back to the subclass default, for example Invalid
             // Value for the regular-expression validator.
@@ -326,12 +337,14 @@ namespace Zallenix.WinformsControls
                 {
                     this.Width = lUsedWidth;
                     this.Invalidate();
+                    format.Dispose();
                     return;
                 }
-                // Draws into the clip rectangle with near alignment, so the text starts at the
-                // left edge of the area being repainted.
+                // Draws into the client rectangle with near alignment, so the text starts at the
+                // left edge of the control.
                 e.Graphics.DrawString(errorMsg, _errorFont, _errorBrush, r, format);
             }
+            format.Dispose();
 
 
         }

@@ -317,10 +317,11 @@ namespace Zallenix.WinformsControls
 
                             if (boolDoesHaveNodes)
                             {
-                                // The group is switched only if a usable step exists before its
-                                // last leaf.
+                                // The group is switched only if its last leaf or a step before it
+                                // is usable.
                                 if (PrevEnabledNode(((WorkFlowMenuGroup)this.Groups[prevGroupIndex]).GetLastLeaf(((WorkFlowMenuGroup)this.Groups[prevGroupIndex])._mUltraTree.Nodes[(((WorkFlowMenuGroup)this.Groups[prevGroupIndex])._mUltraTree.Nodes.Count) - 1]),
-                                    (WorkFlowMenuGroup)this.Groups[prevGroupIndex]) != null)
+                                    (WorkFlowMenuGroup)this.Groups[prevGroupIndex]) != null
+                                    || IsUsableNode(((WorkFlowMenuGroup)this.Groups[prevGroupIndex]).GetLastLeaf(((WorkFlowMenuGroup)this.Groups[prevGroupIndex])._mUltraTree.Nodes[(((WorkFlowMenuGroup)this.Groups[prevGroupIndex])._mUltraTree.Nodes.Count) - 1])))
                                 {
                                     HideAllSelection(((WorkFlowMenuGroup)this.Groups[prevGroupIndex]).GroupID);
                                     ((WorkFlowMenuGroup)this.Groups[prevGroupIndex])._mUltraTree.SelectedNodes.Clear();
@@ -464,7 +465,8 @@ namespace Zallenix.WinformsControls
                             if (boolDoesHaveNodes)
                             {
                                 if (NextEnabledNode(((WorkFlowMenuGroup)this.Groups[nextGroupIndex])._mUltraTree.Nodes[0],
-                                    (WorkFlowMenuGroup)this.Groups[nextGroupIndex]) != null)
+                                    (WorkFlowMenuGroup)this.Groups[nextGroupIndex]) != null
+                                    || IsUsableNode(((WorkFlowMenuGroup)this.Groups[nextGroupIndex])._mUltraTree.Nodes[0]))
                                 {
                                     HideAllSelection(((WorkFlowMenuGroup)this.Groups[nextGroupIndex]).GroupID);
                                     ((WorkFlowMenuGroup)this.Groups[nextGroupIndex])._mUltraTree.SelectedNodes.Clear();
@@ -534,9 +536,11 @@ namespace Zallenix.WinformsControls
 
         public void ClearNodeStatus(ref UltraTreeNode node)
         {
-            // Prefix match on the key: key "A1" also removes "A10" and "A1.2". Quotes are doubled
-            // for the filter syntax.
-            DataRow[] subnodes = _m_dsNodeStatus.Tables[0].Select("ITM_ID like '" + node.Key.ToString().Replace("'", "''") + "%'");
+            // Prefix match on the key, kept only for the node itself and its descendants. Quotes
+            // are doubled for the filter syntax.
+            UltraTreeNode root = node;
+            DataRow[] subnodes = _m_dsNodeStatus.Tables[0].Select("ITM_ID like '" + node.Key.ToString().Replace("'", "''") + "%'")
+                .Where(r => IsInSubtree(root, r["ITM_ID"].ToString())).ToArray();
             if (subnodes.Count() > 0)
             {
                 for (int i = 0; i < subnodes.Count(); i++)
@@ -559,6 +563,23 @@ namespace Zallenix.WinformsControls
             dsCopy.Tables.Add(_m_dsNodeStatus.Tables[0].Copy());
             SetStatus(ref node, dsCopy);
             _mb_refreshing = false;
+        }
+
+        private static bool IsInSubtree(UltraTreeNode root, string key)
+        {
+            if (root.Key.ToString() == key)
+                return true;
+            foreach (UltraTreeNode child in root.Nodes)
+            {
+                if (IsInSubtree(child, key))
+                    return true;
+            }
+            return false;
+        }
+
+        private static bool IsUsableNode(UltraTreeNode node)
+        {
+            return node.Enabled && (((System.Collections.Hashtable)node.Tag)["Skipped"] == null || ((System.Collections.Hashtable)node.Tag)["Skipped"].ToString() != "True");
         }
 
         /// <summary>

@@ -295,9 +295,9 @@ namespace Zallenix.WinformsControls
                 {
                     nExtraMarginHeight += this.Settings.ItemAreaInnerMargins.Height;
                 }
-                if (this._mUltraTree.Margin.Horizontal > 0)
+                if (this._mUltraTree.Margin.Vertical > 0)
                 {
-                    nExtraMarginHeight += this._mUltraTree.Margin.Horizontal;
+                    nExtraMarginHeight += this._mUltraTree.Margin.Vertical;
                 }
                 // The Toolbox style uses a fixed 30 pixels instead of the bar's resolved margin
                 // height.

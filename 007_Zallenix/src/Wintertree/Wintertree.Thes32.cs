@@ -438,7 +438,7 @@ namespace Wintertree
 
 		public static void GetSelectedTerm(ref StringBuilder selTerm)
 		{ 
-			selTerm.EnsureCapacity(WTHES_MAX_TERM_LEN);
+			selTerm.EnsureCapacity(WTHES_MAX_TERM_SZ);
 			WTHES_GetSelectedTerm(selTerm, selTerm.Capacity);
 		}
 

@@ -49,8 +49,8 @@ namespace Bravilio.NH.ViewModel
 
 			List<CareAreaModel> cam = ServiceLocator.Current.GetInstance<IInterviewService>().GetAllCareAreas();
 			// Entries whose Description is null sort after every named entry. Two null
-			// descriptions each return 1, so their order relative to each other is not stable.
-			cam.Sort((x, y) => x?.Description != null ? y?.Description != null ? x.Description.CompareTo(y.Description) : -1 : 1);
+			// descriptions compare as equal.
+			cam.Sort((x, y) => x?.Description != null ? y?.Description != null ? x.Description.CompareTo(y.Description) : -1 : y?.Description != null ? 1 : 0);
 
 			careAreaList = new Dictionary<string, object>();
 

@@ -104,7 +104,7 @@ namespace Bravilio.NH.ViewModel
                 {
                     if (x?.ResidentName == null)
                     {
-                        return 1;
+                        return y?.ResidentName == null ? 0 : 1;
                     }
                     if (y?.ResidentName == null)
                     {

@@ -540,7 +540,7 @@ namespace Bravilio.NH.ViewModel
                 if (_selectedSort == "Name")
                 {
                     // Residents with a null name sort last.
-                    _resList.Sort((x, y) => x?.FullName == null ? 1 : y?.FullName == null ? -1 : x.FullName.CompareTo(y.FullName));
+                    _resList.Sort((x, y) => x?.FullName == null ? (y?.FullName == null ? 0 : 1) : y?.FullName == null ? -1 : x.FullName.CompareTo(y.FullName));
                 }
                 else if (_selectedSort == "Room")
                 {
@@ -551,7 +551,7 @@ namespace Bravilio.NH.ViewModel
                 {
                     // Residents with the same surveyor sort by name. A missing or blank surveyor
                     // sorts last.
-                    _resList.Sort((x, y) => x.AssignedSurveyor == y.AssignedSurveyor ? x.FullName.CompareTo(y.FullName) : x?.AssignedSurveyor == null || x?.AssignedSurveyor.Trim().Length == 0 ? 1 : y?.AssignedSurveyor == null || y?.AssignedSurveyor.Trim().Length == 0 ? -1 : x.AssignedSurveyor.CompareTo(y.AssignedSurveyor));
+                    _resList.Sort((x, y) => x.AssignedSurveyor == y.AssignedSurveyor ? x.FullName.CompareTo(y.FullName) : x?.AssignedSurveyor == null || x?.AssignedSurveyor.Trim().Length == 0 ? (y?.AssignedSurveyor == null || y?.AssignedSurveyor.Trim().Length == 0 ? x.FullName.CompareTo(y.FullName) : 1) : y?.AssignedSurveyor == null || y?.AssignedSurveyor.Trim().Length == 0 ? -1 : x.AssignedSurveyor.CompareTo(y.AssignedSurveyor));
                 }
                 else if (_selectedSort == "Care Area")
                 {

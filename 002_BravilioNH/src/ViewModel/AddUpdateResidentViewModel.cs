@@ -650,14 +650,16 @@ namespace Bravilio.NH.ViewModel
             if (reassignResident)
             {
                 NgsSurveyModel nswMod = ServiceLocator.Current.GetInstance<INgsSurveyService>().GetNgsSurvey(App.EventId);
-                // staffList indexing throws KeyNotFoundException if either surveyor id is not on
-                // this event's team.
-                string confirmReassign = Resident.FullName + " is already assigned to surveyor: " + staffList[_origSrvyr] + ".  " + "Do you wish to reassign them to: " + staffList[Resident.AssignedSurveyor] + "?";
+                // A surveyor id that is not on this event's team is shown as the id itself.
+                string origName, newName;
+                if (!staffList.TryGetValue(_origSrvyr, out origName)) origName = _origSrvyr;
+                if (!staffList.TryGetValue(Resident.AssignedSurveyor, out newName)) newName = Resident.AssignedSurveyor;
+                string confirmReassign = Resident.FullName + " is already assigned to surveyor: " + origName + ".  " + "Do you wish to reassign them to: " + newName + "?";
                 // Answers are only copied while the sample is neither "S" nor "F", so the extra
                 // sentence is added only then.
                 if (nswMod.SampleStatus != "S" && nswMod.SampleStatus != "F")
                 {
-                    confirmReassign = confirmReassign + " All answers and notes made by " + staffList[_origSrvyr] + " about this resident shall be copied and made accessible to " + staffList[Resident.AssignedSurveyor] + ".";
+                    confirmReassign = confirmReassign + " All answers and notes made by " + origName + " about this resident shall be copied and made accessible to " + newName + ".";
                 }
                 if (MessageBox.Show(confirmReassign, "Confirm Reassignment", MessageBoxButton.YesNo) == MessageBoxResult.No)
                 {

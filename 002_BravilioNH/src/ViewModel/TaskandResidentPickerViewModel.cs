@@ -214,7 +214,7 @@ namespace Bravilio.NH.ViewModel
             foreach (ResidentModel currRM in _currRsdntList)
             {
                 ResidentModel masterResModel = masterResidents.Find(x => x.NgsResidentId == currRM.NgsResidentId);
-                if (masterResModel.OnReport != currRM.OnReport)
+                if (masterResModel != null && masterResModel.OnReport != currRM.OnReport)
                 {
 
                     if (currRM.IsClosedRecordResident)

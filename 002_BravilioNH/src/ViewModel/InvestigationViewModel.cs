@@ -421,12 +421,12 @@ namespace Bravilio.NH.ViewModel
 			{
 				// The care-area view sorts by resident last name, and entries with a null last
 				// name go after those that have one.
-				this._allInvestigations.Sort((x, y) => x?.ResidentInfo.LastName != null ? y?.ResidentInfo.LastName != null ? x.ResidentInfo.LastName.CompareTo(y.ResidentInfo.LastName) : -1 : 1);
+				this._allInvestigations.Sort((x, y) => x?.ResidentInfo.LastName != null ? y?.ResidentInfo.LastName != null ? x.ResidentInfo.LastName.CompareTo(y.ResidentInfo.LastName) : -1 : y?.ResidentInfo.LastName != null ? 1 : 0);
 			}
 			else
 			{
 				// if the mode is resident then we need to sort the list of investigations
-				this._allInvestigations.Sort((x, y) => x?.InvestigateName != null ? y?.InvestigateName != null ? x.InvestigateName.CompareTo(y.InvestigateName) : -1 : 1);
+				this._allInvestigations.Sort((x, y) => x?.InvestigateName != null ? y?.InvestigateName != null ? x.InvestigateName.CompareTo(y.InvestigateName) : -1 : y?.InvestigateName != null ? 1 : 0);
 			}
 
 			// Remove existing data
@@ -455,12 +455,12 @@ namespace Bravilio.NH.ViewModel
 				// Sort the investigations for the user
 				if ("Resident".Equals(this._currentMode) == false)
 				{
-					this._allInvestigations.Sort((x, y) => x?.ResidentInfo.LastName != null ? y?.ResidentInfo.LastName != null ? x.ResidentInfo.LastName.CompareTo(y.ResidentInfo.LastName) : -1 : 1);
+					this._allInvestigations.Sort((x, y) => x?.ResidentInfo.LastName != null ? y?.ResidentInfo.LastName != null ? x.ResidentInfo.LastName.CompareTo(y.ResidentInfo.LastName) : -1 : y?.ResidentInfo.LastName != null ? 1 : 0);
 				}
 				else
 				{
 					// if the mode is resident then we need to sort the list of investigations
-					this._allInvestigations.Sort((x, y) => x?.InvestigateName != null ? y?.InvestigateName != null ? x.InvestigateName.CompareTo(y.InvestigateName) : -1 : 1);
+					this._allInvestigations.Sort((x, y) => x?.InvestigateName != null ? y?.InvestigateName != null ? x.InvestigateName.CompareTo(y.InvestigateName) : -1 : y?.InvestigateName != null ? 1 : 0);
 				}
 
 				// Remove existing data

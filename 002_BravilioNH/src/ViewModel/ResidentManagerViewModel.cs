@@ -728,7 +728,7 @@ namespace Bravilio.NH.ViewModel
                 else if (_selectedSort == "Name")
                 {
                     // Residents with a null FullName are placed last.
-                    rList.Sort((x, y) => { return (x?.FullName != null) ? (y?.FullName != null) ? x.FullName.CompareTo(y.FullName) : -1 : 1; });
+                    rList.Sort((x, y) => { return (x?.FullName != null) ? (y?.FullName != null) ? x.FullName.CompareTo(y.FullName) : -1 : (y?.FullName != null) ? 1 : 0; });
                 }
                 else if (_selectedSort == "Room")
                 {
@@ -741,7 +741,7 @@ namespace Bravilio.NH.ViewModel
                 {
                     // Blank or null surveyors go last. Otherwise surveyors order by staff id text,
                     // then by name.
-                    rList.Sort((x, y) => { return (x.AssignedSurveyor != y.AssignedSurveyor) ? (x?.AssignedSurveyor != null && x?.AssignedSurveyor.Trim().Length > 0) ? (y?.AssignedSurveyor != null && y?.AssignedSurveyor.Trim().Length > 0) ? x.AssignedSurveyor.CompareTo(y.AssignedSurveyor) : -1 : 1 : x.FullName.CompareTo(y.FullName); });
+                    rList.Sort((x, y) => { return (x.AssignedSurveyor != y.AssignedSurveyor) ? (x?.AssignedSurveyor != null && x?.AssignedSurveyor.Trim().Length > 0) ? (y?.AssignedSurveyor != null && y?.AssignedSurveyor.Trim().Length > 0) ? x.AssignedSurveyor.CompareTo(y.AssignedSurveyor) : -1 : (y?.AssignedSurveyor != null && y?.AssignedSurveyor.Trim().Length > 0) ? 1 : x.FullName.CompareTo(y.FullName) : x.FullName.CompareTo(y.FullName); });
                 }
                 else if (_selectedSort == "Offsite Selected")
                 {

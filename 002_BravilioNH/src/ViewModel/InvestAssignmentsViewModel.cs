@@ -305,12 +305,12 @@ namespace Bravilio.NH.ViewModel
                                     ? (x.InvestigateName != y.InvestigateName
                                             ? x.InvestigateName.CompareTo(y.InvestigateName)
                                             : x.ResidentName != y.ResidentName
-                                              ? x.ResidentName.CompareTo(y.ResidentName)
+                                              ? string.Compare(x.ResidentName, y.ResidentName)
                                               : x.AssignedSurveyorName.CompareTo(y.AssignedSurveyorName))
                                     : (-1)
                         : ((y?.InvestigateName != null && y?.InvestigateName.Trim().Length != 0)
                               ? (1) : x.ResidentName != y.ResidentName
-                                       ? x.ResidentName.CompareTo(y.ResidentName)
+                                       ? string.Compare(x.ResidentName, y.ResidentName)
                                        : x.AssignedSurveyorName.CompareTo(y.AssignedSurveyorName)));
                 }
                 // The tree is built in one pass over the sorted list. A group is closed and added
@@ -991,18 +991,17 @@ namespace Bravilio.NH.ViewModel
             {
                 if (App.IsLeader)
                 {
-                    // IndexOf returns -1 when a name has no comma, and Substring then throws. Two
-                    // staff members with the same id and surname text give a duplicate key, and
-                    // Add then throws.
-                    allstaff.Add(staff.StaffId + "-" + staff.SurveyorName.Substring(0, staff.SurveyorName.IndexOf(",")), staff.StaffId + "~0~0");
+                    // A name with no comma is used whole. Two staff members with the same id and
+                    // surname text give a duplicate key, and Add then throws.
+                    allstaff.Add(staff.StaffId + "-" + staff.SurveyorName.Split(',')[0], staff.StaffId + "~0~0");
                 }
                 else if (App.StaffId == staff.StaffId)
                 {
-                    allstaff.Add(staff.StaffId + "-" + staff.SurveyorName.Substring(0, staff.SurveyorName.IndexOf(",")), staff.StaffId + "~0~0");
+                    allstaff.Add(staff.StaffId + "-" + staff.SurveyorName.Split(',')[0], staff.StaffId + "~0~0");
                 }
                 else
                 {
-                    allstaff.Add(staff.StaffId + "-" + staff.SurveyorName.Substring(0, staff.SurveyorName.IndexOf(",")), staff.StaffId + "~1~0");
+                    allstaff.Add(staff.StaffId + "-" + staff.SurveyorName.Split(',')[0], staff.StaffId + "~1~0");
                 }
             }
             foreach (Model.InvestigateAssignModel invest in _investigationsList)
@@ -1023,15 +1022,15 @@ namespace Bravilio.NH.ViewModel
             {
                 if (App.IsLeader)
                 {
-                    allstaff.Add(staff.StaffId + "-" + staff.SurveyorName.Substring(0, staff.SurveyorName.IndexOf(",")), staff.StaffId + "~0~0");
+                    allstaff.Add(staff.StaffId + "-" + staff.SurveyorName.Split(',')[0], staff.StaffId + "~0~0");
                 }
                 else if (App.StaffId == staff.StaffId)
                 {
-                    allstaff.Add(staff.StaffId + "-" + staff.SurveyorName.Substring(0, staff.SurveyorName.IndexOf(",")), staff.StaffId + "~0~0");
+                    allstaff.Add(staff.StaffId + "-" + staff.SurveyorName.Split(',')[0], staff.StaffId + "~0~0");
                 }
                 else
                 {
-                    allstaff.Add(staff.StaffId + "-" + staff.SurveyorName.Substring(0, staff.SurveyorName.IndexOf(",")), staff.StaffId + "~1~0");
+                    allstaff.Add(staff.StaffId + "-" + staff.SurveyorName.Split(',')[0], staff.StaffId + "~1~0");
                 }
             }
             foreach (Model.InvestigateAssignModel invest in _nodeInvestigationsList)

@@ -827,24 +827,24 @@ namespace Bravilio.NH.ViewModel
 
             // Each team member is keyed as "StaffId-" plus the name before its first comma. The
             // value's middle flag is 0 for editable and 1 for locked. Leaders can edit everyone,
-            // and other users only themselves. A name with no comma makes Substring throw, and a
+            // and other users only themselves. A name with no comma is used whole, and a
             // duplicate key makes Add throw.
             foreach (NgsSrvyTeamModel srvyTeamMember in tmpList)
             {
                 if (App.IsLeader == true) // is the designated leader
                 {
-                    tmpAllSurveyors.Add(srvyTeamMember.StaffId + "-" + srvyTeamMember.SurveyorName.Substring(0, srvyTeamMember.SurveyorName.IndexOf(",")),
+                    tmpAllSurveyors.Add(srvyTeamMember.StaffId + "-" + srvyTeamMember.SurveyorName.Split(',')[0],
                         (srvyTeamMember.StaffId + "~0~0"));
 
                 }
                 else if (App.StaffId == srvyTeamMember.StaffId)
                 {
-                    tmpAllSurveyors.Add(srvyTeamMember.StaffId + "-" + srvyTeamMember.SurveyorName.Substring(0, srvyTeamMember.SurveyorName.IndexOf(",")),
+                    tmpAllSurveyors.Add(srvyTeamMember.StaffId + "-" + srvyTeamMember.SurveyorName.Split(',')[0],
                         (srvyTeamMember.StaffId + "~0~0"));
                 }
                 else
                 {
-                    tmpAllSurveyors.Add(srvyTeamMember.StaffId + "-" + srvyTeamMember.SurveyorName.Substring(0, srvyTeamMember.SurveyorName.IndexOf(",")),
+                    tmpAllSurveyors.Add(srvyTeamMember.StaffId + "-" + srvyTeamMember.SurveyorName.Split(',')[0],
                         (srvyTeamMember.StaffId + "~1~0"));
                 }
                 }

@@ -1009,7 +1009,7 @@ namespace Bravilio.NH.ViewModel
                         break;
                     }
                 }
-                if (probe.Response.Tags != null && "false".Equals(probe.Response.MultiTag))
+                if (probe.Response.Tags != null && probe.Response.Tags.Count > 0 && "false".Equals(probe.Response.MultiTag))
                 {
                     foreach (AnswerGroupItem sevItem in probe.SeverityGroup)
                     {
@@ -1318,6 +1318,7 @@ namespace Bravilio.NH.ViewModel
                         break;
                     case "Surveyor":
                         {
+                            string[] tagList = null;
                             foreach (AnswerGroupItem ansItem in probe.AnswerGroup)
                             {
                                 ansItem.IsChecked = false;
@@ -1327,6 +1328,10 @@ namespace Bravilio.NH.ViewModel
                                 {
                                     ansItem.IsChecked = true;
                                 }
+                                if ("00".Equals(ansItem.ItemValue))
+                                {
+                                    tagList = ansItem.TagList;
+                                }
                                 probe.AllResponseCD = null;
                                 ansItem.IsEnabled = true;
                             }
@@ -1334,12 +1339,12 @@ namespace Bravilio.NH.ViewModel
                             foreach (AnswerGroupItem sevItem in probe.SeverityGroup)
                             {
                                 sevItem.IsChecked = false;
-                                // The TagCD compared here is compared with itself, so only
-                                // MultiTag, the single tag, and the severity value decide the
-                                // check.
+                                // The single tag must be the one tag that the "No" answer
+                                // allows, as in team view.
                                 if ("false".Equals(probe.Response.MultiTag)
                                     && probe.Response.Tags != null && 1 == probe.Response.Tags.Count
-                                    && probe.Response.Tags[0].TagCD.Equals(probe.Response.Tags[0].TagCD) && sevItem.ItemValue == probe.Response.Tags[0].Severity.ToString())
+                                    && tagList != null && 1 == tagList.Length
+                                    && tagList[0].Equals(probe.Response.Tags[0].TagCD) && sevItem.ItemValue == probe.Response.Tags[0].Severity.ToString())
                                 {
                                     sevItem.IsChecked = true;
                                 }

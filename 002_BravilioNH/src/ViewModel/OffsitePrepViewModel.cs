@@ -244,7 +244,7 @@ namespace Bravilio.NH.ViewModel
                 List<ComplaintResidentModel> tmpList = new List<ComplaintResidentModel>(_offsiteSurvey.ComplaintResidents);
                 tmpList.Sort(delegate (ComplaintResidentModel x, ComplaintResidentModel y)
                 {
-                    return x?.ResidentName == null ? 1 : y?.ResidentName == null ? -1 : x.ResidentName.CompareTo(y.ResidentName);
+                    return x?.ResidentName == null ? (y?.ResidentName == null ? 0 : 1) : y?.ResidentName == null ? -1 : x.ResidentName.CompareTo(y.ResidentName);
                 });
                 ObservableCollection<ComplaintResidentModel> residents = new ObservableCollection<ComplaintResidentModel>(tmpList);
                 return residents;

@@ -52,9 +52,10 @@ namespace Zallenix.Core.RemoteDatabaseLocator
 
 		public static bool HasNetworkAdapter()
 		{
+			RemoteDatabaseLocator rdl = null;
 			try {
 				BRAVILIOWirelessNetworkManager2 aw = new BRAVILIOWirelessNetworkManager2();
-				RemoteDatabaseLocator rdl = new RemoteDatabaseLocator();
+				rdl = new RemoteDatabaseLocator();
 
 				rdl.OnMessageReceived += new RemoteDatabaseLocator.MessageReceived(aw.OnResponseReceived);
 				rdl.ReturnLocal = true;
@@ -74,15 +75,19 @@ namespace Zallenix.Core.RemoteDatabaseLocator
 				}
 
 			} catch {
+				if (rdl != null) {
+					try { rdl.Close(); } catch { }
+				}
 				return false;
 			}
 		}
 
 		public static string GetIP()
 		{
+			RemoteDatabaseLocator rdl = null;
 			try {
 				BRAVILIOWirelessNetworkManager2 aw = new BRAVILIOWirelessNetworkManager2();
-				RemoteDatabaseLocator rdl = new RemoteDatabaseLocator();
+				rdl = new RemoteDatabaseLocator();
 
 				rdl.OnMessageReceived += new RemoteDatabaseLocator.MessageReceived(aw.OnResponseReceived);
 				rdl.ReturnLocal = true;
@@ -97,6 +102,9 @@ namespace Zallenix.Core.RemoteDatabaseLocator
 				// Null means no reply within 30 seconds or a failure.
 				return aw._SvcResponse;
 			} catch {
+				if (rdl != null) {
+					try { rdl.Close(); } catch { }
+				}
 				return null;
 			}
 		}
@@ -107,9 +115,10 @@ namespace Zallenix.Core.RemoteDatabaseLocator
 		/// </summary>
 		public static string DisconnectNetwork(bool bWaitForResponse)
 		{
+			RemoteDatabaseLocator rdl = null;
 			try {
 				BRAVILIOWirelessNetworkManager2 aw = new BRAVILIOWirelessNetworkManager2();
-				RemoteDatabaseLocator rdl = new RemoteDatabaseLocator();
+				rdl = new RemoteDatabaseLocator();
 
 				if (bWaitForResponse) {
 					rdl.OnMessageReceived += new RemoteDatabaseLocator.MessageReceived(aw.OnResponseReceived);
@@ -137,6 +146,9 @@ namespace Zallenix.Core.RemoteDatabaseLocator
 					return "Success";
 				}
 			} catch (Exception ex) {
+				if (rdl != null) {
+					try { rdl.Close(); } catch { }
+				}
 				return "Error:  " + ex.Message;
 			}
 		}

@@ -117,6 +117,43 @@ namespace Zallenix.Core.Tests
             }
         }
 
+        [Fact]
+        public void ALockTakenAfterAPromotionIsDeletedWhenFreed()
+        {
+            using (var db = new CoreDatabase())
+            {
+                AppData.Instance.AppID = "SURVEY";
+                AppData.Instance.StaffID = "S1";
+                using (var shared = new Semaphore(db.Database))
+                using (var promoted = new Semaphore(db.Database))
+                {
+                    shared.FacilityLock("F1", false);
+                    Assert.True(promoted.ExclusiveLock("F1", null, null, null) > 0);
+                    promoted.FreeLock();
+                    Assert.True(promoted.InvestigationLock("E1", true) > 0);
+                    promoted.FreeLock();
+                    Assert.Equal(0, db.Database.GetDataTable("SELECT * FROM SEMAPHORE WHERE OtherID IS NOT NULL", CommandType.Text).Rows.Count);
+                }
+            }
+        }
+
+        [Fact]
+        public void ATagLockForAStaffMemberIsSeenByOtherUsers()
+        {
+            using (var db = new CoreDatabase())
+            {
+                AppData.Instance.AppID = "SURVEY";
+                AppData.Instance.StaffID = "S1";
+                using (var leader = new Semaphore(db.Database))
+                using (var other = new Semaphore(db.Database))
+                {
+                    Assert.True(leader.TagStfLock("F1", "E1", "T1", "S9", true) > 0);
+                    AppData.Instance.StaffID = "S2";
+                    Assert.Equal(0, other.TagStfLock("F1", "E1", "T1", "S9", true));
+                }
+            }
+        }
+
         private static int Exclusiv(CoreDatabase inDb, int inLockId)
         {
             return Convert.ToInt32(inDb.Database.GetDataTable("SELECT Exclusiv FROM SEMAPHORE WHERE LockID = " + inLockId, CommandType.Text).Rows[0][0]);
@@ -143,6 +180,8 @@ namespace Zallenix.Core.Tests
             var copy = new BravilioVersion();
             copy.Copy(version);
             Assert.Equal(version.GetHashCode(), copy.GetHashCode());
+            copy.ParseVersion("4.2.1");
+            Assert.Equal("4.2.1", (string)copy);
         }
 
         [Fact]

@@ -37,6 +37,17 @@ namespace Zallenix.Core.Tests
         }
 
         [Fact]
+        public void FindsADatabaseWhoseNameHoldsClose()
+        {
+            var databases = new Dictionary<string, string> { { "Closeview", "127.0.0.3" } };
+            using (var service = new LocatorService(IPAddress.Loopback, 910, "SURVEYOR1", "surveyor", databases))
+            {
+                service.Start();
+                Assert.Equal("127.0.0.3", RemoteDatabaseIndex.GetIPByDatabaseName("closeview"));
+            }
+        }
+
+        [Fact]
         public void GetAllIPsMapsEachConnectionToItsFirstAddress()
         {
             var ips = BRAVILIOWirelessNetworkManager2.GetAllIPs();

@@ -45,9 +45,8 @@ namespace Zallenix.WinformsControls
                 }
                 catch 
                 {
-                    // Returns without touching IsInvalid or e.Cancel, so they keep their earlier
-                    // state.
-                    return;
+                    // Text that does not parse counts as invalid.
+                    isValid = false;
                 }
 
                 if(isValid)

@@ -115,5 +115,21 @@ namespace Zallenix.WinformsControls.Tests
             Assert.False(tree.GetNodeByKey("V").Expanded);
             Assert.Equal("Unassigned (Remaining Total = 1)", tree.GetNodeByKey("U").Text);
         }
+
+        [Fact]
+        public void WorkLoadRows_OfSingleLevelTrees_TakeTheWholeTextAndNoWorkload()
+        {
+            AssignmentList list = new AssignmentList();
+            AssignmentListLevel[] levels = { new AssignmentListLevel { Key = "TEAM_ID", Text = "TEAM_NM" } };
+            list.SourceLevels = levels;
+            list.DestinationLevels = levels;
+            list.CreateTree(TargetTypes.Source, Teams("U", "Unassigned").Tables["TEAM"]);
+            list.CreateTree(TargetTypes.Destination, Teams("T1", "Team 1").Tables["TEAM"]);
+
+            DataTable work = list.GetDestinationWorkLoadRows();
+            Assert.Equal("Team 1", work.Rows[0]["Value"]);
+            Assert.Equal(0, work.Rows[0]["WorkLoad"]);
+            Assert.Equal("Unassigned", list.GetSourceWorkLoadRows().Rows[0]["Value"]);
+        }
     }
 }

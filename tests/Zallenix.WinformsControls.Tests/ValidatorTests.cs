@@ -117,5 +117,22 @@ namespace Zallenix.WinformsControls.Tests
             box.Text = "yes";
             Assert.False(Validate(box));
         }
+
+        [Fact]
+        public void RangeValidators_RejectTextThatDoesNotParse()
+        {
+            TextBox dateBox = new TextBox { Text = "not a date" };
+            DateRangeValidator date = new DateRangeValidator();
+            date.ControlToValidate = dateBox;
+            Assert.True(Validate(dateBox));
+            Assert.True(date.IsInvalid);
+
+            TextBox numberBox = new TextBox { Text = "ten" };
+            NumberRangeValidator number = new NumberRangeValidator();
+            number.ControlToValidate = numberBox;
+            number.Max = 10;
+            Assert.True(Validate(numberBox));
+            Assert.True(number.IsInvalid);
+        }
     }
 }

@@ -137,5 +137,50 @@ namespace Zallenix.WinformsControls.Tests
             Assert.Equal(0, first._mUltraTree.SelectedNodes.Count);
             Assert.Equal("D", second._mUltraTree.SelectedNodes[0].Key);
         }
+
+        [Fact]
+        public void MoveNextAndPrev_EnterANeighbourGroupWhoseOnlyStepIsEnabled()
+        {
+            WorkFlowMenu menu = new WorkFlowMenu();
+            menu._mb_DependOff = true;
+            menu.AccessibleSet = true;
+            DataSet steps = Steps(new[] { "A", "G1" }, new[] { "D", "G2" });
+            WorkFlowMenuGroup first = new WorkFlowMenuGroup { GroupID = "G1", GroupData = steps };
+            WorkFlowMenuGroup second = new WorkFlowMenuGroup { GroupID = "G2", GroupData = steps };
+            menu.Groups.Add(first);
+            menu.Groups.Add(second);
+
+            menu.MoveNext();
+            menu.MoveNext();
+            Assert.True(second.isActiveGroup);
+            Assert.Equal("D", second._mUltraTree.SelectedNodes[0].Key);
+
+            menu.MovePrev();
+            Assert.True(first.isActiveGroup);
+            Assert.Equal("A", first._mUltraTree.SelectedNodes[0].Key);
+        }
+
+        [Fact]
+        public void RefreshNodeStatus_KeepsTheStatusOfAStepWhoseKeyItPrefixes()
+        {
+            WorkFlowMenu menu = new WorkFlowMenu();
+            menu.AccessibleSet = true;
+            DataTable dep = new DataTable("work_flow_dpndncy");
+            dep.Columns.Add("ITM_ID");
+            dep.Columns.Add("WHERE_TXT");
+            dep.Rows.Add("D", "ITM_ID = 'BX'");
+            menu._m_dsParams.Tables.Add(dep);
+            WorkFlowMenuGroup group = new WorkFlowMenuGroup { GroupID = "G1" };
+            group.GroupData = Steps(new[] { "B", "G1" }, new[] { "BX", "G1" }, new[] { "D", "G1" });
+            menu.Groups.Add(group);
+            menu.AddTopDown(new FixedStatus());
+            group.Expanded = true;
+            UltraTree tree = group._mUltraTree;
+
+            menu.RefreshNodeStatus(tree.GetNodeByKey("B"), group);
+            menu.RefreshNodeStatus(tree.GetNodeByKey("D"), group);
+
+            Assert.True(tree.GetNodeByKey("D").Enabled);
+        }
     }
 }

@@ -2506,6 +2506,7 @@ namespace Zallenix.Transfer
 				FinalizeTransferDlg dlgFinalize = new FinalizeTransferDlg(_transLog);
 				dlgFinalize.SetCaption("The ASE History Load is complete. Please review and finalize the load. The errors shown will be saved to ASE_HistoryLoadLog.Txt.");
 				DialogResult dlgResult = dlgFinalize.ShowDialog();
+				dlgFinalize.Dispose();
 				if (dlgResult != DialogResult.OK)
 				{
 					// Roll back transaction & disregard transferred data.

@@ -173,6 +173,7 @@ namespace Zallenix.Transfer
 					{
 						FinalizeTransferDlg finTransDlg = new FinalizeTransferDlg(log);
 						DialogResult dialogResult = finTransDlg.ShowDialog();
+						finTransDlg.Dispose();
 
 						if(dialogResult != DialogResult.OK)
 						{
@@ -471,6 +472,7 @@ namespace Zallenix.Transfer
 						finTransDlg.SetCaption("Successfully Synchronized Surveyor Information with ACO");
 
 						DialogResult dialogResult = finTransDlg.ShowDialog();
+						finTransDlg.Dispose();
 
 						if(dialogResult != DialogResult.OK)
 						{

@@ -313,8 +313,8 @@ namespace Zallenix.Transfer
                 // The finalize dialog with this set's log is shown before the rollback for every
                 // failure, including user cancels.
                 TransferParent.HideStatus();
-                FinalizeTransferDlg dlg = new FinalizeTransferDlg(_transferLog);
-                dlg.ShowDialog();
+                using (FinalizeTransferDlg dlg = new FinalizeTransferDlg(_transferLog))
+                    dlg.ShowDialog();
 
                 _destination.Transaction.Rollback();
 

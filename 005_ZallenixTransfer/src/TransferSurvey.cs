@@ -48,18 +48,20 @@ namespace Zallenix.Transfer
         /// <returns></returns>
         public bool TransferMultipleSurveysWithSelection(StringCollection eventIDs)
         {
-            SurveySelectDlg dlg = new SurveySelectDlg(
+            using (SurveySelectDlg dlg = new SurveySelectDlg(
                 _source, _destination, eventIDs, ((TransferSurveyParameters)_transferParameters)
-                );
-            // Cancel or close in the selection dialog ends the whole operation before any
-            // transaction is started.
-            if (dlg.ShowDialog() != DialogResult.OK)
+                ))
             {
-                return false;
+                // Cancel or close in the selection dialog ends the whole operation before any
+                // transaction is started.
+                if (dlg.ShowDialog() != DialogResult.OK)
+                {
+                    return false;
+                }
+                // Only the surveys chosen in the dialog are transferred, not the IDs originally passed
+                // in.
+                return TransferMultipleSurveys(dlg.TransferList);
             }
-            // Only the surveys chosen in the dialog are transferred, not the IDs originally passed
-            // in.
-            return TransferMultipleSurveys(dlg.TransferList);
         }
 
         /// <summary>
@@ -1709,6 +1711,7 @@ namespace Zallenix.Transfer
             {
                 FinalizeTransferDlg dlg = new FinalizeTransferDlg(_transferLog);
                 DialogResult result = dlg.ShowDialog();
+                dlg.Dispose();
                 if (result != DialogResult.OK)
                 {
                     _destination.Transaction.Rollback();

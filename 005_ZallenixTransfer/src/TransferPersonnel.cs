@@ -198,6 +198,7 @@ namespace Zallenix.Transfer
 
 					return true;
 				} 
+				_destination.Transaction.Rollback();
 			}
 			catch(Exception theEx)
 			{
@@ -311,8 +312,8 @@ namespace Zallenix.Transfer
 									else
 									{
 										// There is no per-row catch in this method. The exception
-										// reaches the outer catch, which rethrows it to the caller
-										// because it is not a TransferCancelAllException.
+										// reaches the outer catch, which rolls back and ends the
+										// transfer with the abort message.
 										throw new TransferCancelException();
 									}
                         
@@ -340,17 +341,19 @@ namespace Zallenix.Transfer
 			
 					return true;
 				}
+				_destination.Transaction.Rollback();
 			}
 			catch(Exception theEx)
 			{
-				if(theEx is TransferCancelAllException)
+				if(_destination.Transaction != null) _destination.Transaction.Rollback();
+				if(theEx is TransferCancelException || theEx is TransferCancelAllException)
 				{
 					MessageBox.Show("Transfer of personnel aborted by user.");
 					
 					return false;
 				}
 
-				// Every exception except TransferCancelAllException goes back to the caller.
+				// Every other exception goes back to the caller.
 				throw theEx;
 			}
 			
@@ -384,6 +387,7 @@ namespace Zallenix.Transfer
 				{
 					TransferParent.HideStatus();
 					MessageBox.Show("Unable to synchronize personnel on an Oracle database.");
+					_destination.Transaction.Rollback();
      
 					return false;
 				} 
@@ -403,6 +407,7 @@ namespace Zallenix.Transfer
 						{
 							TransferParent.HideStatus();
 							System.Windows.Forms.MessageBox.Show("Could not locate any surveyors to synchronize.");
+							_destination.Transaction.Rollback();
 
 							return false;
 						}
@@ -489,6 +494,7 @@ namespace Zallenix.Transfer
 			}
 			catch(Exception theEx)
 			{
+				if(_destination.Transaction != null) _destination.Transaction.Rollback();
 				// TransferCancelException raised outside the per-row try, such as from
 				// BeginTransaction or the initial query, gets the same cancel message.
 				if(theEx is TransferCancelException)

@@ -2557,13 +2557,12 @@ namespace Zallenix.Transfer
 			}
 			catch (Exception exc)
 			{
-				// Only a user cancel rolls back here. Other exceptions are shown and return false
-				// without calling Rollback in this method.
+				// Every failure rolls back; only a user cancel gets the abort message.
+				if (_destination.Transaction != null) _destination.Transaction.Rollback();
 				if (exc is TransferCancelException)
 				{
 					HideStatus();
 					MessageBox.Show("ASE History Load aborted by user.");
-					_destination.Transaction.Rollback();
 					return false;
 				}
 				else

@@ -74,6 +74,25 @@ namespace Zallenix.Transfer.Jobs.Tests
                 Assert.Equal(new[] { "finalize" }, answers.Seen);
             }
         }
+
+        [Fact]
+        public void AStaffRowWithoutANameIsExportedAndLogged()
+        {
+            using (var folder = new TransferFolder())
+            using (var answers = new Answers())
+            {
+                Database laptop = folder.AppDatabase("laptop.mdb");
+                Database aco = Oracle("ACO");
+                Insert(laptop, "PERSONNEL", "STAFFID", "S0005", "ASE_USER_LOGIN_TXT", "");
+                using (TransferDatasource source = Side(laptop))
+                using (TransferDatasource destination = Side(aco))
+                {
+                    Assert.True(new TransferPersonnel(source, destination, new TransferParameters()).TransferAll());
+                }
+                Assert.Equal("1", Value(aco, "select count(*) from PERSONNEL where STAFFID = 'S0005'"));
+                Assert.Equal(new[] { "finalize" }, answers.Seen);
+            }
+        }
     }
 
     public class RegulationTests
@@ -229,6 +248,15 @@ namespace Zallenix.Transfer.Jobs.Tests
                 }
                 Assert.Equal("Exit letter", Value(laptop, "select LETTERNAME from LETTERS where LETTERID = 'L1'"));
                 Assert.Equal("Plan of correction", Value(laptop, "select LETTERNAME from LETTERS where LETTERID = 'L2'"));
+
+                // Cancel to overwriting a chosen letter: the transfer ends quietly, nothing changed.
+                answers.Replies["Letter Transfer"] = DialogResult.Cancel;
+                using (TransferDatasource source = Side(aco))
+                using (TransferDatasource destination = Side(laptop))
+                {
+                    Assert.False(new TransferLetters(source, destination, new TransferParameters()).TransferByLetterID(new StringCollection { "L1" }));
+                }
+                Assert.Equal("Exit letter", Value(laptop, "select LETTERNAME from LETTERS where LETTERID = 'L1'"));
             }
         }
 

@@ -85,6 +85,8 @@ namespace Zallenix.Transfer.Tests
             Insert(db, "COMP_ALG", "INTAKEID", "CO00001", "ALGID", "A1", "TYPEDESC", "Neglect", "FINDDESC", "Substantiated", "ALGFINDM", "");
             Insert(db, "STAR_SRVY_VRSN", "STAR_SRVY_VRSN_ID", "V1", "VRSN_NAME", "STAR 1");
             Insert(db, "STAR_SRVY", "STAR_SRVY_ID", "ST1", "STAFFID", "S0001", "STAR_SRVY_VRSN_ID", "V1", "EVENTID", EventID, "ASWR_FIL_TXT", "");
+            // An answer whose question text the source lacks still travels.
+            Insert(db, "STAR_SRVY_ASWRS", "STAR_SRVY_ASWRS_ID", "A1", "STAFFID", "S0001", "STAR_SRVY_ID", "ST1", "STAR_SRVY_VRSN_ID", "V1", "KECC_ID", "K1", "ASWR_TXT", "Yes");
             Insert(db, "NGS_SRVY", "EVNT_ID", EventID, "SMPL_STUS_CD", "N", "VRSN_NUM", "1", "ENTRNC_CNFRNC_NOTES_CLOB", "");
             Insert(db, "NGS_RSDNT", "EVNT_ID", EventID, "NGS_RSDNT_ID", "R-1", "STF_ID", "S0001", "LAST_NAME", "Doe", "FIRST_NAME", "Jo");
         }
@@ -132,6 +134,7 @@ namespace Zallenix.Transfer.Tests
                 Assert.Equal("Substantiated", Value(empty, "select FINDDESC from COMP_ALG"));
                 Assert.Equal("ST1", Value(empty, "select STAR_SRVY_ID from STAR_SRVY"));
                 Assert.Equal("V1", Value(empty, "select STAR_SRVY_VRSN_ID from STAR_SRVY_VRSN"));
+                Assert.Equal("Yes", Value(empty, "select ASWR_TXT from STAR_SRVY_ASWRS"));
             }
         }
 

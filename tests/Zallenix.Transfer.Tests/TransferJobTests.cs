@@ -139,6 +139,30 @@ namespace Zallenix.Transfer.Tests
         }
 
         [Fact]
+        public void AttachmentsRenumberedOnImportTakeIDsNoOtherAttachmentHas()
+        {
+            using (var folder = new TransferFolder())
+            using (var dialogs = new Dialogs())
+            {
+                Database source = folder.AppDatabase("source.mdb");
+                Database destination = folder.AppDatabase("destination.mdb");
+                AddSurvey(source);
+                AddSurvey(destination);
+                destination.Execute("delete from SURVCITE", CommandType.Text);
+                Insert(source, "ATTACHMENTS", "EVENTID", EventID, "FILENAME", "a.pdf", "ATTACHMENTID", 1, "FACILITY_INTERNAL_ID", 11);
+                Insert(source, "ATTACHMENTS", "EVENTID", EventID, "FILENAME", "b.pdf", "ATTACHMENTID", 2, "FACILITY_INTERNAL_ID", 11);
+                Insert(destination, "ATTACHMENTS", "EVENTID", EventID, "FILENAME", "c.pdf", "ATTACHMENTID", 1, "FACILITY_INTERNAL_ID", 11);
+                using (TransferDatasource src = TransferDatasource.InstantiateFromDatabase(source))
+                using (TransferDatasource dst = TransferDatasource.InstantiateFromDatabase(destination))
+                {
+                    Assert.True(new TransferSurvey(src, dst, new TransferSurveyParameters { AlwaysUseSource = true }).TransferSingleSurvey(EventID));
+                }
+                Assert.Empty(dialogs.Unexpected);
+                Assert.Equal("3", Value(destination, "select count(distinct ATTACHMENTID) from ATTACHMENTS"));
+            }
+        }
+
+        [Fact]
         public void ChangedRowsFollowTheMergeRulesOfTheMetadata()
         {
             using (var folder = new TransferFolder())

@@ -24,5 +24,20 @@ namespace Zallenix.Transfer.Tests
                 Assert.Equal("2", Value(db, "select count(*) from LOOKUPVALUES"));
             }
         }
+
+        [Fact]
+        public void UpdateDataDeletesTheRowsTheMetadataMarksForDeletion()
+        {
+            using (var folder = new TransferFolder())
+            {
+                Database db = folder.AppDatabase("new.mdb");
+                Database metadata = MetaDataStructure.GetMetadataDatabase();
+                metadata.Execute("alter table LOOKUPVALUES add MDDelete integer default 0", CommandType.Text);
+                Insert(metadata, "LOOKUPVALUES", "TABLENAME", "DBPATCH", "COLUMNNAME", "CHG_TYPE_CD", "VALUE", "J", "ALLOWEDTYPES", "", "VALDESC", "Java", "MDDelete", 1);
+                Insert(db, "LOOKUPVALUES", "TABLENAME", "DBPATCH", "COLUMNNAME", "CHG_TYPE_CD", "VALUE", "J", "ALLOWEDTYPES", "", "VALDESC", "Java");
+                MetaDataStructure.GetInstance().UpdateData(db, AppData.Instance.ApplicationVersion);
+                Assert.Equal("S", Value(db, "select group_concat(VALUE) from LOOKUPVALUES"));
+            }
+        }
     }
 }

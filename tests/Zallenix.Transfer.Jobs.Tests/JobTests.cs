@@ -323,6 +323,29 @@ namespace Zallenix.Transfer.Jobs.Tests
                 Assert.Empty(answers.Seen);
             }
         }
+
+        [Fact]
+        public void PatchingAllVersionsRunsMinorVersionNineBeforeTen()
+        {
+            using (var folder = new TransferFolder())
+            using (var answers = new Answers())
+            {
+                Database patch = folder.AppDatabase("patch.mdb");
+                Insert(patch, "DBPATCH", "PATCH_ITM_ID", 1, "APP_VRSN_NUM", "10.10.0", "DB_VRSN_NUM", "1", "OPRTN_SRT_CD", "A", "PATCH_ITM_NUM", 1,
+                    "CHG_TYPE_CD", "S", "DESC_TXT", "First visit", "PATCH_SCRPT_TXT", "insert into VISIT (VISITID) values ('V1')");
+                Insert(patch, "DBPATCH", "PATCH_ITM_ID", 2, "APP_VRSN_NUM", "10.9.0", "DB_VRSN_NUM", "1", "OPRTN_SRT_CD", "A", "PATCH_ITM_NUM", 1,
+                    "CHG_TYPE_CD", "S", "DESC_TXT", "Visit table", "PATCH_SCRPT_TXT", "create table VISIT (VISITID varchar(10))");
+                Database laptop = Laptop("PATCHSRV");
+                Insert(laptop, "LOOKUPVALUES", "TableName", "DBPATCH", "ColumnName", "CHG_TYPE_CD", "Value", "S", "ValDesc", "SQL Script");
+
+                using (TransferDatasource source = new TransferFileDatasource(folder.FileName("patch.mdb"), false))
+                using (TransferDatasource destination = Side(laptop))
+                {
+                    Assert.True(new TransferDBPatch(source, destination, new TransferDBPatchParameters()).TransferCurrentDBPatch(new BravilioVersion(AppVersion), true));
+                }
+                Assert.Equal("V1", Value(laptop, "select VISITID from VISIT"));
+            }
+        }
     }
 
     public class PatchRetryTests

@@ -198,9 +198,9 @@ namespace Bravilio.NH.Service.DesignTime
 				ProbeText = "<Section xmlns='http://schemas.microsoft.com/winfx/2006/xaml/presentation'><List><ListItem><Paragraph>Are you able to make choices about your daily life that are important to you? </Paragraph></ListItem><ListItem><Paragraph>I''d like to talk to you about your choices. Are you able to get up and go to bed when you want to? </Paragraph></ListItem><ListItem><Paragraph>How about bathing, are you able to choose a bath or shower? Do you choose how often you bathe?</Paragraph></ListItem><ListItem><Paragraph>How about food, does the facility honor your preferences or requests regarding meal times, food and fluid choices?  </Paragraph></ListItem><ListItem><Paragraph>How about activities, are you able to choose when you go to activities?</Paragraph></ListItem><ListItem><Paragraph>How about meds, are you able to choose when you receive your medications? </Paragraph></ListItem><ListItem><Paragraph>Did you choose your doctor? Do you know their name and how to contact them?</Paragraph></ListItem><ListItem><Paragraph>Can you have visitors any time or are there restricted times?</Paragraph></ListItem></List></Section>",
 				RevisionNum = 0,
 				Answers = potentialResponses,
-				CreatedDate = DateTime.Parse("12/23/2016 12:00:00 AM"),
+				CreatedDate = DateTime.Parse("12/23/2016 12:00:00 AM", System.Globalization.CultureInfo.InvariantCulture),
 				CreatedBy = "DEV",
-				LastUpdatedDate = DateTime.Parse("12/23/2016 12:00:00 AM"),
+				LastUpdatedDate = DateTime.Parse("12/23/2016 12:00:00 AM", System.Globalization.CultureInfo.InvariantCulture),
 				LastUpdatedBy = "DEV"
 			} );
 
@@ -214,9 +214,9 @@ namespace Bravilio.NH.Service.DesignTime
 				ProbeText = "<Section xmlns='http://schemas.microsoft.com/winfx/2006/xaml/presentation'><List><ListItem><Paragraph>Do you participate in activities here?  If not, why?</Paragraph></ListItem><ListItem><Paragraph>Do the activities meet your interests?  If not, what type of activities would you like the facility to offer?</Paragraph></ListItem><ListItem><Paragraph>Are activities offered on the weekends and evenings? If not, would you like to have activities on the weekends or in the evenings? </Paragraph></ListItem><ListItem><Paragraph>Do staff provide activities you can do on your own (cards, books, other)?  </Paragraph></ListItem></List><Paragraph>If resident is in the facility for rehab or is a young resident who says they don''t care to participate in the activities, determine:</Paragraph><List><ListItem><Paragraph>If it is because the activities don''t interest them. </Paragraph></ListItem></List><Paragraph>or </Paragraph><List><ListItem><Paragraph>If they wouldn''t participate in activities no matter what was offered. If they don''t want to participate in activities (offered or not), then mark activities as No Issue.</Paragraph></ListItem></List></Section>",
 				RevisionNum = 0,
 				Answers = potentialResponses,
-				CreatedDate = DateTime.Parse("12/23/2016 12:00:00 AM"),
+				CreatedDate = DateTime.Parse("12/23/2016 12:00:00 AM", System.Globalization.CultureInfo.InvariantCulture),
 				CreatedBy = "DEV",
-				LastUpdatedDate = DateTime.Parse("12/23/2016 12:00:00 AM"),
+				LastUpdatedDate = DateTime.Parse("12/23/2016 12:00:00 AM", System.Globalization.CultureInfo.InvariantCulture),
 				LastUpdatedBy = "DEV"
 			} );
 
@@ -228,9 +228,9 @@ namespace Bravilio.NH.Service.DesignTime
 				ProbeText = "<Section xmlns='http://schemas.microsoft.com/winfx/2006/xaml/presentation'><Paragraph>Describe any instances where staff:</Paragraph><List><ListItem><Paragraph>Made you feel afraid or humiliated/degraded </Paragraph></ListItem><ListItem><Paragraph>Said mean things to you</Paragraph></ListItem><ListItem><Paragraph>Hurt you (hit, slapped, shoved, handled you roughly)</Paragraph></ListItem><ListItem><Paragraph>Made you feel uncomfortable (touched you inappropriately)</Paragraph></ListItem></List><Paragraph> </Paragraph><List><ListItem><Paragraph>Have you seen or heard of any residents being treated in any of these ways?</Paragraph></ListItem><ListItem><Paragraph>Did you tell anyone about what happened (e.g., staff, family, or other residents)? What was their response? </Paragraph></ListItem></List><Paragraph>NOTE: If you receive an allegation of abuse, immediately report this to the facility administrator, or his/her designated representative if the administrator is not present.</Paragraph><Paragraph>If the concern is dignity related, mark dignity as Further Investigate.</Paragraph></Section>",
 				RevisionNum = 0,
 				Answers = potentialResponses,
-				CreatedDate = DateTime.Parse("12/23/2016 12:00:00 AM"),
+				CreatedDate = DateTime.Parse("12/23/2016 12:00:00 AM", System.Globalization.CultureInfo.InvariantCulture),
 				CreatedBy = "DEV",
-				LastUpdatedDate = DateTime.Parse("12/23/2016 12:00:00 AM"),
+				LastUpdatedDate = DateTime.Parse("12/23/2016 12:00:00 AM", System.Globalization.CultureInfo.InvariantCulture),
 				LastUpdatedBy = "DEV"
 			} );
 
@@ -242,9 +242,9 @@ namespace Bravilio.NH.Service.DesignTime
 				ProbeText = "<Section xmlns='http://schemas.microsoft.com/winfx/2006/xaml/presentation'><List><ListItem><Paragraph>Does the facility hold your money for you? </Paragraph><Paragraph> </Paragraph><List><ListItem><Paragraph>Can you get your money when you need it, including weekends?</Paragraph></ListItem><ListItem><Paragraph>Do you get a quarterly statement from the facility?</Paragraph></ListItem></List></ListItem></List></Section>",
 				RevisionNum = 0,
 				Answers = potentialResponses,
-				CreatedDate = DateTime.Parse("12/23/2016 12:00:00 AM"),
+				CreatedDate = DateTime.Parse("12/23/2016 12:00:00 AM", System.Globalization.CultureInfo.InvariantCulture),
 				CreatedBy = "DEV",
-				LastUpdatedDate = DateTime.Parse("12/23/2016 12:00:00 AM"),
+				LastUpdatedDate = DateTime.Parse("12/23/2016 12:00:00 AM", System.Globalization.CultureInfo.InvariantCulture),
 				LastUpdatedBy = "DEV"
 			} );
 
@@ -257,9 +257,9 @@ namespace Bravilio.NH.Service.DesignTime
 				ProbeText = "<Section xmlns='http://schemas.microsoft.com/winfx/2006/xaml/presentation'><List><ListItem><Paragraph> Probe 1?</Paragraph></ListItem><ListItem><Paragraph> Probe 2 is long?</Paragraph></ListItem> <ListItem><Paragraph> Probe 3 is even longer?</Paragraph></ListItem><ListItem><Paragraph> Probe 4 is really, really, ridiculously, amazingly, astronomically large beyond comprehension?</Paragraph></ListItem></List></Section>",
 				RevisionNum = 0,
 				Answers = potentialResponses,
-				CreatedDate = DateTime.Parse("12/23/2016 12:00:00 AM"),
+				CreatedDate = DateTime.Parse("12/23/2016 12:00:00 AM", System.Globalization.CultureInfo.InvariantCulture),
 				CreatedBy = "DEV",
-				LastUpdatedDate = DateTime.Parse("12/23/2016 12:00:00 AM"),
+				LastUpdatedDate = DateTime.Parse("12/23/2016 12:00:00 AM", System.Globalization.CultureInfo.InvariantCulture),
 				LastUpdatedBy = "DEV"
 			} );
 
@@ -273,9 +273,9 @@ namespace Bravilio.NH.Service.DesignTime
 				ProbeText = "<Section xmlns='http://schemas.microsoft.com/winfx/2006/xaml/presentation'><List><ListItem><Paragraph> Probe 1?</Paragraph></ListItem><ListItem><Paragraph> Probe 2 is long?</Paragraph></ListItem> <ListItem><Paragraph> Probe 3 is even longer?</Paragraph></ListItem><ListItem><Paragraph> Probe 4 is really, really, ridiculously, amazingly, astronomically large beyond comprehension?</Paragraph></ListItem></List></Section>",
 				RevisionNum = 0,
 				Answers = potentialResponses,
-				CreatedDate = DateTime.Parse("12/23/2016 12:00:00 AM"),
+				CreatedDate = DateTime.Parse("12/23/2016 12:00:00 AM", System.Globalization.CultureInfo.InvariantCulture),
 				CreatedBy = "DEV",
-				LastUpdatedDate = DateTime.Parse("12/23/2016 12:00:00 AM"),
+				LastUpdatedDate = DateTime.Parse("12/23/2016 12:00:00 AM", System.Globalization.CultureInfo.InvariantCulture),
 				LastUpdatedBy = "DEV"
 			} );
 
@@ -287,9 +287,9 @@ namespace Bravilio.NH.Service.DesignTime
 				ProbeText = "<Section xmlns='http://schemas.microsoft.com/winfx/2006/xaml/presentation'><List><ListItem><Paragraph> Probe 1?</Paragraph></ListItem><ListItem><Paragraph> Probe 2 is long?</Paragraph></ListItem> <ListItem><Paragraph> Probe 3 is even longer?</Paragraph></ListItem><ListItem><Paragraph> Probe 4 is really, really, ridiculously, amazingly, astronomically large beyond comprehension?</Paragraph></ListItem></List></Section>",
 				RevisionNum = 0,
 				Answers = potentialResponses,
-				CreatedDate = DateTime.Parse("12/23/2016 12:00:00 AM"),
+				CreatedDate = DateTime.Parse("12/23/2016 12:00:00 AM", System.Globalization.CultureInfo.InvariantCulture),
 				CreatedBy = "DEV",
-				LastUpdatedDate = DateTime.Parse("12/23/2016 12:00:00 AM"),
+				LastUpdatedDate = DateTime.Parse("12/23/2016 12:00:00 AM", System.Globalization.CultureInfo.InvariantCulture),
 				LastUpdatedBy = "DEV"
 			} );
 
@@ -301,9 +301,9 @@ namespace Bravilio.NH.Service.DesignTime
 				ProbeText = "<Section xmlns='http://schemas.microsoft.com/winfx/2006/xaml/presentation'><List><ListItem><Paragraph> Probe 1?</Paragraph></ListItem><ListItem><Paragraph> Probe 2 is long?</Paragraph></ListItem> <ListItem><Paragraph> Probe 3 is even longer?</Paragraph></ListItem><ListItem><Paragraph> Probe 4 is really, really, ridiculously, amazingly, astronomically large beyond comprehension?</Paragraph></ListItem></List></Section>",
 				RevisionNum = 0,
 				Answers = potentialResponses,
-				CreatedDate = DateTime.Parse("12/23/2016 12:00:00 AM"),
+				CreatedDate = DateTime.Parse("12/23/2016 12:00:00 AM", System.Globalization.CultureInfo.InvariantCulture),
 				CreatedBy = "DEV",
-				LastUpdatedDate = DateTime.Parse("12/23/2016 12:00:00 AM"),
+				LastUpdatedDate = DateTime.Parse("12/23/2016 12:00:00 AM", System.Globalization.CultureInfo.InvariantCulture),
 				LastUpdatedBy = "DEV"
 			} );
 
@@ -321,9 +321,9 @@ namespace Bravilio.NH.Service.DesignTime
 				SortOrder = 4,
 				CareAreaProbeModels = probes.FindAll(p => p.CareAreaId == "CA004"),
 				RevisionNum = 0,
-				CreatedDate = DateTime.Parse("12/21/2016 12:00:00 AM"),
+				CreatedDate = DateTime.Parse("12/21/2016 12:00:00 AM", System.Globalization.CultureInfo.InvariantCulture),
 				CreatedBy = "DEV",
-				LastUpdatedDate = DateTime.Parse("12/21/2016 12:00:00 AM"),
+				LastUpdatedDate = DateTime.Parse("12/21/2016 12:00:00 AM", System.Globalization.CultureInfo.InvariantCulture),
 				LastUpdatedBy = "DEV"
 			} );
 
@@ -337,9 +337,9 @@ namespace Bravilio.NH.Service.DesignTime
 				SortOrder = 32,
 				CareAreaProbeModels = probes.FindAll(p => p.CareAreaId == "CA032"),
 				RevisionNum = 0,
-				CreatedDate = DateTime.Parse("12/21/2016 12:00:00 AM"),
+				CreatedDate = DateTime.Parse("12/21/2016 12:00:00 AM", System.Globalization.CultureInfo.InvariantCulture),
 				CreatedBy = "DEV",
-				LastUpdatedDate = DateTime.Parse("12/21/2016 12:00:00 AM"),
+				LastUpdatedDate = DateTime.Parse("12/21/2016 12:00:00 AM", System.Globalization.CultureInfo.InvariantCulture),
 				LastUpdatedBy = "DEV"
 			} );
 
@@ -353,9 +353,9 @@ namespace Bravilio.NH.Service.DesignTime
 				SortOrder = 35,
 				CareAreaProbeModels = probes.FindAll(p => p.CareAreaId == "CA035"),
 				RevisionNum = 0,
-				CreatedDate = DateTime.Parse("12/21/2016 12:00:00 AM"),
+				CreatedDate = DateTime.Parse("12/21/2016 12:00:00 AM", System.Globalization.CultureInfo.InvariantCulture),
 				CreatedBy = "DEV",
-				LastUpdatedDate = DateTime.Parse("12/21/2016 12:00:00 AM"),
+				LastUpdatedDate = DateTime.Parse("12/21/2016 12:00:00 AM", System.Globalization.CultureInfo.InvariantCulture),
 				LastUpdatedBy = "DEV"
 			} );
 

@@ -59,7 +59,14 @@ namespace Bravilio.NH.Service
         {
             if (inDisposing)
             {
-                attachmentPortClient.Close();
+                try
+                {
+                    attachmentPortClient.Close();
+                }
+                catch
+                {
+                    attachmentPortClient.Abort();
+                }
                 attachmentPortClient = null;
             }
         }

@@ -32,7 +32,14 @@ namespace Bravilio.NH.Service
         {
             if (inDisposing)
             {
-                documentHistoryPortClient.Close();
+                try
+                {
+                    documentHistoryPortClient.Close();
+                }
+                catch
+                {
+                    documentHistoryPortClient.Abort();
+                }
                 documentHistoryPortClient = null;
             }
         }

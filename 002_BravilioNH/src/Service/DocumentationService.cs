@@ -33,7 +33,14 @@ namespace Bravilio.NH.Service
         {
             if (inDisposing)
             {
-                documentationPortClient.Close();
+                try
+                {
+                    documentationPortClient.Close();
+                }
+                catch
+                {
+                    documentationPortClient.Abort();
+                }
                 documentationPortClient = null;
             }
         }

@@ -27,7 +27,14 @@ namespace Bravilio.NH.Service
         {
             if (inDisposing)
             {
-                _m_downloadPortClient.Close();
+                try
+                {
+                    _m_downloadPortClient.Close();
+                }
+                catch
+                {
+                    _m_downloadPortClient.Abort();
+                }
                 _m_downloadPortClient = null;
             }
         }

@@ -26,7 +26,11 @@ namespace Bravilio.NH.Service {
 
         protected virtual void Dispose(bool inDisposing) {
             if (inDisposing) {
-                entranceConferencePortClient.Close();
+                try {
+                    entranceConferencePortClient.Close();
+                } catch {
+                    entranceConferencePortClient.Abort();
+                }
                 entranceConferencePortClient = null;
             }
         }

@@ -28,7 +28,11 @@ namespace Bravilio.NH.Service {
 
         protected virtual void Dispose(bool inDisposing) {
             if (inDisposing) {
-                handwritingPortClient.Close();
+                try {
+                    handwritingPortClient.Close();
+                } catch {
+                    handwritingPortClient.Abort();
+                }
                 handwritingPortClient = null;
             }
         }

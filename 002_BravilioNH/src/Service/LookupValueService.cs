@@ -24,7 +24,11 @@ namespace Bravilio.NH.Service {
 
         protected virtual void Dispose(bool inDisposing) {
             if (inDisposing) {
-                lookupValuesPortClient.Close();
+                try {
+                    lookupValuesPortClient.Close();
+                } catch {
+                    lookupValuesPortClient.Abort();
+                }
                 lookupValuesPortClient = null;
             }
         }

@@ -68,7 +68,14 @@ namespace Bravilio.NH.Service
 			if (inDisposing)
 			{
 				// Dispose our other managed objects.
-				ngsSurveyPortClient.Close();
+				try
+				{
+					ngsSurveyPortClient.Close();
+				}
+				catch
+				{
+					ngsSurveyPortClient.Abort();
+				}
 				ngsSurveyPortClient = null;
 			}
 		}

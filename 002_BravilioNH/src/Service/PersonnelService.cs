@@ -24,7 +24,11 @@ namespace Bravilio.NH.Service {
 
         protected virtual void Dispose(bool inDisposing) {
             if (inDisposing) {
-                personnelPortClient.Close();
+                try {
+                    personnelPortClient.Close();
+                } catch {
+                    personnelPortClient.Abort();
+                }
                 personnelPortClient = null;
             }
         }

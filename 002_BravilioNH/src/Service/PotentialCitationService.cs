@@ -74,7 +74,14 @@ namespace Bravilio.NH.Service
 			if (inDisposing)
 			{
 				// Dispose our other managed objects.
-				potentialCitationPortClient.Close();
+				try
+				{
+					potentialCitationPortClient.Close();
+				}
+				catch
+				{
+					potentialCitationPortClient.Abort();
+				}
 				potentialCitationPortClient = null;
 			}
 		}

@@ -52,7 +52,14 @@ namespace Bravilio.NH.Service
 			if (inDisposing)
 			{
 				// Dispose our other managed objects.
-				this._m_reportPortClient.Close();
+				try
+				{
+					this._m_reportPortClient.Close();
+				}
+				catch
+				{
+					this._m_reportPortClient.Abort();
+				}
 				this._m_reportPortClient = null;
 			}
 		}

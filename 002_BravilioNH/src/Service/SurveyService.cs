@@ -46,7 +46,11 @@ namespace Bravilio.NH.Service {
             // After this runs the client field is null, so the wrapper holds no connection.
             if (inDisposing) {
                 // Clean up the managed objects here 
-                SurveyPortClient.Close();
+                try {
+                    SurveyPortClient.Close();
+                } catch {
+                    SurveyPortClient.Abort();
+                }
                 SurveyPortClient = null;
             }
         }

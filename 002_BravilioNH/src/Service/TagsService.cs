@@ -43,7 +43,11 @@ namespace Bravilio.NH.Service {
             // Only an explicit Dispose closes the client; the finalizer path does nothing.
             if (inDisposing) {
                 // Clean up the managed objects here 
-                tagsPortClient.Close();
+                try {
+                    tagsPortClient.Close();
+                } catch {
+                    tagsPortClient.Abort();
+                }
                 tagsPortClient = null;
             }
         }

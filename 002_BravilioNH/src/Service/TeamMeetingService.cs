@@ -48,7 +48,11 @@ namespace Bravilio.NH.Service {
             // Only an explicit Dispose closes the client; the finalizer path touches nothing.
             if (inDisposing) {
                 // Clean up the managed objects here 
-                teamMeetingPortClient.Close();
+                try {
+                    teamMeetingPortClient.Close();
+                } catch {
+                    teamMeetingPortClient.Abort();
+                }
                 teamMeetingPortClient = null;
             }
         }

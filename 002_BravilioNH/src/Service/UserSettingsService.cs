@@ -35,7 +35,11 @@ namespace Bravilio.NH.Service {
             // Only an explicit Dispose closes the client; the finalizer path does nothing.
             if (inDisposing) {
                 // Clean up the managed objects here 
-                userSettingsPortClient.Close();
+                try {
+                    userSettingsPortClient.Close();
+                } catch {
+                    userSettingsPortClient.Abort();
+                }
                 userSettingsPortClient = null;
             }
         }

@@ -42,7 +42,11 @@ namespace Bravilio.NH.Service.DesignTime {
             // Only an explicit Dispose closes the client; the finalizer path leaves it untouched.
             if (inDisposing) {
                 // Clean up the managed objects here 
-                _m_downloadPortClient.Close();
+                try {
+                    _m_downloadPortClient.Close();
+                } catch {
+                    _m_downloadPortClient.Abort();
+                }
                 _m_downloadPortClient = null;
             }
         }

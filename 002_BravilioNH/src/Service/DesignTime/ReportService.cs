@@ -27,7 +27,14 @@ namespace Bravilio.NH.Service.DesignTime
             // leaves the managed client untouched.
             if (inDisposing && _m_reportPortClient != null)
             {
-                _m_reportPortClient.Close();
+                try
+                {
+                    _m_reportPortClient.Close();
+                }
+                catch
+                {
+                    _m_reportPortClient.Abort();
+                }
                 _m_reportPortClient = null;
             }
         }

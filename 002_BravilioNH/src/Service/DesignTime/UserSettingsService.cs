@@ -29,7 +29,14 @@ namespace Bravilio.NH.Service.DesignTime
 		{
 			if (inDisposing)
 			{
-				userSettingsPortClient.Close();
+				try
+				{
+					userSettingsPortClient.Close();
+				}
+				catch
+				{
+					userSettingsPortClient.Abort();
+				}
 
 				userSettingsPortClient = null;
 			}

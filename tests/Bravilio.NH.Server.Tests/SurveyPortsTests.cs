@@ -31,6 +31,18 @@ namespace Bravilio.NH.Server.Tests
         }
 
         [Fact]
+        public void The_transfer_team_lists_a_member_that_has_no_personnel_record_without_a_server()
+        {
+            var client = new Team.NgsSrvyTeamPortClient();
+            client.SaveNgsSrvyTeam(new Team.SaveNgsSrvyTeamRequest { ngsSrvyTeam = new Team.NgsSrvyTeam { eventId = "E7", ngsSrvyTeamId = "7", staffId = "S7", surveyorName = "Cy New" } });
+            client.Close();
+
+            var member = Assert.Single(new Bravilio.NH.Service.DatatTransferTeamService().GetDataTransferTeam("E7"));
+            Assert.Equal("S7", member.StaffId);
+            Assert.Null(member.AseServerName);
+        }
+
+        [Fact]
         public void NgsSurvey_saved_is_read_back_and_the_startup_answer_comes_from_the_event()
         {
             var client = new Ngs.NgsSurveyPortClient();

@@ -1,4 +1,4 @@
--- Tables of Zallenix.Core (decision 4): row locks, lookup values, the database's version and
+-- Tables of Zallenix.Core: row locks, lookup values, the database's version and
 -- the staff names that Semaphore reports. SQLite through the database stand-in; one statement
 -- per ';'. LockTime is text: on Oracle Semaphore writes it through to_char (MM/DD/YYYY HH:MI AM).
 

@@ -1,5 +1,5 @@
--- Schema of the MDS 3.0 resident-assessment viewer (Zallenix.MDS30) for the file kind of database
--- (decision 4). The host runs it on a new database file. Residents and assessments are data; the
+-- Schema of the MDS 3.0 resident-assessment viewer (Zallenix.MDS30) for the file kind of database.
+-- The host runs it on a new database file. Residents and assessments are data; the
 -- grid column definitions, the value texts and the discharge-day setting ship here.
 
 CREATE TABLE alpinesetup (

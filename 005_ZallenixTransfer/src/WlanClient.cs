@@ -1,4 +1,4 @@
-// Stand-in for the wireless network check (a device, decision 9 of the shared notes): the code asks
+// Stand-in for the wireless network check (a device): the code asks
 // which connected wireless networks use an encryption weaker than WPA2. The encryption of a
 // wireless connection cannot be read through Mono, so no connection is reported as weak.
 using Zallenix.Db;

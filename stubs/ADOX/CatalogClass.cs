@@ -1,4 +1,4 @@
-// Stand-in for ADOX's CatalogClass (decision 9 of the shared notes): Create makes a new, empty
+// Stand-in for ADOX's CatalogClass: Create makes a new, empty
 // database file at the connection string's "Data Source" and opens it through the file kind's
 // provider (on this machine the SQLite stand-in); it refuses a file that already exists, as Jet
 // does.

@@ -1,4 +1,4 @@
-// Stand-in for the native desktop host program (decision 7 of the shared notes). It reads a small
+// Stand-in for the native desktop host program. It reads a small
 // settings file (AppID, application version, database kind and file), sets up AppData, and runs
 // one typed command that creates the real classes and sets them going.
 //   mono Host.exe [-settings FILE] COMMAND ARGUMENTS...

@@ -1,4 +1,4 @@
-// The host's part before a transfer job (decision 7 of the shared notes), shared by the transfer
+// The host's part before a transfer job, shared by the transfer
 // commands: AppData as the desktop program sets it, the application database of the kind the
 // settings name, and the transfer metadata file in the data path. Settings it reads besides those
 // of HostSettings:

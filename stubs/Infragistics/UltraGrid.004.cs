@@ -1,4 +1,4 @@
-// Stand-in for Infragistics.Win.UltraWinGrid, the part 004's viewer relies on (gaps/mds30.md):
+// Stand-in for Infragistics.Win.UltraWinGrid, what the MDS 3.0 viewer relies on:
 // AfterRowActivate follows a user's activation only (a mouse click or a key in the grid), never
 // a binding or a reset of the bound list.
 using System;

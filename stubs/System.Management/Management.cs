@@ -1,5 +1,5 @@
-// Stand-in for System.Management (WMI), which Mono does not implement (decision 12 of the shared
-// notes). Only the members Zallenix.Core calls. A query "SELECT ... FROM <class> [WHERE <prop> =
+// Stand-in for System.Management (WMI), which Mono does not implement.
+// Only the members Zallenix.Core calls. A query "SELECT ... FROM <class> [WHERE <prop> =
 // '<value>']" is answered from this machine: Win32_Service knows the BRAVILIO Information Service
 // and reports it started when something answers on its loopback port (910); the network adapter
 // classes come from System.Net.NetworkInformation.

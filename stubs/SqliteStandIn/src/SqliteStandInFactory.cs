@@ -1,4 +1,4 @@
-// Stand-in (decision 4): the provider factory of the SQLite stand-in for the database servers
+// Stand-in: the provider factory of the SQLite stand-in for the database servers
 // and files the code was written for. Registered in a program's .config under
 // <system.data><DbProviderFactories>; Zallenix.Db asks for it by the invariant name its
 // "Zallenix.Db.Provider.<kind>" settings give.

@@ -1,4 +1,4 @@
-// Stand-in (decision 4): a command on the SQLite stand-in. Before it runs, the SQL is turned
+// Stand-in: a command on the SQLite stand-in. Before it runs, the SQL is turned
 // into SQLite's (StandInSql); a stored procedure runs the query saved under its name in the
 // database's STANDIN_PROCEDURES table (NAME, SQL_TEXT), its parameters bound by name. An Oracle
 // sequence's next value (name.NextVal) is the number kept under that name in the database's

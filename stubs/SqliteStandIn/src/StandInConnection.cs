@@ -1,4 +1,4 @@
-// Stand-in (decision 4): a connection to the SQLite file that plays a database server or file.
+// Stand-in: a connection to the SQLite file that plays a database server or file.
 // The connection string is the one Zallenix.Db writes for the real engine; it decides which
 // engine is played (its "table not found" text) and, through appSettings, which SQLite file:
 //   Provider=...;Data Source=<file>          an Access file: that file, or the setting

@@ -1,4 +1,4 @@
-// Stand-in (decision 4): the engine functions the code's SQL calls and SQLite lacks, added to
+// Stand-in: the engine functions the code's SQL calls and SQLite lacks, added to
 // every SQLite connection of the program.
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Stand-in (decision 4): turns the SQL the code gives (Sybase, Access and Oracle forms) into
+// Stand-in: turns the SQL the code gives (Sybase, Access and Oracle forms) into
 // SQLite's, in the few places where SQLite lacks the form used.
 using System.Collections.Generic;
 using System.Text;

@@ -144,7 +144,7 @@ namespace Bravilio.NH.ViewModel
             // The parameter is the selector control itself. Its selected KeyValuePair key,
             // "Surveyor" or "All", matches the keys of SurveyorTypes.
             ChangeSurveyorCommand =
-              new ViewCommand(o => _reloadProbeAnswers((String)((KeyValuePair<String, String>)((Selector)o).SelectedItem).Key));
+              new ViewCommand(o => _reloadProbeAnswers(((KeyValuePair<String, String>)((Selector)o).SelectedItem).Key));
             _m_saveAnswerItemCommand =
               new ViewCommand(
                 o =>

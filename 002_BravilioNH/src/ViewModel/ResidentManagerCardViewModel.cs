@@ -558,7 +558,7 @@ namespace Bravilio.NH.ViewModel {
                 if (_selectedList != null) {
                     foreach (KeyValuePair<string, object> kvp in _selectedList) {
                         InvestigateModel res = null;
-                        res = ServiceLocator.Current.GetInstance<IInvestigateService>().AddInvestigation(App.EventId, kvp.Value.ToString(), (string)_selectedResident.NgsResidentId, _selectedStaff, true);
+                        res = ServiceLocator.Current.GetInstance<IInvestigateService>().AddInvestigation(App.EventId, kvp.Value.ToString(), _selectedResident.NgsResidentId, _selectedStaff, true);
                         if (kvp.Value.ToString() == "FTAGDIR") {
                             res = ServiceLocator.Current.GetInstance<IInvestigateService>().GetInvestigationDetail(res);
                             _selectDirectTags(res);

@@ -541,16 +541,16 @@ namespace Bravilio.NH.ViewModel
                     // "ANN" with last name "LEE".
                     if (_searchText.Trim().IndexOf(" ") > 0)
                     {
-                        searchFirstName = (string)_searchText.Trim().Substring(0, _searchText.Trim().IndexOf(" ")); 
-                        searchlastName = (string)_searchText.Trim().Substring(_searchText.Trim().IndexOf(" ") + 1); 
+                        searchFirstName = _searchText.Trim().Substring(0, _searchText.Trim().IndexOf(" ")); 
+                        searchlastName = _searchText.Trim().Substring(_searchText.Trim().IndexOf(" ") + 1); 
                     }
                     // Comparisons are case-insensitive exact matches on room, last name or first
                     // name, not prefix matches. The ?. keeps residents with null fields from
                     // throwing.
                     rList = ServiceLocator.Current.GetInstance<IResidentService>().GetResidentsForEvent(App.EventId,false).FindAll(resident => 
-                        (resident.RoomNumber?.ToUpper().Trim() == (string)_searchText.ToUpper().Trim()) ||
-                        (resident.LastName?.ToUpper().Trim() == (string)_searchText.ToUpper().Trim()) ||
-                        (resident.FirstName?.ToUpper().Trim() == (string)_searchText.ToUpper().Trim()) ||
+                        (resident.RoomNumber?.ToUpper().Trim() == _searchText.ToUpper().Trim()) ||
+                        (resident.LastName?.ToUpper().Trim() == _searchText.ToUpper().Trim()) ||
+                        (resident.FirstName?.ToUpper().Trim() == _searchText.ToUpper().Trim()) ||
                         (resident.LastName?.ToUpper().Trim() == searchlastName.ToUpper().Trim() && resident.FirstName?.ToUpper().Trim() == searchFirstName.ToUpper().Trim())
                         );
 

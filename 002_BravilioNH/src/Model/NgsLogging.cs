@@ -64,8 +64,7 @@ namespace Bravilio.NH.Model {
         return true;
       }
       LogFields lf = new LogFields { lvl = (int) inLogLevel, subMod = inSubMod, message = inMsg };
-      bool retVal = ServiceLocator.Current.GetInstance<INgsLogService>().log( inLogLevel, lf );
-      return retVal;
+      return ServiceLocator.Current.GetInstance<INgsLogService>().log( inLogLevel, lf );
     }
 
     public static LogFields[] getNgsLoggedItems( string inSubMod ) {

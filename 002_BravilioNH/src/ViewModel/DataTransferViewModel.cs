@@ -610,8 +610,7 @@ namespace Bravilio.NH.ViewModel {
         /// </summary>
         public bool IsValidIPAddress(string addr) {
             IPAddress ip;
-            bool result = IPAddress.TryParse(addr, out ip);
-            return result;
+            return IPAddress.TryParse(addr, out ip);
         }
 
         /// <summary>

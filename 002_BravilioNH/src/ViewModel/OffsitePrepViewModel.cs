@@ -246,8 +246,7 @@ namespace Bravilio.NH.ViewModel
                 {
                     return x?.ResidentName == null ? (y?.ResidentName == null ? 0 : 1) : y?.ResidentName == null ? -1 : x.ResidentName.CompareTo(y.ResidentName);
                 });
-                ObservableCollection<ComplaintResidentModel> residents = new ObservableCollection<ComplaintResidentModel>(tmpList);
-                return residents;
+                return new ObservableCollection<ComplaintResidentModel>(tmpList);
             }
         }
 

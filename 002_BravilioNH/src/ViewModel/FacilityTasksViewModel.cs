@@ -153,7 +153,6 @@ namespace Bravilio.NH.ViewModel
 
             // The service returns the saved surveyor list, which replaces the task's own list.
             inTask.AssignedSurveyors = ServiceLocator.Current.GetInstance<IFacilityTaskService>().SaveFacilityTaskAssignedSurveyors(App.EventId, inTask.FacilityTaskID, selectedStaff);
-			Converters.TaskStaffToMultiSelect converter = new Converters.TaskStaffToMultiSelect();
             RaisePropertyChanged("FacilityTasks");
         }
         

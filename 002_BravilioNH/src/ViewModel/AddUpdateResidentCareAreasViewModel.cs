@@ -256,17 +256,17 @@ namespace Bravilio.NH.ViewModel
 
 						if (App.IsROComparativeSurvey)
 						{
-							bool combinationalry = false;
+							bool answeredBefore = false;
 							// A response counts as new when the snapshot taken on load had no care
 							// area with the same id and answer.
 							if (this._casBefore.Any(x => x.CareAreaId == rtcam.CareAreaId && x.InterviewResps.Any(y => y.AnswerId == rtcarm.AnswerId)))
 							{
-								combinationalry = true;
+								answeredBefore = true;
 							}
 
 							// Only new "02" answers trigger the SA survey question. The user is
 							// asked once per such response, in the middle of saving.
-							if (combinationalry == false && rtcarm.AnswerId == "02")
+							if (answeredBefore == false && rtcarm.AnswerId == "02")
 							{
 								string presentDuringSASurveyResponse = "";
 								if (MessageBox.Show("Was the concern for " + rtcam.Description + " present during the SA survey?", "Present during SA Survey?", MessageBoxButton.YesNo, MessageBoxImage.Question) == MessageBoxResult.Yes)

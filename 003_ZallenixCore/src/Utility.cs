@@ -8,7 +8,7 @@ namespace Zallenix.Core
   {
     public static string GenerateUUID()
     {
-      //NOTE: Guids aren't valid if they don't have the hyphens. ZALLENIX-755
+      //NOTE: Guids aren't valid if they don't have the hyphens.
       return System.Guid.NewGuid().ToString("D").ToUpper();
     }
 

@@ -171,9 +171,7 @@ namespace Zallenix.Core
         throw new Exception("There is no valid character representation of that EventID sequence");
       }
 
-      char c = s[inInt - 1];
-
-      return c;
+      return s[inInt - 1];
     }
 
     public static bool IsFileExtensionExecutable(string inFileExtension)

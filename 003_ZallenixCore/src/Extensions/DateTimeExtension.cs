@@ -41,9 +41,7 @@ namespace Zallenix.Core.Extensions
       int millisecond = inDateTime.Millisecond;
 
       // Only whole milliseconds are removed; ticks below one millisecond are left as they are.
-      DateTime dateTimeWithoutMillisecond = inDateTime.AddMilliseconds(-millisecond);
-
-      return dateTimeWithoutMillisecond;
+      return inDateTime.AddMilliseconds(-millisecond);
     }
 
   }

@@ -189,8 +189,7 @@ namespace Zallenix.Core.RemoteDatabaseLocator
 					
 					return cMessage;
 				} else {
-					SvcMessage sMessage = new SvcMessage();
-					return sMessage;
+					return new SvcMessage();
 				}
 			} catch (Exception ex) {
 				LogError("Parse: " + ex.Message + "\n" +  xmlMessage);

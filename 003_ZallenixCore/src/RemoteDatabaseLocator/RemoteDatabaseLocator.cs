@@ -44,8 +44,6 @@ namespace Zallenix.Core.RemoteDatabaseLocator
 			
 			_appLog.Source = "BRAVILIO:Locate Remote Databases";
 			
-			IPEndPoint _ep = new IPEndPoint(IPAddress.Loopback,_TcpPort);
-
 			_MessageClient = new Socket(AddressFamily.InterNetwork,SocketType.Stream,ProtocolType.Tcp);
 			try {
 				_MessageClient.Connect(IPAddress.Loopback,_TcpPort);

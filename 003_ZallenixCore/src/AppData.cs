@@ -393,11 +393,11 @@ namespace Zallenix.Core
                 {
                     // The resource name becomes the image key, so images can be looked up in the
                     // list by name.
-                    _imageList.Images.Add(entry.Key.ToString(), (Image)((Icon)entry.Value).ToBitmap());
+                    _imageList.Images.Add(entry.Key.ToString(), ((Icon)entry.Value).ToBitmap());
                 }
                 else if( entry.Value.GetType().ToString() == "System.Drawing.Bitmap" )
                 {
-                    _imageList.Images.Add( entry.Key.ToString(), (Image)(Bitmap)entry.Value );
+                    _imageList.Images.Add( entry.Key.ToString(), (Bitmap)entry.Value );
                 }
             }
 

@@ -394,7 +394,7 @@ namespace Zallenix.MDS30
                                     // always gets text.
                                     toolTip1.Show(c.ExtendedProperties["TOOLTIP"].ToString() + " = "
                                                             + _m_AssessGridMgr.GetColumnValueDesc(curCell.Column.Tag.ToString(),
-                                                                                                  (curCell.Value == System.DBNull.Value ? "" : ((DateTime)curCell.Value).ToShortDateString().ToString())
+                                                                                                  (curCell.Value == System.DBNull.Value ? "" : ((DateTime)curCell.Value).ToShortDateString())
                                                                                                  )
                                                                                     , GridAssessment
                                                                                     );

@@ -293,11 +293,11 @@ namespace Zallenix.MDS30
                     strNodeName = assessRow["ASSESSMENT_TYPE"].ToString();
                     if (AppData.Instance.Database.DatabaseType.Equals(DatabaseTypes.Oracle))
                     {
-                        displayName = strNodeName + " - " + ((DateTime)assessRow["TRGT_DT"]).ToShortDateString().ToString() + " - (" + (_m_FacIntId == assessRow["FAC_PRVDR_INTRNL_ID"].ToString() ? "" : assessRow["FAC_NAME"].ToString() + " ") + "CCN: " + assessRow["A0100B_CMS_CRTFCTN_NUM"] + ")";
+                        displayName = strNodeName + " - " + ((DateTime)assessRow["TRGT_DT"]).ToShortDateString() + " - (" + (_m_FacIntId == assessRow["FAC_PRVDR_INTRNL_ID"].ToString() ? "" : assessRow["FAC_NAME"].ToString() + " ") + "CCN: " + assessRow["A0100B_CMS_CRTFCTN_NUM"] + ")";
                     }
                     else
                     {
-                        displayName = strNodeName + " - " + ((DateTime)assessRow["TRGT_DT"]).ToShortDateString().ToString() + " - (CCN: " + assessRow["A0100B_CMS_CRTFCTN_NUM"] + ")";
+                        displayName = strNodeName + " - " + ((DateTime)assessRow["TRGT_DT"]).ToShortDateString() + " - (CCN: " + assessRow["A0100B_CMS_CRTFCTN_NUM"] + ")";
                     }
 
                     strKey = selNode.Key + "/AssessmentID:" + assessRow["MDS_ASMT_ID"];

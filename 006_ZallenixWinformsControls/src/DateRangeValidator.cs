@@ -142,7 +142,7 @@ namespace Zallenix.WinformsControls
                     {
                         // The picker value is turned into its default string form and parsed back,
                         // which keeps the date and the time to the second.
-                        lInDate = System.DateTime.Parse(((object)(ControlToValidate as DateTimePicker).Value).ToString());
+                        lInDate = System.DateTime.Parse((ControlToValidate as DateTimePicker).Value.ToString());
                     }
                 }
                 catch

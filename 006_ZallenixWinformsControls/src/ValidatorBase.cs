@@ -213,8 +213,8 @@ namespace Zallenix.WinformsControls
                 // no validation runs for it.
                 if (_controlToValidate is TextBox)
                 {
-                    ((Control)(_controlToValidate as TextBox)).Validating -= new CancelEventHandler(ValidatorBase_Validating);
-                    ((Control)(_controlToValidate as TextBox)).Validating += new CancelEventHandler(ValidatorBase_Validating);
+                    (_controlToValidate as TextBox).Validating -= new CancelEventHandler(ValidatorBase_Validating);
+                    (_controlToValidate as TextBox).Validating += new CancelEventHandler(ValidatorBase_Validating);
                 }
                 else if (_controlToValidate is System.Windows.Forms.TextBox)
                 {
@@ -223,8 +223,8 @@ namespace Zallenix.WinformsControls
                 }
                 else if (_controlToValidate is ComboBox)
                 {
-                    ((Control)(_controlToValidate as ComboBox)).Validating -= new CancelEventHandler(ValidatorBase_Validating);
-                    ((Control)(_controlToValidate as ComboBox)).Validating += new CancelEventHandler(ValidatorBase_Validating);
+                    (_controlToValidate as ComboBox).Validating -= new CancelEventHandler(ValidatorBase_Validating);
+                    (_controlToValidate as ComboBox).Validating += new CancelEventHandler(ValidatorBase_Validating);
                 }
                 else if (_controlToValidate is System.Windows.Forms.ComboBox)
                 {

@@ -824,11 +824,11 @@ namespace Zallenix.WinformsControls {
         /// empty selection returns an empty string.
         /// </summary>
         public string GetDestinationKey() {
-            string Text = "";
+            string key = "";
             foreach (UltraTreeNode node in DestinationTree.SelectedNodes) {
-                Text = node.RootNode.Key;
+                key = node.RootNode.Key;
             }
-            return Text;
+            return key;
         }
 
         /// <summary>
@@ -919,8 +919,8 @@ namespace Zallenix.WinformsControls {
             if (tplElement != null) {
                 foreach (UIElement element in tplElement.ChildElements) {
                     if (element is Infragistics.Win.UltraWinScrollBar.ScrollBarUIElement) {
-                        Infragistics.Win.UltraWinScrollBar.ScrollBarUIElement scripRollBar = element as Infragistics.Win.UltraWinScrollBar.ScrollBarUIElement;
-                        if (System.Windows.Forms.Orientation.Vertical == scripRollBar.Orientation) {
+                        Infragistics.Win.UltraWinScrollBar.ScrollBarUIElement scrollBar = element as Infragistics.Win.UltraWinScrollBar.ScrollBarUIElement;
+                        if (System.Windows.Forms.Orientation.Vertical == scrollBar.Orientation) {
                             bIsVisible = true;
                             break;
                         }

@@ -199,42 +199,42 @@ namespace Zallenix.WordProcessing
 
         protected UltraToolbar MainMenu
         {
-            get { return ((UltraToolbarsManager) toolbarsManager).Toolbars["MainMenu"]; }
+            get { return toolbarsManager.Toolbars["MainMenu"]; }
         }
 
         protected UltraToolbar FileToolbar
         {
-            get { return ((UltraToolbarsManager) toolbarsManager).Toolbars["File"]; }
+            get { return toolbarsManager.Toolbars["File"]; }
         }
 
         protected UltraToolbar EditToolbar
         {
-            get { return ((UltraToolbarsManager) toolbarsManager).Toolbars["Edit"]; }
+            get { return toolbarsManager.Toolbars["Edit"]; }
         }
 
         protected UltraToolbar FontsToolbar
         {
-            get { return ((UltraToolbarsManager) toolbarsManager).Toolbars["Fonts"]; }
+            get { return toolbarsManager.Toolbars["Fonts"]; }
         }
 
         protected UltraToolbar AlignmentToolbar
         {
-            get { return ((UltraToolbarsManager) toolbarsManager).Toolbars["Alignment"]; }
+            get { return toolbarsManager.Toolbars["Alignment"]; }
         }
 
         protected UltraToolbar BulletsToolbar
         {
-            get { return ((UltraToolbarsManager) toolbarsManager).Toolbars["Bullets"]; }
+            get { return toolbarsManager.Toolbars["Bullets"]; }
         }
 
         protected UltraToolbar MiscToolbar
         {
-            get { return ((UltraToolbarsManager) toolbarsManager).Toolbars["Misc"]; }
+            get { return toolbarsManager.Toolbars["Misc"]; }
         }
 
         protected UltraToolbar ViewToolbar
         {
-            get { return ((UltraToolbarsManager) toolbarsManager).Toolbars["View"]; }
+            get { return toolbarsManager.Toolbars["View"]; }
         }
 
         #endregion
@@ -363,7 +363,7 @@ namespace Zallenix.WordProcessing
                         break;
                 }
 
-                ((UltraToolbarsManager) ToolbarsManager).Tools["Popup Display"].SharedProps.Enabled = value != EditModes.Edit;
+                ToolbarsManager.Tools["Popup Display"].SharedProps.Enabled = value != EditModes.Edit;
             }
         }
 
@@ -655,7 +655,7 @@ namespace Zallenix.WordProcessing
             ToolBase tool;
 
             // Force the main menu to row 0, column 0.
-            var allToolbars = ((UltraToolbarsManager) toolbarsManager).Toolbars;
+            var allToolbars = toolbarsManager.Toolbars;
 
             allToolbars["MainMenu"].DockedRow = 0;
             allToolbars["MainMenu"].DockedColumn = 0;
@@ -670,7 +670,7 @@ namespace Zallenix.WordProcessing
             foreach (string s in toolbars)
             {
                 // Get pointer to toolbar.
-                toolbar = ((UltraToolbarsManager) toolbarsManager).Toolbars[s];
+                toolbar = toolbarsManager.Toolbars[s];
 
                 // Peform formatting for visible toolbars.
                 if (toolbar.Visible && DockedPosition.Floating != toolbar.DockedPosition)
@@ -1000,15 +1000,15 @@ namespace Zallenix.WordProcessing
             // Show all the tool bars.
             foreach (var t in c.ToolbarsManager.Toolbars)
             {
-                ((UltraToolbarsManager) c.ToolbarsManager).Toolbars[t.Key].Visible = true;
+                c.ToolbarsManager.Toolbars[t.Key].Visible = true;
             }
 
             c.AcceptsTab = true;
 
             // Set correct toolbar button state.
-            ((UltraToolbarsManager) c.ToolbarsManager).Tools["Full Screen Display"].SharedProps.Enabled = false;
-            ((UltraToolbarsManager) c.ToolbarsManager).Tools["Popup Display"].SharedProps.Enabled = false;
-            ((UltraToolbarsManager) c.ToolbarsManager).Tools["Normal Display"].SharedProps.Enabled = true;
+            c.ToolbarsManager.Tools["Full Screen Display"].SharedProps.Enabled = false;
+            c.ToolbarsManager.Tools["Popup Display"].SharedProps.Enabled = false;
+            c.ToolbarsManager.Tools["Normal Display"].SharedProps.Enabled = true;
 
             displayForm.ShowInTaskbar = false;
             displayForm.WindowState = FormWindowState.Maximized;
@@ -1043,9 +1043,9 @@ namespace Zallenix.WordProcessing
             c.EditMode = EditModes.ReadAndSelect;
 
             // Set correct toolbar button state.
-            ((UltraToolbarsManager) c.ToolbarsManager).Tools["Full Screen Display"].SharedProps.Enabled = false;
-            ((UltraToolbarsManager) c.ToolbarsManager).Tools["Popup Display"].SharedProps.Enabled = false;
-            ((UltraToolbarsManager) c.ToolbarsManager).Tools["Normal Display"].SharedProps.Enabled = true;
+            c.ToolbarsManager.Tools["Full Screen Display"].SharedProps.Enabled = false;
+            c.ToolbarsManager.Tools["Popup Display"].SharedProps.Enabled = false;
+            c.ToolbarsManager.Tools["Normal Display"].SharedProps.Enabled = true;
 
             m_popupForm.ShowInTaskbar = false;
             m_popupForm.WindowState = FormWindowState.Normal;
@@ -1205,13 +1205,13 @@ namespace Zallenix.WordProcessing
         {
             if (m_showDateTimeMenuOption && Enabled && EditModes.Edit == m_eEditMode)
             {
-                ((UltraToolbarsManager) toolbarsManager).Tools["Date/Time"].SharedProps.Enabled = true;
-                ((UltraToolbarsManager) toolbarsManager).Tools["Date/Time"].SharedProps.Visible = true;
+                toolbarsManager.Tools["Date/Time"].SharedProps.Enabled = true;
+                toolbarsManager.Tools["Date/Time"].SharedProps.Visible = true;
             }
             else
             {
-                ((UltraToolbarsManager) toolbarsManager).Tools["Date/Time"].SharedProps.Enabled = false;
-                ((UltraToolbarsManager) toolbarsManager).Tools["Date/Time"].SharedProps.Visible = false;
+                toolbarsManager.Tools["Date/Time"].SharedProps.Enabled = false;
+                toolbarsManager.Tools["Date/Time"].SharedProps.Visible = false;
             }
         }
 

@@ -652,7 +652,6 @@ namespace Zallenix.WordProcessing
             var width = 0;
 
             UltraToolbar toolbar = null;
-            ToolBase tool;
 
             // Force the main menu to row 0, column 0.
             var allToolbars = toolbarsManager.Toolbars;
@@ -690,9 +689,8 @@ namespace Zallenix.WordProcessing
                 }
 
                 // Set or re-set disabled status for tools based on current control properites... AllowFormatting property.
-                foreach (var jTool1 in toolbar.Tools)
+                foreach (ToolBase tool in toolbar.Tools)
                 {
-                    tool = jTool1;
                     // If allow formatting dis-allowed or not edit mode then disable selected controls.
                     // View toolbar is always enabled.
                     if ((((m_eEditMode != EditModes.Edit)) && ((tool.SharedProps.Category != "View"))) || ((!(AllowFormatting)) && ((tool.SharedProps.Category == "Formatting"))))

@@ -306,8 +306,7 @@ namespace Zallenix.Transfer
                     // Each call advances the stored maximum, so keys stay unique within one Save
                     // only while every row draws from the same instance.
                     _maxValue++;
-                    string newKey = TransferHelper.IntToAlpha2Char(_maxValue);
-                    return newKey;
+                    return TransferHelper.IntToAlpha2Char(_maxValue);
                 }
                 // Reached only for a type other than ALPHANUMERIC, which is the sole value the
                 // enum defines.

@@ -340,8 +340,7 @@ namespace Zallenix.Transfer
             // Sorting makes the result independent of the input order, so merging the same two
             // categories in either direction gives the same string.
             Array.Sort<char>(buffFlag);
-            string outFlag = new string(buffFlag);
-            return outFlag;
+            return new string(buffFlag);
         }
 
         private static string SqlText(string value)

@@ -345,8 +345,7 @@ namespace Zallenix.Transfer
             }
             // Two base-36 digits from CONTID_CHAR_VALUES, high digit first, so 1295 is 35*36+35
             // and gives "ZZ", and 37 gives "11".
-            string result = String.Format("{0}{1}", CONTID_CHAR_VALUES[inNumber/36], CONTID_CHAR_VALUES[inNumber % 36]);
-            return result;
+            return String.Format("{0}{1}", CONTID_CHAR_VALUES[inNumber/36], CONTID_CHAR_VALUES[inNumber % 36]);
         }
 
         public static int Alpha2CharToInt(string inString)
@@ -358,8 +357,7 @@ namespace Zallenix.Transfer
                 return -1;
             }
             // Reverses IntToAlpha2Char, so "ZZ" gives 35*36+35 = 1295.
-            int result = CONTID_CHAR_VALUES.IndexOf(inString[0]) * 36 + CONTID_CHAR_VALUES.IndexOf(inString[1]);
-            return result;
+            return CONTID_CHAR_VALUES.IndexOf(inString[0]) * 36 + CONTID_CHAR_VALUES.IndexOf(inString[1]);
         }
 
         public static string MergeDelimitedList(string source, string destination, char seperator)

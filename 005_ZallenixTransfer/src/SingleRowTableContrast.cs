@@ -431,13 +431,13 @@ namespace Zallenix.Transfer
 
                     foreach (DataRow destinationRow in _destinationDataTable.Rows)
                     {
-                        bool mustDelete = false;
-                        // mustDelete is set when the row is paired with some TransferRowInfo or is
+                        bool skipDelete = false;
+                        // skipDelete is set when the row is paired with some TransferRowInfo or is
                         // already deleted; only rows where it stays false are deleted, so paired
                         // rows are kept.
-                        if (destinationRowsInUse.ContainsKey(destinationRow) || destinationRow.RowState == DataRowState.Deleted) mustDelete = true;
+                        if (destinationRowsInUse.ContainsKey(destinationRow) || destinationRow.RowState == DataRowState.Deleted) skipDelete = true;
 
-                        if (!mustDelete)
+                        if (!skipDelete)
                         {
                             // Delete on a row loaded from the database only marks it Deleted and
                             // leaves it in Rows, so the loop goes on over the same collection.

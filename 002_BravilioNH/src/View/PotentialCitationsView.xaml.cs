@@ -49,8 +49,8 @@ namespace Bravilio.NH.View
                 potCiteTag = (((PotentialCitationResidentModel)e.NewValue).ParentNode.ParentNode);
             }
 
-            // If the new value is none of the three node types, potCiteTag is null and the loop
-            // below dereferences SelectedTag.
+            // If the new value is none of the three node types, potCiteTag is null and SelectedTag
+            // reads back as the view model's empty tag, whose care areas the loop below finds empty.
             viewModel.SelectedTag = potCiteTag;
 
             // The pane is cleared first so that notes from the previously selected tag are not

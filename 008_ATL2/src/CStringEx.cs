@@ -1,6 +1,6 @@
 /*
- * CStringEx copies through atp, but releases through Module1.ReleaseString, which casts to
- * StringBase and calls axj.
+ * CStringEx copies through AssignString, but releases through Module1.ReleaseString, which casts
+ * to StringBase and calls DestroyString.
  */
 using System.Runtime.InteropServices;
 
@@ -15,7 +15,7 @@ internal struct CStringEx
 {
 	public static unsafe void Assign(CStringEx* arg0, CStringEx* arg1)
 	{
-		Module1.atp(arg0, arg1);
+		Module1.AssignString(arg0, arg1);
 	}
 
 	public static unsafe void Release(CStringEx* arg0)

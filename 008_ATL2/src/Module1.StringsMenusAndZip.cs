@@ -1,9 +1,9 @@
 /*
  * Edits, searches and case-folds null-terminated ANSI strings in CStringEx buffers, walks MFC
  * menus recursively, and gives fixed answers to zip callbacks. The string helpers reinterpret
- * CStringEx as StringBase or StringBuffer and forward to axi, axd, axf and axh. RemoveRange,
- * ReplaceRange and ReplaceSubstringCount build on each other. FindPopupMenu uses the static abh to
- * pass a hit up one recursion level.
+ * CStringEx as StringBase or StringBuffer and forward to ConstructString, GetBuffer, GetLength
+ * and ReleaseBuffer. RemoveRange, ReplaceRange and ReplaceSubstringCount build on each other.
+ * FindPopupMenu uses the static abh to pass a hit up one recursion level.
  */
 using System.Runtime.InteropServices;
 
@@ -14,25 +14,25 @@ internal partial class Module1
 {
 	internal unsafe static CStringEx* AssignString(CStringEx* c, byte* psz)
 	{
-		Module1.axi((StringBase*)c, psz);
+		Module1.ConstructString((StringBase*)c, psz);
 		return c;
 	}
 
 	internal unsafe static CStringEx* AssignString(CStringEx* c, char* lpsz)
 	{
-		Module1.axi((StringBase*)c, lpsz);
+		Module1.ConstructString((StringBase*)c, lpsz);
 		return c;
 	}
 
 	internal unsafe static CStringEx* AssignString(CStringEx* c, sbyte* lpsz)
 	{
-		Module1.axi((StringBase*)c, lpsz);
+		Module1.ConstructString((StringBase*)c, lpsz);
 		return c;
 	}
 
 	internal unsafe static void ReleaseString(CStringEx* c)
 	{
-		Module1.axj((StringBase*)c);
+		Module1.DestroyString((StringBase*)c);
 		return;
 	}
 
@@ -44,7 +44,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static CStringEx* RemoveRange(CStringEx* c, int pos, int len)
 	{
-		int num = Module1.axf((StringBuffer*)c);
+		int num = Module1.GetLength((StringBuffer*)c);
 		if (pos >= num)
 		{
 			return c;
@@ -54,39 +54,39 @@ internal partial class Module1
 		{
 			len = num2;
 		}
-		sbyte* ptr = Module1.axd((StringBuffer*)c, num);
+		sbyte* ptr = Module1.GetBuffer((StringBuffer*)c, num);
 		memmove((void*)(ptr + pos), (void*)(ptr + pos + len), (uint)(num2 - len) + 1u);
-		Module1.axh((StringBuffer*)c, num - len);
+		Module1.ReleaseBuffer((StringBuffer*)c, num - len);
 		return c;
 	}
 
 	internal unsafe static CStringEx* ReplaceRange(CStringEx* c, int pos, int len, sbyte* s)
 	{
-		// Removal runs first, so atr acts on the shortened string at the same pos; len is clamped
+		// Removal runs first, so Insert acts on the shortened string at the same pos; len is clamped
 		// as in RemoveRange.
 		Module1.RemoveRange(c, pos, len);
-		Module1.atr(c, pos, s);
+		Module1.Insert(c, pos, s);
 		return c;
 	}
 
 	internal unsafe static int ReplaceChars(CStringEx* c, sbyte chOld, sbyte chNew)
 	{
-		return Module1.bhb((StringBase*)c, chOld, chNew);
+		return Module1.Replace((StringBase*)c, chOld, chNew);
 	}
 
 	internal unsafe static int ReplaceSubstrings(CStringEx* c, sbyte* lpszOld, sbyte* lpszNew)
 	{
-		return Module1.bhb((StringBase*)c, lpszOld, lpszNew);
+		return Module1.Replace((StringBase*)c, lpszOld, lpszNew);
 	}
 
 	internal unsafe static int FindChar(CStringEx* c, sbyte ch, int startpos)
 	{
-		return Module1.axm((StringBase*)c, ch, startpos);
+		return Module1.Find((StringBase*)c, ch, startpos);
 	}
 
 	internal unsafe static int FindSubstring(CStringEx* c, sbyte* lpszSub, int startpos)
 	{
-		return Module1.axm((StringBase*)c, lpszSub, startpos);
+		return Module1.Find((StringBase*)c, lpszSub, startpos);
 	}
 
 	/// <summary>
@@ -128,7 +128,7 @@ internal partial class Module1
 		int num3;
 		int length = Module1.lstrlenA(lpszSub);
 		num3 = Module1.lstrlenA(lpszReplaceWith);
-		sbyte* ptr = Module1.axd((StringBuffer*)c, Module1.axf((StringBuffer*)c));
+		sbyte* ptr = Module1.GetBuffer((StringBuffer*)c, Module1.GetLength((StringBuffer*)c));
 		value = Module1.strstr(ptr, lpszSub);
 		if (value != null)
 		{
@@ -141,7 +141,7 @@ internal partial class Module1
 				{
 					break;
 				}
-				ptr = Module1.axd((StringBuffer*)c, Module1.axf((StringBuffer*)c));
+				ptr = Module1.GetBuffer((StringBuffer*)c, Module1.GetLength((StringBuffer*)c));
 				value = Module1.strstr((sbyte*)((long)ptr + (long)num3 + (long)num4), lpszSub);
 			}
 			while (value != null);
@@ -156,7 +156,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void CapitalizeWords(CStringEx* c)
 	{
-		sbyte* ptr = Module1.axd((StringBuffer*)c, Module1.axf((StringBuffer*)c) + 1);
+		sbyte* ptr = Module1.GetBuffer((StringBuffer*)c, Module1.GetLength((StringBuffer*)c) + 1);
 		sbyte* ptr2 = ptr;
 		if (*ptr != 0)
 		{
@@ -233,9 +233,9 @@ internal partial class Module1
 			}
 			while (j < num4);
 		}
-		// The buffer was edited through a raw pointer, so axh is called with -1 once all passes
-		// are done.
-		Module1.axh((StringBuffer*)c, -1);
+		// The buffer was edited through a raw pointer, so ReleaseBuffer is called with -1 once all
+		// passes are done.
+		Module1.ReleaseBuffer((StringBuffer*)c, -1);
 		return;
 	}
 
@@ -322,11 +322,11 @@ internal partial class Module1
 		int num2;
 		bool flag = true;
 		bool flag2 = false;
-		int num = Module1.axf((StringBuffer*)c);
+		int num = Module1.GetLength((StringBuffer*)c);
 		int i = 0;
 		while (i < num)
 		{
-			sbyte b = Module1.bda((StringBuffer*)c, i);
+			sbyte b = Module1.GetAt((StringBuffer*)c, i);
 			if ((b != 46 || flag2) && (b < 48 || b > 57))
 			{
 				flag = false;

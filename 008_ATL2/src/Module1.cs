@@ -47,7 +47,7 @@ internal partial class Module1
 
 	internal static unsafe void aif(CAlpineWinApp.MenuSecurityKey* c)
 	{
-		axj((ATL.ak*)c);
+		DestroyString((ATL.ak*)c);
 	}
 
 	internal static unsafe void aig(CAlpineWinApp.MenuSecurityLevel* c)
@@ -137,7 +137,7 @@ internal partial class Module1
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 	internal static unsafe bool ais(ATL.ak* str1, sbyte* psz2)
 	{
-		return (byte)(axx(str1, psz2) == 0 ? 1 : 0) != 0;
+		return (byte)(CompareString(str1, psz2) == 0 ? 1 : 0) != 0;
 	}
 
 	/// <summary>
@@ -216,7 +216,7 @@ internal partial class Module1
 
 	internal static unsafe void ajt(au.CAssoc* c)
 	{
-		axj((ATL.ak*)c);
+		DestroyString((ATL.ak*)c);
 	}
 
 	/// <summary>
@@ -230,7 +230,7 @@ internal partial class Module1
 			AfxThrowInvalidArgException();
 		}
 		sbyte* rhs = (sbyte*)(*(int*)pElement2);
-		return (byte)((axx(pElement1, rhs) == 0) ? 1 : 0);
+		return (byte)((CompareString(pElement1, rhs) == 0) ? 1 : 0);
 	}
 
 	/// <summary>
@@ -461,7 +461,7 @@ internal partial class Module1
 			if (inCertFile != null)
 			{
 				inCert = new string(inCertFile);
-				axk((ATL.ak*)((nint)c + 40), inCertFile);
+				SetString((ATL.ak*)((nint)c + 40), inCertFile);
 			}
 			else
 			{
@@ -481,9 +481,9 @@ internal partial class Module1
 
 			*(int*)((nint)c + 12) = 2;
 
-			axk((ATL.ak*)((nint)c + 28), inUser);
-			axk((ATL.ak*)((nint)c + 32), inPassword);
-			axk((ATL.ak*)((nint)c + 36), inServerName);
+			SetString((ATL.ak*)((nint)c + 28), inUser);
+			SetString((ATL.ak*)((nint)c + 32), inPassword);
+			SetString((ATL.ak*)((nint)c + 36), inServerName);
 
 			return true;
 		}
@@ -1137,34 +1137,34 @@ internal partial class Module1
 		return ato(c, ioError, null);
 	}
 
-	internal static unsafe CStringEx* atp(CStringEx* c)
+	internal static unsafe CStringEx* AssignString(CStringEx* c)
 	{
-		axi((ATL.ak*)c);
+		ConstructString((ATL.ak*)c);
 		return c;
 	}
 
-	internal static unsafe CStringEx* atp(CStringEx* c, ATL.ak* stringSrc)
+	internal static unsafe CStringEx* AssignString(CStringEx* c, ATL.ak* stringSrc)
 	{
-		axi((ATL.ak*)c, stringSrc);
+		ConstructString((ATL.ak*)c, stringSrc);
 		return c;
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
-	internal static unsafe CStringEx* atp(CStringEx* c, CStringEx* stringSrc)
+	internal static unsafe CStringEx* AssignString(CStringEx* c, CStringEx* stringSrc)
 	{
-		axi((ATL.ak*)c, (ATL.ak*)stringSrc);
+		ConstructString((ATL.ak*)c, (ATL.ak*)stringSrc);
 		return c;
 	}
 
-	internal static unsafe CStringEx* atp(CStringEx* c, sbyte ch, int nRepeat)
+	internal static unsafe CStringEx* AssignString(CStringEx* c, sbyte ch, int nRepeat)
 	{
-		axi((ATL.ak*)c, ch, nRepeat);
+		ConstructString((ATL.ak*)c, ch, nRepeat);
 		return c;
 	}
 
-	internal static unsafe CStringEx* atp(CStringEx* c, sbyte* lpch, int nLength)
+	internal static unsafe CStringEx* AssignString(CStringEx* c, sbyte* lpch, int nLength)
 	{
-		axi((ATL.ak*)c, lpch, nLength);
+		ConstructString((ATL.ak*)c, lpch, nLength);
 		return c;
 	}
 }

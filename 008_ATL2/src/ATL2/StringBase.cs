@@ -1,6 +1,6 @@
 /*
  * StringBase's Assign and Release hold no logic of their own and forward their pointers straight
- * to axi and axj.
+ * to ConstructString and DestroyString.
  */
 namespace ATL2
 {
@@ -17,12 +17,12 @@ namespace ATL2
 	{
 		public unsafe static void Assign(StringBase* arg0, StringBase* arg1)
 		{
-			Module1.axi(arg0, arg1);
+			Module1.ConstructString(arg0, arg1);
 		}
 
 		public unsafe static void Release(StringBase* arg0)
 		{
-			Module1.axj(arg0);
+			Module1.DestroyString(arg0);
 		}
 	}
 }

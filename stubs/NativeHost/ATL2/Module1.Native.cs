@@ -60,31 +60,31 @@ internal partial class Module1
 	}
 
 	// CString (one slot layout for ATL.ak, StringBase, StringBuffer and CStringEx)
-	internal static unsafe void axi(ATL.ak* c) => CString.Init(c);
-	internal static unsafe void axi(ATL.ak* c, ATL.ak* src) => CString.Construct(c, CString.GetBytes(src));
-	internal static unsafe void axi(ATL.ak* c, sbyte ch, int nRepeat) => CString.Construct(c, Repeat(ch, nRepeat));
-	internal static unsafe void axi(ATL.ak* c, sbyte* lpch, int nLength) => CString.Construct(c, CString.Bytes(lpch, nLength));
-	internal static unsafe void axi(StringBase* c, byte* psz) => CString.Construct(c, psz == null ? new byte[0] : CString.Bytes((sbyte*)psz, Crt.strlen((sbyte*)psz)));
-	internal static unsafe void axi(StringBase* c, sbyte* psz) => CString.Construct(c, psz == null ? new byte[0] : CString.Bytes(psz, Crt.strlen(psz)));
-	internal static unsafe void axi(StringBase* c, char* lpsz) => CString.Construct(c, CString.ToBytes(lpsz == null ? "" : Wide(lpsz)));
-	internal static unsafe void axi(StringBase* c, StringBase* src) => CString.Construct(c, CString.GetBytes(src));
-	internal static unsafe void axj(ATL.ak* c) => CString.Release(c);
-	internal static unsafe void axj(StringBase* c) => CString.Release(c);
-	internal static unsafe ATL.ak* axk(ATL.ak* c, sbyte* psz)
+	internal static unsafe void ConstructString(ATL.ak* c) => CString.Init(c);
+	internal static unsafe void ConstructString(ATL.ak* c, ATL.ak* src) => CString.Construct(c, CString.GetBytes(src));
+	internal static unsafe void ConstructString(ATL.ak* c, sbyte ch, int nRepeat) => CString.Construct(c, Repeat(ch, nRepeat));
+	internal static unsafe void ConstructString(ATL.ak* c, sbyte* lpch, int nLength) => CString.Construct(c, CString.Bytes(lpch, nLength));
+	internal static unsafe void ConstructString(StringBase* c, byte* psz) => CString.Construct(c, psz == null ? new byte[0] : CString.Bytes((sbyte*)psz, Crt.strlen((sbyte*)psz)));
+	internal static unsafe void ConstructString(StringBase* c, sbyte* psz) => CString.Construct(c, psz == null ? new byte[0] : CString.Bytes(psz, Crt.strlen(psz)));
+	internal static unsafe void ConstructString(StringBase* c, char* lpsz) => CString.Construct(c, CString.ToBytes(lpsz == null ? "" : Wide(lpsz)));
+	internal static unsafe void ConstructString(StringBase* c, StringBase* src) => CString.Construct(c, CString.GetBytes(src));
+	internal static unsafe void DestroyString(ATL.ak* c) => CString.Release(c);
+	internal static unsafe void DestroyString(StringBase* c) => CString.Release(c);
+	internal static unsafe ATL.ak* SetString(ATL.ak* c, sbyte* psz)
 	{
 		CString.Set(c, psz);
 		return c;
 	}
-	internal static unsafe int axx(ATL.ak* c, sbyte* psz) => CString.Compare(c, psz);
-	internal static unsafe sbyte* axd(StringBuffer* c, int nMinBufferLength) => CString.GetBuffer(c, nMinBufferLength);
-	internal static unsafe int axf(StringBuffer* c) => CString.GetLength(c);
-	internal static unsafe void axh(StringBuffer* c, int nNewLength) => CString.ReleaseBuffer(c, nNewLength);
-	internal static unsafe sbyte bda(StringBuffer* c, int iChar) => CString.GetAt(c, iChar);
-	internal static unsafe int axm(StringBase* c, sbyte ch, int iStart) => CString.Find(c, ch, iStart);
-	internal static unsafe int axm(StringBase* c, sbyte* pszSub, int iStart) => CString.Find(c, pszSub, iStart);
-	internal static unsafe int bhb(StringBase* c, sbyte chOld, sbyte chNew) => CString.Replace(c, chOld, chNew);
-	internal static unsafe int bhb(StringBase* c, sbyte* pszOld, sbyte* pszNew) => CString.Replace(c, pszOld, pszNew);
-	internal static unsafe int atr(CStringEx* c, int iIndex, sbyte* psz) => CString.Insert(c, iIndex, psz);
+	internal static unsafe int CompareString(ATL.ak* c, sbyte* psz) => CString.Compare(c, psz);
+	internal static unsafe sbyte* GetBuffer(StringBuffer* c, int nMinBufferLength) => CString.GetBuffer(c, nMinBufferLength);
+	internal static unsafe int GetLength(StringBuffer* c) => CString.GetLength(c);
+	internal static unsafe void ReleaseBuffer(StringBuffer* c, int nNewLength) => CString.ReleaseBuffer(c, nNewLength);
+	internal static unsafe sbyte GetAt(StringBuffer* c, int iChar) => CString.GetAt(c, iChar);
+	internal static unsafe int Find(StringBase* c, sbyte ch, int iStart) => CString.Find(c, ch, iStart);
+	internal static unsafe int Find(StringBase* c, sbyte* pszSub, int iStart) => CString.Find(c, pszSub, iStart);
+	internal static unsafe int Replace(StringBase* c, sbyte chOld, sbyte chNew) => CString.Replace(c, chOld, chNew);
+	internal static unsafe int Replace(StringBase* c, sbyte* pszOld, sbyte* pszNew) => CString.Replace(c, pszOld, pszNew);
+	internal static unsafe int Insert(CStringEx* c, int iIndex, sbyte* psz) => CString.Insert(c, iIndex, psz);
 
 	// CCSharpGOR: the object registry keeps a GCHandle (as int) to its dictionary.
 	internal static unsafe CCSharpGOR* atc(CCSharpGOR* c)

@@ -184,9 +184,9 @@ internal partial class Module1
         *(int*)((nint)self + 560) = (int)newSecurityLevel;
     }
 
-    internal unsafe static void* AllocateSafeBuffer(ATL._ATL_SAFE_ALLOCA_IMPL.ay* self, uint nRequestedSize)
+    internal unsafe static void* AllocateSafeBuffer(ATL._ATL_SAFE_ALLOCA_IMPL.CAtlSafeAllocBufferManager* self, uint nRequestedSize)
     {
-        ATL._ATL_SAFE_ALLOCA_IMPL.ay.CAtlSafeAllocBufferNode* node;
+        ATL._ATL_SAFE_ALLOCA_IMPL.CAtlSafeAllocBufferManager.CAtlSafeAllocBufferNode* node;
         uint size = default;
         if (uint.MaxValue - nRequestedSize >= 8u)
         {
@@ -202,7 +202,7 @@ internal partial class Module1
         }
 
         // A failed malloc returns null without throwing, and the list head is left unchanged.
-        node = (ATL._ATL_SAFE_ALLOCA_IMPL.ay.CAtlSafeAllocBufferNode*)malloc(size);
+        node = (ATL._ATL_SAFE_ALLOCA_IMPL.CAtlSafeAllocBufferManager.CAtlSafeAllocBufferNode*)malloc(size);
         if (node == null)
         {
             return null;

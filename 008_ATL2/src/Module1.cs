@@ -35,9 +35,9 @@ internal partial class Module1
 		return (CADODatabaseWrapper*)(*(int*)((nint)c + 20));
 	}
 
-	internal static unsafe ATL.ak* ahx(CZallenixVariant* c)
+	internal static unsafe ATL.CStringT* ahx(CZallenixVariant* c)
 	{
-		return (ATL.ak*)((nint)c + 4);
+		return (ATL.CStringT*)((nint)c + 4);
 	}
 
 	internal static unsafe CADORecordsetWrapper* aia(CZallenixRecordset* c)
@@ -47,7 +47,7 @@ internal partial class Module1
 
 	internal static unsafe void aif(CAlpineWinApp.MenuSecurityKey* c)
 	{
-		DestroyString((ATL.ak*)c);
+		DestroyString((ATL.CStringT*)c);
 	}
 
 	internal static unsafe void aig(CAlpineWinApp.MenuSecurityLevel* c)
@@ -109,9 +109,9 @@ internal partial class Module1
 	/// list whose head is at c, so all nodes can be freed together. A size within 8 of
 	/// uint.MaxValue raises an invalid-argument error instead of wrapping.
 	/// </summary>
-	internal static unsafe void* aip(ATL._ATL_SAFE_ALLOCA_IMPL.ao* c, uint nRequestedSize)
+	internal static unsafe void* aip(ATL._ATL_SAFE_ALLOCA_IMPL.CAtlSafeAllocBufferManager* c, uint nRequestedSize)
 	{
-		ATL._ATL_SAFE_ALLOCA_IMPL.ao.CAtlSafeAllocBufferNode* pNewNode;
+		ATL._ATL_SAFE_ALLOCA_IMPL.CAtlSafeAllocBufferManager.CAtlSafeAllocBufferNode* pNewNode;
 		uint nNewSize = default;
 		if (uint.MaxValue - nRequestedSize >= 8u)
 		{
@@ -121,7 +121,7 @@ internal partial class Module1
 		{
 			agz(-2147024809);
 		}
-		pNewNode = (ATL._ATL_SAFE_ALLOCA_IMPL.ao.CAtlSafeAllocBufferNode*)malloc(nNewSize);
+		pNewNode = (ATL._ATL_SAFE_ALLOCA_IMPL.CAtlSafeAllocBufferManager.CAtlSafeAllocBufferNode*)malloc(nNewSize);
 		if (pNewNode == null)
 		{
 			return null;
@@ -135,7 +135,7 @@ internal partial class Module1
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-	internal static unsafe bool ais(ATL.ak* str1, sbyte* psz2)
+	internal static unsafe bool ais(ATL.CStringT* str1, sbyte* psz2)
 	{
 		return (byte)(CompareString(str1, psz2) == 0 ? 1 : 0) != 0;
 	}
@@ -145,7 +145,7 @@ internal partial class Module1
 	/// handle.
 	/// </summary>
 	[System.Diagnostics.DebuggerStepThrough]
-	internal static unsafe void ait(aq* c)
+	internal static unsafe void ait(DatabaseHandle* c)
 	{
 		var gch = new IntPtr(*(int*)c);
 		var dbHandle = (System.Runtime.InteropServices.GCHandle)gch;
@@ -153,7 +153,7 @@ internal partial class Module1
 		*(int*)c = 0;
 	}
 
-	internal static unsafe Zallenix.Db.ZallenixDatabase aiu(aq* c)
+	internal static unsafe Zallenix.Db.ZallenixDatabase aiu(DatabaseHandle* c)
 	{
 		var gch = new IntPtr(*(int*)c);
 		var dbHandle = (System.Runtime.InteropServices.GCHandle)gch;
@@ -216,14 +216,14 @@ internal partial class Module1
 
 	internal static unsafe void ajt(au.CAssoc* c)
 	{
-		DestroyString((ATL.ak*)c);
+		DestroyString((ATL.CStringT*)c);
 	}
 
 	/// <summary>
 	/// Returns 1 when the string equals the C string that pElement2 points to; either argument
 	/// being null raises an invalid-argument exception.
 	/// </summary>
-	internal static unsafe int ajv(ATL.ak* pElement1, sbyte** pElement2)
+	internal static unsafe int ajv(ATL.CStringT* pElement1, sbyte** pElement2)
 	{
 		if (pElement1 == null || pElement2 == null)
 		{
@@ -278,7 +278,7 @@ internal partial class Module1
 	}
 
 	[System.Diagnostics.DebuggerStepThrough]
-	internal static unsafe void ajz(dk* c)
+	internal static unsafe void ajz(RecordsetHandle* c)
 	{
 		var gch = new IntPtr(*(int*)c);
 		var dbHandle = (System.Runtime.InteropServices.GCHandle)gch;
@@ -286,7 +286,7 @@ internal partial class Module1
 		*(int*)c = 0;
 	}
 
-	internal static unsafe Zallenix.Db.ZallenixRecordset aka(dk* c)
+	internal static unsafe Zallenix.Db.ZallenixRecordset aka(RecordsetHandle* c)
 	{
 		var gch = new IntPtr(*(int*)c);
 		var dbHandle = (System.Runtime.InteropServices.GCHandle)gch;
@@ -461,7 +461,7 @@ internal partial class Module1
 			if (inCertFile != null)
 			{
 				inCert = new string(inCertFile);
-				SetString((ATL.ak*)((nint)c + 40), inCertFile);
+				SetString((ATL.CStringT*)((nint)c + 40), inCertFile);
 			}
 			else
 			{
@@ -481,9 +481,9 @@ internal partial class Module1
 
 			*(int*)((nint)c + 12) = 2;
 
-			SetString((ATL.ak*)((nint)c + 28), inUser);
-			SetString((ATL.ak*)((nint)c + 32), inPassword);
-			SetString((ATL.ak*)((nint)c + 36), inServerName);
+			SetString((ATL.CStringT*)((nint)c + 28), inUser);
+			SetString((ATL.CStringT*)((nint)c + 32), inPassword);
+			SetString((ATL.CStringT*)((nint)c + 36), inServerName);
 
 			return true;
 		}
@@ -519,7 +519,7 @@ internal partial class Module1
 						*(int*)((nint)c + 12) = 1;
 						// Fixes the session date format so date text passed to and from Oracle
 						// reads as month/day/year, e.g. 03/07/2024.
-						aiu((aq*)(*(int*)((nint)c + 20))).Execute("ALTER SESSION SET NLS_DATE_FORMAT = 'MM/DD/YYYY'");
+						aiu((DatabaseHandle*)(*(int*)((nint)c + 20))).Execute("ALTER SESSION SET NLS_DATE_FORMAT = 'MM/DD/YYYY'");
 						retVal = true;
 					}
 					catch (Exception ex)
@@ -822,7 +822,7 @@ internal partial class Module1
 	/// Fills _Count pointer slots with *_Val and returns the slot just past them, e.g. 3 slots from
 	/// p end at p + 12 bytes.
 	/// </summary>
-	internal static unsafe CStoredProc.CParameter** amx(std.dv* c, CStoredProc.CParameter** _Ptr, uint _Count, CStoredProc.CParameter** _Val)
+	internal static unsafe CStoredProc.CParameter** amx(std.ParameterVector* c, CStoredProc.CParameter** _Ptr, uint _Count, CStoredProc.CParameter** _Val)
 	{
 		CStoredProc.CParameter** pnext;
 		uint _Ncount = _Count;
@@ -840,7 +840,7 @@ internal partial class Module1
 		return pnext;
 	}
 
-	internal static unsafe void amz(std.dx* c, CStoredProc.CParameter** _Ptr, uint __unnamed001)
+	internal static unsafe void amz(std.ParameterAllocator* c, CStoredProc.CParameter** _Ptr, uint __unnamed001)
 	{
 		delete((void*)_Ptr);
 	}
@@ -849,7 +849,7 @@ internal partial class Module1
 	/// Copies the 4-byte pointers in [_First, _Last) forward to _Ptr and returns the end of the
 	/// destination; memmove_s allows the ranges to overlap.
 	/// </summary>
-	internal static unsafe CStoredProc.CParameter** ang(std.dv* c, CStoredProc.CParameter** _First, CStoredProc.CParameter** _Last, CStoredProc.CParameter** _Ptr)
+	internal static unsafe CStoredProc.CParameter** ang(std.ParameterVector* c, CStoredProc.CParameter** _First, CStoredProc.CParameter** _Last, CStoredProc.CParameter** _Ptr)
 	{
 		var _N = (uint)(((int)_Last - (int)_First) >> 2);
 		var copySz = (int)(_N * 4u);
@@ -1084,7 +1084,7 @@ internal partial class Module1
 	}
 
 	[System.Diagnostics.DebuggerStepThrough]
-	internal static unsafe void ati(ee* c)
+	internal static unsafe void ati(ManagedHandle* c)
 	{
 		var gch = new IntPtr(*(int*)c);
 		var dbHandle = (System.Runtime.InteropServices.GCHandle)gch;
@@ -1104,7 +1104,7 @@ internal partial class Module1
 
 	internal static unsafe CStoredProc.CParameter* atm(CStoredProc.CParameterCollection* c, int index)
 	{
-		return (CStoredProc.CParameter*)(*(int*)amr((std.dv*)c, (uint)index));
+		return (CStoredProc.CParameter*)(*(int*)amr((std.ParameterVector*)c, (uint)index));
 	}
 
 	/// <summary>
@@ -1132,39 +1132,39 @@ internal partial class Module1
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-	internal static unsafe bool ato(CStoredProc* c, ATL.ak* ioError)
+	internal static unsafe bool ato(CStoredProc* c, ATL.CStringT* ioError)
 	{
 		return ato(c, ioError, null);
 	}
 
 	internal static unsafe CStringEx* AssignString(CStringEx* c)
 	{
-		ConstructString((ATL.ak*)c);
+		ConstructString((ATL.CStringT*)c);
 		return c;
 	}
 
-	internal static unsafe CStringEx* AssignString(CStringEx* c, ATL.ak* stringSrc)
+	internal static unsafe CStringEx* AssignString(CStringEx* c, ATL.CStringT* stringSrc)
 	{
-		ConstructString((ATL.ak*)c, stringSrc);
+		ConstructString((ATL.CStringT*)c, stringSrc);
 		return c;
 	}
 
 	[System.Runtime.CompilerServices.SpecialName]
 	internal static unsafe CStringEx* AssignString(CStringEx* c, CStringEx* stringSrc)
 	{
-		ConstructString((ATL.ak*)c, (ATL.ak*)stringSrc);
+		ConstructString((ATL.CStringT*)c, (ATL.CStringT*)stringSrc);
 		return c;
 	}
 
 	internal static unsafe CStringEx* AssignString(CStringEx* c, sbyte ch, int nRepeat)
 	{
-		ConstructString((ATL.ak*)c, ch, nRepeat);
+		ConstructString((ATL.CStringT*)c, ch, nRepeat);
 		return c;
 	}
 
 	internal static unsafe CStringEx* AssignString(CStringEx* c, sbyte* lpch, int nLength)
 	{
-		ConstructString((ATL.ak*)c, lpch, nLength);
+		ConstructString((ATL.CStringT*)c, lpch, nLength);
 		return c;
 	}
 }

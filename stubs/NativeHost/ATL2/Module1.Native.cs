@@ -59,23 +59,23 @@ internal partial class Module1
 		return c;
 	}
 
-	// CString (one slot layout for ATL.ak, StringBase, StringBuffer and CStringEx)
-	internal static unsafe void ConstructString(ATL.ak* c) => CString.Init(c);
-	internal static unsafe void ConstructString(ATL.ak* c, ATL.ak* src) => CString.Construct(c, CString.GetBytes(src));
-	internal static unsafe void ConstructString(ATL.ak* c, sbyte ch, int nRepeat) => CString.Construct(c, Repeat(ch, nRepeat));
-	internal static unsafe void ConstructString(ATL.ak* c, sbyte* lpch, int nLength) => CString.Construct(c, CString.Bytes(lpch, nLength));
+	// CString (one slot layout for ATL.CStringT, StringBase, StringBuffer and CStringEx)
+	internal static unsafe void ConstructString(ATL.CStringT* c) => CString.Init(c);
+	internal static unsafe void ConstructString(ATL.CStringT* c, ATL.CStringT* src) => CString.Construct(c, CString.GetBytes(src));
+	internal static unsafe void ConstructString(ATL.CStringT* c, sbyte ch, int nRepeat) => CString.Construct(c, Repeat(ch, nRepeat));
+	internal static unsafe void ConstructString(ATL.CStringT* c, sbyte* lpch, int nLength) => CString.Construct(c, CString.Bytes(lpch, nLength));
 	internal static unsafe void ConstructString(StringBase* c, byte* psz) => CString.Construct(c, psz == null ? new byte[0] : CString.Bytes((sbyte*)psz, Crt.strlen((sbyte*)psz)));
 	internal static unsafe void ConstructString(StringBase* c, sbyte* psz) => CString.Construct(c, psz == null ? new byte[0] : CString.Bytes(psz, Crt.strlen(psz)));
 	internal static unsafe void ConstructString(StringBase* c, char* lpsz) => CString.Construct(c, CString.ToBytes(lpsz == null ? "" : Wide(lpsz)));
 	internal static unsafe void ConstructString(StringBase* c, StringBase* src) => CString.Construct(c, CString.GetBytes(src));
-	internal static unsafe void DestroyString(ATL.ak* c) => CString.Release(c);
+	internal static unsafe void DestroyString(ATL.CStringT* c) => CString.Release(c);
 	internal static unsafe void DestroyString(StringBase* c) => CString.Release(c);
-	internal static unsafe ATL.ak* SetString(ATL.ak* c, sbyte* psz)
+	internal static unsafe ATL.CStringT* SetString(ATL.CStringT* c, sbyte* psz)
 	{
 		CString.Set(c, psz);
 		return c;
 	}
-	internal static unsafe int CompareString(ATL.ak* c, sbyte* psz) => CString.Compare(c, psz);
+	internal static unsafe int CompareString(ATL.CStringT* c, sbyte* psz) => CString.Compare(c, psz);
 	internal static unsafe sbyte* GetBuffer(StringBuffer* c, int nMinBufferLength) => CString.GetBuffer(c, nMinBufferLength);
 	internal static unsafe int GetLength(StringBuffer* c) => CString.GetLength(c);
 	internal static unsafe void ReleaseBuffer(StringBuffer* c, int nNewLength) => CString.ReleaseBuffer(c, nNewLength);
@@ -101,11 +101,11 @@ internal partial class Module1
 	}
 
 	// STL vector of parameter pointers: begin at +12.
-	internal static unsafe CStoredProc.CParameter** amr(std.dv* c, uint index) => (CStoredProc.CParameter**)(*(int*)((nint)c + 12) + (int)index * 4);
+	internal static unsafe CStoredProc.CParameter** amr(std.ParameterVector* c, uint index) => (CStoredProc.CParameter**)(*(int*)((nint)c + 12) + (int)index * 4);
 
 	// Stored procedures, recordset fields and the zip test are the native library's; plain here.
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool ato(CStoredProc* c, ATL.ak* ioError, CZallenixRecordset* pResult) => false;
+	internal static unsafe bool ato(CStoredProc* c, ATL.CStringT* ioError, CZallenixRecordset* pResult) => false;
 	internal static unsafe int aoj(CZallenixRecordset* c, int index) => 0;
 	internal static unsafe int aoj(CZallenixRecordset* c, sbyte* pFieldName) => 0;
 	internal static unsafe int aon(CZallenixRecordset* c, int nFieldIndex) => 0;

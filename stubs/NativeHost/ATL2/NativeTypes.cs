@@ -11,9 +11,9 @@ internal struct CDaoQueryDefInfo { }
 internal struct tagVARIANT { }
 internal struct CComBSTR { }
 internal struct AFX_MODULE_STATE { }
-internal struct aq { }
-internal struct dk { }
-internal struct ee { }
+internal struct DatabaseHandle { }
+internal struct RecordsetHandle { }
+internal struct ManagedHandle { }
 internal struct an { internal struct CNode { } }
 internal struct ar { internal struct CNode { } }
 internal struct au { internal struct CAssoc { } }
@@ -45,11 +45,11 @@ internal struct CZip
 namespace ATL
 {
 	/// <summary>The native string (one 4-byte slot, see stubs/NativeHost/Host/CString.cs).</summary>
-	internal struct ak { }
+	internal struct CStringT { }
 
 	internal struct _ATL_SAFE_ALLOCA_IMPL
 	{
-		internal struct ao
+		internal struct CAtlSafeAllocBufferManager
 		{
 			internal struct CAtlSafeAllocBufferNode { }
 		}
@@ -65,7 +65,7 @@ namespace ATL2
 namespace std
 {
 	internal struct dn { }
-	internal struct dv { }
-	internal struct dx { }
+	internal struct ParameterVector { }
+	internal struct ParameterAllocator { }
 	internal struct dy { }
 }

@@ -75,7 +75,7 @@ namespace ATL
 	internal struct COleDateTimeSpan { }
 	internal struct _ATL_SAFE_ALLOCA_IMPL
 	{
-		internal struct ay
+		internal struct CAtlSafeAllocBufferManager
 		{
 			internal struct CAtlSafeAllocBufferNode { }
 		}

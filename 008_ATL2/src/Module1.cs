@@ -30,7 +30,7 @@ internal partial class Module1
 		return (CWinApp*)(*(int*)((nint)AfxGetModuleState() + 4));
 	}
 
-	internal static unsafe CADODatabaseWrapper* ahq(CZallenixDatabase* c)
+	internal static unsafe CADODatabaseWrapper* GetDatabaseWrapper(CZallenixDatabase* c)
 	{
 		return (CADODatabaseWrapper*)(*(int*)((nint)c + 20));
 	}
@@ -40,7 +40,7 @@ internal partial class Module1
 		return (ATL.CStringT*)((nint)c + 4);
 	}
 
-	internal static unsafe CADORecordsetWrapper* aia(CZallenixRecordset* c)
+	internal static unsafe CADORecordsetWrapper* GetRecordsetWrapper(CZallenixRecordset* c)
 	{
 		return (CADORecordsetWrapper*)(*(int*)((nint)c + 16));
 	}
@@ -58,7 +58,7 @@ internal partial class Module1
 	/// Opens a Sybase connection on the managed database held by the GCHandle in the wrapper's
 	/// first field. Null optional strings leave those settings at their defaults.
 	/// </summary>
-	internal static unsafe void ain(CADODatabaseWrapper* c, string inUser, string inPassword, string inServerName, string inDbName, string inCertFile, string inIPAddress)
+	internal static unsafe void OpenSybase(CADODatabaseWrapper* c, string inUser, string inPassword, string inServerName, string inDbName, string inCertFile, string inIPAddress)
 	{
 		unsafe
 		{
@@ -89,7 +89,7 @@ internal partial class Module1
 	/// <summary>
 	/// Oracle variant: only user, password and server name are set.
 	/// </summary>
-	internal static unsafe void aio(CADODatabaseWrapper* c, string inUser, string inPassword, string inServerName)
+	internal static unsafe void OpenOracle(CADODatabaseWrapper* c, string inUser, string inPassword, string inServerName)
 	{
 		unsafe
 		{
@@ -145,7 +145,7 @@ internal partial class Module1
 	/// handle.
 	/// </summary>
 	[System.Diagnostics.DebuggerStepThrough]
-	internal static unsafe void ait(DatabaseHandle* c)
+	internal static unsafe void FreeHandle(DatabaseHandle* c)
 	{
 		var gch = new IntPtr(*(int*)c);
 		var dbHandle = (System.Runtime.InteropServices.GCHandle)gch;
@@ -153,7 +153,7 @@ internal partial class Module1
 		*(int*)c = 0;
 	}
 
-	internal static unsafe Zallenix.Db.ZallenixDatabase aiu(DatabaseHandle* c)
+	internal static unsafe Zallenix.Db.ZallenixDatabase GetDatabase(DatabaseHandle* c)
 	{
 		var gch = new IntPtr(*(int*)c);
 		var dbHandle = (System.Runtime.InteropServices.GCHandle)gch;
@@ -238,7 +238,7 @@ internal partial class Module1
 	/// recordset; the field at offset 4 is copied as is. The caller owns the copy and must free its
 	/// handle.
 	/// </summary>
-	internal static unsafe CADORecordsetWrapper* ajy(CADORecordsetWrapper* c)
+	internal static unsafe CADORecordsetWrapper* CloneRecordsetWrapper(CADORecordsetWrapper* c)
 	{
 		CADORecordsetWrapper* pcopy = null;
 		var rsc = (CADORecordsetWrapper*)@new(8u);
@@ -278,7 +278,7 @@ internal partial class Module1
 	}
 
 	[System.Diagnostics.DebuggerStepThrough]
-	internal static unsafe void ajz(RecordsetHandle* c)
+	internal static unsafe void FreeHandle(RecordsetHandle* c)
 	{
 		var gch = new IntPtr(*(int*)c);
 		var dbHandle = (System.Runtime.InteropServices.GCHandle)gch;
@@ -286,7 +286,7 @@ internal partial class Module1
 		*(int*)c = 0;
 	}
 
-	internal static unsafe Zallenix.Db.ZallenixRecordset aka(RecordsetHandle* c)
+	internal static unsafe Zallenix.Db.ZallenixRecordset GetRecordset(RecordsetHandle* c)
 	{
 		var gch = new IntPtr(*(int*)c);
 		var dbHandle = (System.Runtime.InteropServices.GCHandle)gch;
@@ -419,19 +419,19 @@ internal partial class Module1
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-	internal static unsafe bool alf(CZallenixDatabase* c)
+	internal static unsafe bool IsDaoDatabase(CZallenixDatabase* c)
 	{
 		return (byte)((*(int*)((nint)c + 8) == 0) ? 1 : 0) != 0;
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-	internal static unsafe bool alg(CZallenixDatabase* c)
+	internal static unsafe bool IsSybaseConnection(CZallenixDatabase* c)
 	{
 		return (byte)((*(int*)((nint)c + 12) == 2) ? 1 : 0) != 0;
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-	internal static unsafe bool alh(CZallenixDatabase* c)
+	internal static unsafe bool IsOracleConnection(CZallenixDatabase* c)
 	{
 		return (byte)((*(int*)((nint)c + 12) == 1) ? 1 : 0) != 0;
 	}
@@ -442,7 +442,7 @@ internal partial class Module1
 	/// database object and reported as false.
 	/// </summary>
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-	internal static unsafe bool alk(CZallenixDatabase* c, sbyte* inUser, sbyte* inPassword, sbyte* inServerName, sbyte* inDatabaseFile, sbyte* inCertFile, sbyte* inIPAddress)
+	internal static unsafe bool OpenSybase(CZallenixDatabase* c, sbyte* inUser, sbyte* inPassword, sbyte* inServerName, sbyte* inDatabaseFile, sbyte* inCertFile, sbyte* inIPAddress)
 	{
 		try
 		{
@@ -477,7 +477,7 @@ internal partial class Module1
 			{
 				inIPAddr = new string(inIPAddress);
 			}
-			ain((CADODatabaseWrapper*)(*(int*)((nint)c + 20)), new string(inUser), new string(inPassword), new string(inServerName), inDbName, inCert, inIPAddr);
+			OpenSybase((CADODatabaseWrapper*)(*(int*)((nint)c + 20)), new string(inUser), new string(inPassword), new string(inServerName), inDbName, inCert, inIPAddr);
 
 			*(int*)((nint)c + 12) = 2;
 
@@ -501,7 +501,7 @@ internal partial class Module1
 	/// value nothing is opened and false is returned.
 	/// </summary>
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-	internal static unsafe bool all(CZallenixDatabase* c, sbyte* dbname, sbyte* username, sbyte* pwd)
+	internal static unsafe bool OpenOracle(CZallenixDatabase* c, sbyte* dbname, sbyte* username, sbyte* pwd)
 	{
 		bool retVal = false;
 		switch (*(int*)((nint)c + 8))
@@ -515,11 +515,11 @@ internal partial class Module1
 				{
 					try
 					{
-						aio((CADODatabaseWrapper*)(*(int*)((nint)c + 20)), new string(username), new string(pwd), new string(dbname));
+						OpenOracle((CADODatabaseWrapper*)(*(int*)((nint)c + 20)), new string(username), new string(pwd), new string(dbname));
 						*(int*)((nint)c + 12) = 1;
 						// Fixes the session date format so date text passed to and from Oracle
 						// reads as month/day/year, e.g. 03/07/2024.
-						aiu((DatabaseHandle*)(*(int*)((nint)c + 20))).Execute("ALTER SESSION SET NLS_DATE_FORMAT = 'MM/DD/YYYY'");
+						GetDatabase((DatabaseHandle*)(*(int*)((nint)c + 20))).Execute("ALTER SESSION SET NLS_DATE_FORMAT = 'MM/DD/YYYY'");
 						retVal = true;
 					}
 					catch (Exception ex)
@@ -539,7 +539,7 @@ internal partial class Module1
 	/// The table, relation and query definition calls below act only for database type 0 with a
 	/// non-zero connection; otherwise they do nothing and counts return 0.
 	/// </summary>
-	internal static unsafe short alr(CZallenixDatabase* c)
+	internal static unsafe short GetQueryTimeout(CZallenixDatabase* c)
 	{
 		var result = 0;
 
@@ -550,7 +550,7 @@ internal partial class Module1
 					var connection = (uint)(*(int*)((nint)c + 16));
 					if (connection != 0)
 					{
-						result = bdi(connection);
+						result = GetQueryTimeout(connection);
 					}
 					break;
 				}
@@ -558,7 +558,7 @@ internal partial class Module1
 		return (short)result;
 	}
 
-	internal static unsafe void als(CZallenixDatabase* c, short nSeconds)
+	internal static unsafe void SetQueryTimeout(CZallenixDatabase* c, short nSeconds)
 	{
 		switch (*(int*)((nint)c + 8))
 		{
@@ -567,7 +567,7 @@ internal partial class Module1
 					var connection = (uint)(*(int*)((nint)c + 16));
 					if (connection != 0)
 					{
-						bdj(connection, nSeconds);
+						SetQueryTimeout(connection, nSeconds);
 					}
 					break;
 				}
@@ -606,7 +606,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void alv(CZallenixDatabase* c, sbyte* lpszName, sbyte* lpszTable, sbyte* lpszForeignTable, int lAttributes, sbyte* lpszField, sbyte* lpszForeignField)
+	internal static unsafe void CreateRelation(CZallenixDatabase* c, sbyte* lpszName, sbyte* lpszTable, sbyte* lpszForeignTable, int lAttributes, sbyte* lpszField, sbyte* lpszForeignField)
 	{
 		switch (*(int*)((nint)c + 8))
 		{
@@ -615,14 +615,14 @@ internal partial class Module1
 					var connection = (uint)(*(int*)((nint)c + 16));
 					if (connection != 0)
 					{
-						bdm(connection, lpszName, lpszTable, lpszForeignTable, lAttributes, lpszField, lpszForeignField);
+						CreateRelation(connection, lpszName, lpszTable, lpszForeignTable, lAttributes, lpszField, lpszForeignField);
 					}
 					break;
 				}
 		}
 	}
 
-	internal static unsafe void alv(CZallenixDatabase* c, CDaoRelationInfo* relinfo)
+	internal static unsafe void CreateRelation(CZallenixDatabase* c, CDaoRelationInfo* relinfo)
 	{
 		switch (*(int*)((nint)c + 8))
 		{
@@ -631,7 +631,7 @@ internal partial class Module1
 					var connection = (uint)(*(int*)((nint)c + 16));
 					if (connection != 0)
 					{
-						bdm(connection, relinfo);
+						CreateRelation(connection, relinfo);
 					}
 					break;
 				}
@@ -654,7 +654,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe short alx(CZallenixDatabase* c)
+	internal static unsafe short GetTableDefCount(CZallenixDatabase* c)
 	{
 		var result = 0;
 
@@ -665,7 +665,7 @@ internal partial class Module1
 					var connection = (uint)(*(int*)((nint)c + 16));
 					if (connection != 0)
 					{
-						result = bdo(connection);
+						result = GetTableDefCount(connection);
 					}
 					break;
 				}
@@ -673,7 +673,7 @@ internal partial class Module1
 		return (short)result;
 	}
 
-	internal static unsafe void aly(CZallenixDatabase* c, int nIndex, CDaoTableDefInfo* tabledefinfo, uint dwInfoOptions)
+	internal static unsafe void GetTableDefInfo(CZallenixDatabase* c, int nIndex, CDaoTableDefInfo* tabledefinfo, uint dwInfoOptions)
 	{
 		switch (*(int*)((nint)c + 8))
 		{
@@ -682,14 +682,14 @@ internal partial class Module1
 					var connection = (uint)(*(int*)((nint)c + 16));
 					if (connection != 0)
 					{
-						bdp(connection, nIndex, tabledefinfo, dwInfoOptions);
+						GetTableDefInfo(connection, nIndex, tabledefinfo, dwInfoOptions);
 					}
 					break;
 				}
 		}
 	}
 
-	internal static unsafe void aly(CZallenixDatabase* c, sbyte* lpszName, CDaoTableDefInfo* tabledefinfo, uint dwInfoOptions)
+	internal static unsafe void GetTableDefInfo(CZallenixDatabase* c, sbyte* lpszName, CDaoTableDefInfo* tabledefinfo, uint dwInfoOptions)
 	{
 		switch (*(int*)((nint)c + 8))
 		{
@@ -698,14 +698,14 @@ internal partial class Module1
 					var connection = (uint)(*(int*)((nint)c + 16));
 					if (connection != 0)
 					{
-						bdp(connection, lpszName, tabledefinfo, dwInfoOptions);
+						GetTableDefInfo(connection, lpszName, tabledefinfo, dwInfoOptions);
 					}
 					break;
 				}
 		}
 	}
 
-	internal static unsafe short alz(CZallenixDatabase* c)
+	internal static unsafe short GetRelationCount(CZallenixDatabase* c)
 	{
 		var result = 0;
 
@@ -716,7 +716,7 @@ internal partial class Module1
 					var connection = (uint)(*(int*)((nint)c + 16));
 					if (connection != 0)
 					{
-						result = bdq(connection);
+						result = GetRelationCount(connection);
 					}
 					break;
 				}
@@ -724,7 +724,7 @@ internal partial class Module1
 		return (short)result;
 	}
 
-	internal static unsafe void ama(CZallenixDatabase* c, int nIndex, CDaoRelationInfo* relinfo, uint dwInfoOptions)
+	internal static unsafe void GetRelationInfo(CZallenixDatabase* c, int nIndex, CDaoRelationInfo* relinfo, uint dwInfoOptions)
 	{
 		switch (*(int*)((nint)c + 8))
 		{
@@ -733,14 +733,14 @@ internal partial class Module1
 					var connection = (uint)(*(int*)((nint)c + 16));
 					if (connection != 0)
 					{
-						bdr(connection, nIndex, relinfo, dwInfoOptions);
+						GetRelationInfo(connection, nIndex, relinfo, dwInfoOptions);
 					}
 					break;
 				}
 		}
 	}
 
-	internal static unsafe void ama(CZallenixDatabase* c, sbyte* lpszName, CDaoRelationInfo* relinfo, uint dwInfoOptions)
+	internal static unsafe void GetRelationInfo(CZallenixDatabase* c, sbyte* lpszName, CDaoRelationInfo* relinfo, uint dwInfoOptions)
 	{
 		switch (*(int*)((nint)c + 8))
 		{
@@ -749,14 +749,14 @@ internal partial class Module1
 					var connection = (uint)(*(int*)((nint)c + 16));
 					if (connection != 0)
 					{
-						bdr(connection, lpszName, relinfo, dwInfoOptions);
+						GetRelationInfo(connection, lpszName, relinfo, dwInfoOptions);
 					}
 					break;
 				}
 		}
 	}
 
-	internal static unsafe short amb(CZallenixDatabase* c)
+	internal static unsafe short GetQueryDefCount(CZallenixDatabase* c)
 	{
 		var result = 0;
 
@@ -767,7 +767,7 @@ internal partial class Module1
 					var connection = (uint)(*(int*)((nint)c + 16));
 					if (connection != 0)
 					{
-						result = bds(connection);
+						result = GetQueryDefCount(connection);
 					}
 					break;
 				}
@@ -775,7 +775,7 @@ internal partial class Module1
 		return (short)result;
 	}
 
-	internal static unsafe void amc(CZallenixDatabase* c, int nIndex, CDaoQueryDefInfo* querydefinfo, uint dwInfoOptions)
+	internal static unsafe void GetQueryDefInfo(CZallenixDatabase* c, int nIndex, CDaoQueryDefInfo* querydefinfo, uint dwInfoOptions)
 	{
 		switch (*(int*)((nint)c + 8))
 		{
@@ -784,14 +784,14 @@ internal partial class Module1
 					var connection = (uint)(*(int*)((nint)c + 16));
 					if (connection != 0)
 					{
-						bdt(connection, nIndex, querydefinfo, dwInfoOptions);
+						GetQueryDefInfo(connection, nIndex, querydefinfo, dwInfoOptions);
 					}
 					break;
 				}
 		}
 	}
 
-	internal static unsafe void amc(CZallenixDatabase* c, sbyte* lpszName, CDaoQueryDefInfo* querydefinfo, uint dwInfoOptions)
+	internal static unsafe void GetQueryDefInfo(CZallenixDatabase* c, sbyte* lpszName, CDaoQueryDefInfo* querydefinfo, uint dwInfoOptions)
 	{
 		switch (*(int*)((nint)c + 8))
 		{
@@ -800,7 +800,7 @@ internal partial class Module1
 					var connection = (uint)(*(int*)((nint)c + 16));
 					if (connection != 0)
 					{
-						bdt(connection, lpszName, querydefinfo, dwInfoOptions);
+						GetQueryDefInfo(connection, lpszName, querydefinfo, dwInfoOptions);
 					}
 					break;
 				}
@@ -1084,7 +1084,7 @@ internal partial class Module1
 	}
 
 	[System.Diagnostics.DebuggerStepThrough]
-	internal static unsafe void ati(ManagedHandle* c)
+	internal static unsafe void FreeHandle(ManagedHandle* c)
 	{
 		var gch = new IntPtr(*(int*)c);
 		var dbHandle = (System.Runtime.InteropServices.GCHandle)gch;

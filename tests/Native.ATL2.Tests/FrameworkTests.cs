@@ -170,7 +170,7 @@ public unsafe class FrameworkTests
 		*(int*)(database + 8) = 1;
 		*(int*)(database + 20) = (int)wrapper;
 
-		Assert.True(Module1.all((CZallenixDatabase*)database, CString.NewCString("ORACLE"), CString.NewCString("scott"), CString.NewCString("tiger")));
+		Assert.True(Module1.OpenOracle((CZallenixDatabase*)database, CString.NewCString("ORACLE"), CString.NewCString("scott"), CString.NewCString("tiger")));
 		Assert.Equal(1, *(int*)(database + 12));
 	}
 }

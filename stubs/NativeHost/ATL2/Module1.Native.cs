@@ -113,22 +113,22 @@ internal partial class Module1
 	internal static unsafe bool bhr(sbyte* inZipFile) => false;
 
 	// DAO pass-throughs (CDaoDatabase), unreached while the connection slot is 0.
-	internal static short bdi(uint connection) => 0;
-	internal static void bdj(uint connection, short nSeconds) { }
+	internal static short GetQueryTimeout(uint connection) => 0;
+	internal static void SetQueryTimeout(uint connection, short nSeconds) { }
 	internal static unsafe void bdk(uint connection, sbyte* lpszName) { }
 	internal static unsafe void bdl(uint connection, sbyte* lpszName) { }
-	internal static unsafe void bdm(uint connection, sbyte* lpszName, sbyte* lpszTable, sbyte* lpszForeignTable, int lAttributes, sbyte* lpszField, sbyte* lpszForeignField) { }
-	internal static unsafe void bdm(uint connection, CDaoRelationInfo* relinfo) { }
+	internal static unsafe void CreateRelation(uint connection, sbyte* lpszName, sbyte* lpszTable, sbyte* lpszForeignTable, int lAttributes, sbyte* lpszField, sbyte* lpszForeignField) { }
+	internal static unsafe void CreateRelation(uint connection, CDaoRelationInfo* relinfo) { }
 	internal static unsafe void bdn(uint connection, sbyte* lpszName) { }
-	internal static short bdo(uint connection) => 0;
-	internal static unsafe void bdp(uint connection, int nIndex, CDaoTableDefInfo* info, uint dwInfoOptions) { }
-	internal static unsafe void bdp(uint connection, sbyte* lpszName, CDaoTableDefInfo* info, uint dwInfoOptions) { }
-	internal static short bdq(uint connection) => 0;
-	internal static unsafe void bdr(uint connection, int nIndex, CDaoRelationInfo* info, uint dwInfoOptions) { }
-	internal static unsafe void bdr(uint connection, sbyte* lpszName, CDaoRelationInfo* info, uint dwInfoOptions) { }
-	internal static short bds(uint connection) => 0;
-	internal static unsafe void bdt(uint connection, int nIndex, CDaoQueryDefInfo* info, uint dwInfoOptions) { }
-	internal static unsafe void bdt(uint connection, sbyte* lpszName, CDaoQueryDefInfo* info, uint dwInfoOptions) { }
+	internal static short GetTableDefCount(uint connection) => 0;
+	internal static unsafe void GetTableDefInfo(uint connection, int nIndex, CDaoTableDefInfo* info, uint dwInfoOptions) { }
+	internal static unsafe void GetTableDefInfo(uint connection, sbyte* lpszName, CDaoTableDefInfo* info, uint dwInfoOptions) { }
+	internal static short GetRelationCount(uint connection) => 0;
+	internal static unsafe void GetRelationInfo(uint connection, int nIndex, CDaoRelationInfo* info, uint dwInfoOptions) { }
+	internal static unsafe void GetRelationInfo(uint connection, sbyte* lpszName, CDaoRelationInfo* info, uint dwInfoOptions) { }
+	internal static short GetQueryDefCount(uint connection) => 0;
+	internal static unsafe void GetQueryDefInfo(uint connection, int nIndex, CDaoQueryDefInfo* info, uint dwInfoOptions) { }
+	internal static unsafe void GetQueryDefInfo(uint connection, sbyte* lpszName, CDaoQueryDefInfo* info, uint dwInfoOptions) { }
 
 	private static byte[] Repeat(sbyte ch, int count)
 	{

@@ -306,7 +306,7 @@ internal partial class Module1
 	/// Builds a version object, parsing the text only when it is non-null, and stores just its
 	/// registry token in the native slot. A null version leaves a default BravilioVersion.
 	/// </summary>
-	internal static unsafe CZallenixDatabaseVersionInfo* akp(CZallenixDatabaseVersionInfo* c, sbyte* inVersion)
+	internal static unsafe CZallenixDatabaseVersionInfo* ConstructVersionInfo(CZallenixDatabaseVersionInfo* c, sbyte* inVersion)
 	{
 		Zallenix.Core.BravilioVersion bravilioVersion = new Zallenix.Core.BravilioVersion();
 		if (inVersion != null)
@@ -315,7 +315,7 @@ internal partial class Module1
 			bravilioVersion.ParseVersion(s);
 		}
 
-		*(int*)c = ate(atd(), bravilioVersion);
+		*(int*)c = AddObject(GetRegistry(), bravilioVersion);
 		return c;
 	}
 
@@ -324,13 +324,13 @@ internal partial class Module1
 	/// can later change and be released independently.
 	/// </summary>
 	[System.Runtime.CompilerServices.SpecialName]
-	internal static unsafe CZallenixDatabaseVersionInfo* akp(CZallenixDatabaseVersionInfo* c, CZallenixDatabaseVersionInfo* DbVersionInfo)
+	internal static unsafe CZallenixDatabaseVersionInfo* ConstructVersionInfo(CZallenixDatabaseVersionInfo* c, CZallenixDatabaseVersionInfo* DbVersionInfo)
 	{
 		Zallenix.Core.BravilioVersion bravilioVersion = new Zallenix.Core.BravilioVersion();
-		Zallenix.Core.BravilioVersion s = ((Zallenix.Core.BravilioVersion)atf(atd(), *(int*)DbVersionInfo));
+		Zallenix.Core.BravilioVersion s = ((Zallenix.Core.BravilioVersion)LookupObject(GetRegistry(), *(int*)DbVersionInfo));
 		bravilioVersion.Copy(s);
 
-		*(int*)c = ate(atd(), bravilioVersion);
+		*(int*)c = AddObject(GetRegistry(), bravilioVersion);
 		return c;
 	}
 
@@ -338,19 +338,19 @@ internal partial class Module1
 	/// Releases this version's registry entry; without it the BravilioVersion stays referenced by the
 	/// dictionary.
 	/// </summary>
-	internal static unsafe void akq(CZallenixDatabaseVersionInfo* c)
+	internal static unsafe void DestroyVersionInfo(CZallenixDatabaseVersionInfo* c)
 	{
-		ath(atd(), *(int*)c);
+		RemoveObject(GetRegistry(), *(int*)c);
 	}
 
 	/// <summary>
 	/// Assignment copies the right-hand value into the object already behind this token; the token
 	/// itself is unchanged.
 	/// </summary>
-	internal static unsafe CZallenixDatabaseVersionInfo* akr(CZallenixDatabaseVersionInfo* c, CZallenixDatabaseVersionInfo* DbVersionInfo)
+	internal static unsafe CZallenixDatabaseVersionInfo* AssignVersionInfo(CZallenixDatabaseVersionInfo* c, CZallenixDatabaseVersionInfo* DbVersionInfo)
 	{
-		Zallenix.Core.BravilioVersion rhs = ((Zallenix.Core.BravilioVersion)atf(atd(), *(int*)c));
-		Zallenix.Core.BravilioVersion lhs = ((Zallenix.Core.BravilioVersion)atf(atd(), *(int*)DbVersionInfo));
+		Zallenix.Core.BravilioVersion rhs = ((Zallenix.Core.BravilioVersion)LookupObject(GetRegistry(), *(int*)c));
+		Zallenix.Core.BravilioVersion lhs = ((Zallenix.Core.BravilioVersion)LookupObject(GetRegistry(), *(int*)DbVersionInfo));
 		rhs.Copy(lhs);
 		return c;
 	}
@@ -359,9 +359,9 @@ internal partial class Module1
 	/// Assignment from text reparses into the existing object; inVersion is read without a null
 	/// check.
 	/// </summary>
-	internal static unsafe CZallenixDatabaseVersionInfo* akr(CZallenixDatabaseVersionInfo* c, sbyte* inVersion)
+	internal static unsafe CZallenixDatabaseVersionInfo* AssignVersionInfo(CZallenixDatabaseVersionInfo* c, sbyte* inVersion)
 	{
-		Zallenix.Core.BravilioVersion bravilioVersion = ((Zallenix.Core.BravilioVersion)atf(atd(), *(int*)c));
+		Zallenix.Core.BravilioVersion bravilioVersion = ((Zallenix.Core.BravilioVersion)LookupObject(GetRegistry(), *(int*)c));
 		System.String s = new string(inVersion);
 		bravilioVersion.ParseVersion(s);
 		return c;
@@ -371,51 +371,51 @@ internal partial class Module1
 	/// The comparison helpers below return 1 or 0 from the BravilioVersion operators on the two
 	/// looked-up objects.
 	/// </summary>
-	internal static unsafe int akt(CZallenixDatabaseVersionInfo* c, CZallenixDatabaseVersionInfo* DbVersionInfo)
+	internal static unsafe int IsVersionEqual(CZallenixDatabaseVersionInfo* c, CZallenixDatabaseVersionInfo* DbVersionInfo)
 	{
-		Zallenix.Core.BravilioVersion lhs = ((Zallenix.Core.BravilioVersion)atf(atd(), *(int*)c));
-		Zallenix.Core.BravilioVersion rhs = ((Zallenix.Core.BravilioVersion)atf(atd(), *(int*)DbVersionInfo));
+		Zallenix.Core.BravilioVersion lhs = ((Zallenix.Core.BravilioVersion)LookupObject(GetRegistry(), *(int*)c));
+		Zallenix.Core.BravilioVersion rhs = ((Zallenix.Core.BravilioVersion)LookupObject(GetRegistry(), *(int*)DbVersionInfo));
 		return lhs == rhs ? 1 : 0;
 	}
 
-	internal static unsafe int aku(CZallenixDatabaseVersionInfo* c, CZallenixDatabaseVersionInfo* DbVersionInfo)
+	internal static unsafe int IsVersionNotEqual(CZallenixDatabaseVersionInfo* c, CZallenixDatabaseVersionInfo* DbVersionInfo)
 	{
-		Zallenix.Core.BravilioVersion lhs = ((Zallenix.Core.BravilioVersion)atf(atd(), *(int*)c));
-		Zallenix.Core.BravilioVersion rhs = ((Zallenix.Core.BravilioVersion)atf(atd(), *(int*)DbVersionInfo));
+		Zallenix.Core.BravilioVersion lhs = ((Zallenix.Core.BravilioVersion)LookupObject(GetRegistry(), *(int*)c));
+		Zallenix.Core.BravilioVersion rhs = ((Zallenix.Core.BravilioVersion)LookupObject(GetRegistry(), *(int*)DbVersionInfo));
 		return lhs != rhs ? 1 : 0;
 	}
 
-	internal static unsafe int akv(CZallenixDatabaseVersionInfo* c, CZallenixDatabaseVersionInfo* DbVersionInfo)
+	internal static unsafe int IsVersionLess(CZallenixDatabaseVersionInfo* c, CZallenixDatabaseVersionInfo* DbVersionInfo)
 	{
-		Zallenix.Core.BravilioVersion lhs = ((Zallenix.Core.BravilioVersion)atf(atd(), *(int*)c));
-		Zallenix.Core.BravilioVersion rhs = ((Zallenix.Core.BravilioVersion)atf(atd(), *(int*)DbVersionInfo));
+		Zallenix.Core.BravilioVersion lhs = ((Zallenix.Core.BravilioVersion)LookupObject(GetRegistry(), *(int*)c));
+		Zallenix.Core.BravilioVersion rhs = ((Zallenix.Core.BravilioVersion)LookupObject(GetRegistry(), *(int*)DbVersionInfo));
 		return lhs < rhs ? 1 : 0;
 	}
 
-	internal static unsafe int akw(CZallenixDatabaseVersionInfo* c, CZallenixDatabaseVersionInfo* DbVersionInfo)
+	internal static unsafe int IsVersionGreater(CZallenixDatabaseVersionInfo* c, CZallenixDatabaseVersionInfo* DbVersionInfo)
 	{
-		Zallenix.Core.BravilioVersion lhs = ((Zallenix.Core.BravilioVersion)atf(atd(), *(int*)c));
-		Zallenix.Core.BravilioVersion rhs = ((Zallenix.Core.BravilioVersion)atf(atd(), *(int*)DbVersionInfo));
+		Zallenix.Core.BravilioVersion lhs = ((Zallenix.Core.BravilioVersion)LookupObject(GetRegistry(), *(int*)c));
+		Zallenix.Core.BravilioVersion rhs = ((Zallenix.Core.BravilioVersion)LookupObject(GetRegistry(), *(int*)DbVersionInfo));
 		return lhs > rhs ? 1 : 0;
 	}
 
-	internal static unsafe int akx(CZallenixDatabaseVersionInfo* c, CZallenixDatabaseVersionInfo* DbVersionInfo)
+	internal static unsafe int IsVersionGreaterOrEqual(CZallenixDatabaseVersionInfo* c, CZallenixDatabaseVersionInfo* DbVersionInfo)
 	{
-		Zallenix.Core.BravilioVersion lhs = ((Zallenix.Core.BravilioVersion)atf(atd(), *(int*)c));
-		Zallenix.Core.BravilioVersion rhs = ((Zallenix.Core.BravilioVersion)atf(atd(), *(int*)DbVersionInfo));
+		Zallenix.Core.BravilioVersion lhs = ((Zallenix.Core.BravilioVersion)LookupObject(GetRegistry(), *(int*)c));
+		Zallenix.Core.BravilioVersion rhs = ((Zallenix.Core.BravilioVersion)LookupObject(GetRegistry(), *(int*)DbVersionInfo));
 		return lhs >= rhs ? 1 : 0;
 	}
 
-	internal static unsafe int aky(CZallenixDatabaseVersionInfo* c, CZallenixDatabaseVersionInfo* DbVersionInfo)
+	internal static unsafe int IsVersionLessOrEqual(CZallenixDatabaseVersionInfo* c, CZallenixDatabaseVersionInfo* DbVersionInfo)
 	{
-		Zallenix.Core.BravilioVersion lhs = ((Zallenix.Core.BravilioVersion)atf(atd(), *(int*)c));
-		Zallenix.Core.BravilioVersion rhs = ((Zallenix.Core.BravilioVersion)atf(atd(), *(int*)DbVersionInfo));
+		Zallenix.Core.BravilioVersion lhs = ((Zallenix.Core.BravilioVersion)LookupObject(GetRegistry(), *(int*)c));
+		Zallenix.Core.BravilioVersion rhs = ((Zallenix.Core.BravilioVersion)LookupObject(GetRegistry(), *(int*)DbVersionInfo));
 		return lhs <= rhs ? 1 : 0;
 	}
 
-	internal static unsafe void alc(CZallenixDatabaseInfo* c)
+	internal static unsafe void DestroyDatabaseInfo(CZallenixDatabaseInfo* c)
 	{
-		akq((CZallenixDatabaseVersionInfo*)c);
+		DestroyVersionInfo((CZallenixDatabaseVersionInfo*)c);
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
@@ -1013,13 +1013,13 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Lazily creates the single object registry on first use and caches it in yr; later calls
-	/// return the same instance. If construction throws, the raw allocation is deleted and yr stays
-	/// null.
+	/// Lazily creates the single object registry on first use and caches it in objectRegistry;
+	/// later calls return the same instance. If construction throws, the raw allocation is deleted
+	/// and objectRegistry stays null.
 	/// </summary>
-	internal static unsafe CCSharpGOR* atd()
+	internal static unsafe CCSharpGOR* GetRegistry()
 	{
-		if (yr == null)
+		if (objectRegistry == null)
 		{
 			var instance = (CCSharpGOR*)@new(4u);
 			var constructed = false;
@@ -1028,7 +1028,7 @@ internal partial class Module1
 			{
 				if (instance != null)
 				{
-					tmp = atc(instance);
+					tmp = ConstructRegistry(instance);
 				}
 				else
 				{
@@ -1043,9 +1043,9 @@ internal partial class Module1
 					delete(instance);
 				}
 			}
-			yr = tmp;
+			objectRegistry = tmp;
 		}
-		return yr;
+		return objectRegistry;
 	}
 
 	/// <summary>
@@ -1053,7 +1053,7 @@ internal partial class Module1
 	/// zero, negative nor already in the dictionary, so a zero token can never name a stored
 	/// object.
 	/// </summary>
-	internal static unsafe int ate(CCSharpGOR* c, object inObject)
+	internal static unsafe int AddObject(CCSharpGOR* c, object inObject)
 	{
 		int tokenID;
 		do
@@ -1078,7 +1078,7 @@ internal partial class Module1
 	/// Dropping the token releases the registry's reference to the object; the token must not be
 	/// used afterwards.
 	/// </summary>
-	internal static unsafe void ath(CCSharpGOR* c, int inTokenID)
+	internal static unsafe void RemoveObject(CCSharpGOR* c, int inTokenID)
 	{
 		((System.Collections.Generic.Dictionary<int, object>)((System.Runtime.InteropServices.GCHandle)new IntPtr(*(int*)c)).Target).Remove(inTokenID);
 	}

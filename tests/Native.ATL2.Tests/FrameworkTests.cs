@@ -96,17 +96,17 @@ public unsafe class FrameworkTests
 	[Fact]
 	public void TokenRegistryStoresReplacesAndDrops()
 	{
-		CCSharpGOR* registry = Module1.atd();
-		Assert.True(registry == Module1.atd());
-		int first = Module1.ate(registry, "one");
-		int second = Module1.ate(registry, "two");
+		CCSharpGOR* registry = Module1.GetRegistry();
+		Assert.True(registry == Module1.GetRegistry());
+		int first = Module1.AddObject(registry, "one");
+		int second = Module1.AddObject(registry, "two");
 		Assert.True(first > 0 && second > 0 && first != second);
-		Assert.Equal("one", Module1.atf(registry, first));
+		Assert.Equal("one", Module1.LookupObject(registry, first));
 		Module1.zallenix(registry, first, "uno");
-		Assert.Equal("uno", Module1.atf(registry, first));
-		Module1.ath(registry, first);
-		Assert.Null(Module1.atf(registry, first));
-		Assert.Null(Module1.atf(registry, 0));
+		Assert.Equal("uno", Module1.LookupObject(registry, first));
+		Module1.RemoveObject(registry, first);
+		Assert.Null(Module1.LookupObject(registry, first));
+		Assert.Null(Module1.LookupObject(registry, 0));
 	}
 
 	[Fact]
@@ -114,18 +114,18 @@ public unsafe class FrameworkTests
 	{
 		var a = (CZallenixDatabaseVersionInfo*)LowMemory.Alloc(4);
 		var b = (CZallenixDatabaseVersionInfo*)LowMemory.Alloc(4);
-		Module1.akp(a, CString.NewCString("2.1.3"));
+		Module1.ConstructVersionInfo(a, CString.NewCString("2.1.3"));
 		CZallenixDatabaseVersionInfo.CopyFrom(b, a);
 		Assert.NotEqual(*(int*)a, *(int*)b);
-		Assert.Equal(1, Module1.akt(a, b));
-		Module1.akr(b, CString.NewCString("2.2.0"));
-		Assert.Equal("2.1.3", ((Zallenix.Core.BravilioVersion)Module1.atf(Module1.atd(), *(int*)a)).FormatVersion());
-		Assert.Equal(new[] { 0, 1, 1, 0, 0, 1 }, new[] { Module1.akt(a, b), Module1.aku(a, b), Module1.akv(a, b), Module1.akw(a, b), Module1.akx(a, b), Module1.aky(a, b) });
-		Module1.akr(a, b);
-		Assert.Equal(1, Module1.akt(a, b));
+		Assert.Equal(1, Module1.IsVersionEqual(a, b));
+		Module1.AssignVersionInfo(b, CString.NewCString("2.2.0"));
+		Assert.Equal("2.1.3", ((Zallenix.Core.BravilioVersion)Module1.LookupObject(Module1.GetRegistry(), *(int*)a)).FormatVersion());
+		Assert.Equal(new[] { 0, 1, 1, 0, 0, 1 }, new[] { Module1.IsVersionEqual(a, b), Module1.IsVersionNotEqual(a, b), Module1.IsVersionLess(a, b), Module1.IsVersionGreater(a, b), Module1.IsVersionGreaterOrEqual(a, b), Module1.IsVersionLessOrEqual(a, b) });
+		Module1.AssignVersionInfo(a, b);
+		Assert.Equal(1, Module1.IsVersionEqual(a, b));
 		int token = *(int*)a;
 		CZallenixDatabaseVersionInfo.Destroy(a);
-		Assert.Null(Module1.atf(Module1.atd(), token));
+		Assert.Null(Module1.LookupObject(Module1.GetRegistry(), token));
 	}
 
 	[Fact]

@@ -11,7 +11,7 @@ using NativeHost;
 internal partial class Module1
 {
 	internal static bool abh;
-	internal static unsafe CCSharpGOR* yr;
+	internal static unsafe CCSharpGOR* objectRegistry;
 
 	// C runtime and operator new/delete (one-argument forms; the two-argument placement delete
 	// is the part's own).
@@ -87,14 +87,14 @@ internal partial class Module1
 	internal static unsafe int Insert(CStringEx* c, int iIndex, sbyte* psz) => CString.Insert(c, iIndex, psz);
 
 	// CCSharpGOR: the object registry keeps a GCHandle (as int) to its dictionary.
-	internal static unsafe CCSharpGOR* atc(CCSharpGOR* c)
+	internal static unsafe CCSharpGOR* ConstructRegistry(CCSharpGOR* c)
 	{
 		*(int*)c = (int)(IntPtr)GCHandle.Alloc(new Dictionary<int, object>());
 		return c;
 	}
 
 	/// <summary>The object stored under a token; null for a token that names none (0 or released).</summary>
-	internal static unsafe object atf(CCSharpGOR* c, int inTokenID)
+	internal static unsafe object LookupObject(CCSharpGOR* c, int inTokenID)
 	{
 		((Dictionary<int, object>)((GCHandle)new IntPtr(*(int*)c)).Target).TryGetValue(inTokenID, out object value);
 		return value;

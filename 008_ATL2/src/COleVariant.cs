@@ -1,6 +1,6 @@
 /*
- * COleVariant copies through bgz and clears by reinterpreting its 16 bytes as a tagVARIANT passed
- * to VariantClear.
+ * COleVariant copies through AssignVariant and clears by reinterpreting its 16 bytes as a
+ * tagVARIANT passed to VariantClear.
  */
 using System.Runtime.InteropServices;
 
@@ -15,7 +15,7 @@ internal struct COleVariant
 {
 	public static unsafe void Assign(COleVariant* arg0, COleVariant* arg1)
 	{
-		Module1.bgz(arg0, arg1);
+		Module1.AssignVariant(arg0, arg1);
 	}
 
 	public static unsafe void Clear(COleVariant* arg0)

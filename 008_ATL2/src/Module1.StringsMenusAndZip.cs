@@ -3,7 +3,7 @@
  * menus recursively, and gives fixed answers to zip callbacks. The string helpers reinterpret
  * CStringEx as StringBase or StringBuffer and forward to ConstructString, GetBuffer, GetLength
  * and ReleaseBuffer. RemoveRange, ReplaceRange and ReplaceSubstringCount build on each other.
- * FindPopupMenu uses the static abh to pass a hit up one recursion level.
+ * FindPopupMenu uses the static menuItemFound to pass a hit up one recursion level.
  */
 using System.Runtime.InteropServices;
 
@@ -385,8 +385,8 @@ internal partial class Module1
 
 	/// <summary>
 	/// Depth-first search. When the ID is found in a submenu, the level holding that submenu clears
-	/// abh, stores its own menu in pPopupParent and returns the submenu's position, and outer
-	/// levels pass that value up unchanged. An ID in the top menu returns its own position and
+	/// menuItemFound, stores its own menu in pPopupParent and returns the submenu's position, and
+	/// outer levels pass that value up unchanged. An ID in the top menu returns its own position and
 	/// leaves pPopupParent unwritten; -1 means not found.
 	/// </summary>
 	internal unsafe static int FindPopupMenu(CMenu* pMenu, CMenu** pPopupParent, int menuID)
@@ -397,18 +397,18 @@ internal partial class Module1
 			int menuItemID = (int)Module1.GetMenuItemID(*(int*)((long)pMenu + 4L), i);
 			if (menuItemID == menuID)
 			{
-				Module1.abh = true;
+				Module1.menuItemFound = true;
 				return i;
 			}
 			// GetMenuItemID gives -1 for a popup item, so only popups are searched recursively.
 			if (menuItemID < 0)
 			{
-				int num = Module1.FindPopupMenu(Module1.bhe(Module1.GetSubMenu(*(int*)((long)pMenu + 4L), i)), pPopupParent, menuID);
+				int num = Module1.FindPopupMenu(Module1.MenuFromHandle(Module1.GetSubMenu(*(int*)((long)pMenu + 4L), i)), pPopupParent, menuID);
 				if (num >= 0)
 				{
-					if (Module1.abh)
+					if (Module1.menuItemFound)
 					{
-						Module1.abh = false;
+						Module1.menuItemFound = false;
 						*(int*)pPopupParent = (int)pMenu;
 						return i;
 					}
@@ -431,7 +431,7 @@ internal partial class Module1
 		{
 			do
 			{
-				CMenu* ptr = Module1.bhe(Module1.GetSubMenu(*(int*)((long)inpMenu + 4L), (int)num2));
+				CMenu* ptr = Module1.MenuFromHandle(Module1.GetSubMenu(*(int*)((long)inpMenu + 4L), (int)num2));
 				if (0 != (long)ptr)
 				{
 					Module1.DisableMenu(ptr);
@@ -450,7 +450,7 @@ internal partial class Module1
 
 	internal unsafe static int ShowMessageBox(CWnd* c, sbyte* lpszText, sbyte* lpszCaption, uint nType)
 	{
-		return Module1.bhn(c, lpszText, lpszCaption, nType);
+		return Module1.MessageBox(c, lpszText, lpszCaption, nType);
 	}
 
 	internal unsafe static int ZipPassword(sbyte* c, int p, sbyte* s, sbyte* t)

@@ -11,7 +11,7 @@ internal partial class Module1
 	/// Out-of-memory HRESULTs become MFC memory exceptions; every other code is raised as an OLE
 	/// exception.
 	/// </summary>
-	internal static void agz(int hr)
+	internal static void ThrowOnHResult(int hr)
 	{
 		if (hr == -2147024882)
 		{
@@ -20,7 +20,7 @@ internal partial class Module1
 		AfxThrowOleException(hr);
 	}
 
-	internal static unsafe void ahb(void* p)
+	internal static unsafe void FreeMemory(void* p)
 	{
 		delete(p);
 	}
@@ -35,7 +35,7 @@ internal partial class Module1
 		return (CADODatabaseWrapper*)(*(int*)((nint)c + 20));
 	}
 
-	internal static unsafe ATL.CStringT* ahx(CZallenixVariant* c)
+	internal static unsafe ATL.CStringT* GetVariantString(CZallenixVariant* c)
 	{
 		return (ATL.CStringT*)((nint)c + 4);
 	}
@@ -45,12 +45,12 @@ internal partial class Module1
 		return (CADORecordsetWrapper*)(*(int*)((nint)c + 16));
 	}
 
-	internal static unsafe void aif(CAlpineWinApp.MenuSecurityKey* c)
+	internal static unsafe void DestroyMenuSecurityKey(CAlpineWinApp.MenuSecurityKey* c)
 	{
 		DestroyString((ATL.CStringT*)c);
 	}
 
-	internal static unsafe void aig(CAlpineWinApp.MenuSecurityLevel* c)
+	internal static unsafe void DestroyMenuSecurityLevel(CAlpineWinApp.MenuSecurityLevel* c)
 	{
 	}
 
@@ -109,7 +109,7 @@ internal partial class Module1
 	/// list whose head is at c, so all nodes can be freed together. A size within 8 of
 	/// uint.MaxValue raises an invalid-argument error instead of wrapping.
 	/// </summary>
-	internal static unsafe void* aip(ATL._ATL_SAFE_ALLOCA_IMPL.CAtlSafeAllocBufferManager* c, uint nRequestedSize)
+	internal static unsafe void* AllocateSafeBuffer(ATL._ATL_SAFE_ALLOCA_IMPL.CAtlSafeAllocBufferManager* c, uint nRequestedSize)
 	{
 		ATL._ATL_SAFE_ALLOCA_IMPL.CAtlSafeAllocBufferManager.CAtlSafeAllocBufferNode* pNewNode;
 		uint nNewSize = default;
@@ -119,7 +119,7 @@ internal partial class Module1
 		}
 		else
 		{
-			agz(-2147024809);
+			ThrowOnHResult(-2147024809);
 		}
 		pNewNode = (ATL._ATL_SAFE_ALLOCA_IMPL.CAtlSafeAllocBufferManager.CAtlSafeAllocBufferNode*)malloc(nNewSize);
 		if (pNewNode == null)
@@ -135,7 +135,7 @@ internal partial class Module1
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-	internal static unsafe bool ais(ATL.CStringT* str1, sbyte* psz2)
+	internal static unsafe bool StringEqualsText(ATL.CStringT* str1, sbyte* psz2)
 	{
 		return (byte)(CompareString(str1, psz2) == 0 ? 1 : 0) != 0;
 	}
@@ -164,7 +164,7 @@ internal partial class Module1
 	/// Adds two unsigned values, returning an invalid-argument code instead of a wrapped sum when
 	/// the total would exceed uint.MaxValue.
 	/// </summary>
-	internal static unsafe int aiv(uint* ptResult, uint tLeft, uint tRight)
+	internal static unsafe int AddUnsignedChecked(uint* ptResult, uint tLeft, uint tRight)
 	{
 		if (uint.MaxValue - tLeft < tRight)
 		{
@@ -174,7 +174,7 @@ internal partial class Module1
 		return 0;
 	}
 
-	internal static unsafe void aiw(ar* c)
+	internal static unsafe void RemoveAll(ar* c)
 	{
 		ar.CNode* pNode = (ar.CNode*)(*(int*)((nint)c + 4));
 
@@ -190,11 +190,11 @@ internal partial class Module1
 		*(int*)((nint)c + 16) = 0;
 		*(int*)((nint)c + 8) = 0;
 		*(int*)((nint)c + 4) = 0;
-		azl(*(int*)((nint)c + 20));
+		FreeDataChain(*(int*)((nint)c + 20));
 		*(int*)((nint)c + 20) = 0;
 	}
 
-	internal static unsafe void ajo(an* c)
+	internal static unsafe void RemoveAll(an* c)
 	{
 		an.CNode* pNode = (an.CNode*)(*(int*)((nint)c + 4));
 
@@ -210,11 +210,11 @@ internal partial class Module1
 		*(int*)((nint)c + 16) = 0;
 		*(int*)((nint)c + 8) = 0;
 		*(int*)((nint)c + 4) = 0;
-		azl(*(int*)((nint)c + 20));
+		FreeDataChain(*(int*)((nint)c + 20));
 		*(int*)((nint)c + 20) = 0;
 	}
 
-	internal static unsafe void ajt(au.CAssoc* c)
+	internal static unsafe void DestroyAssoc(au.CAssoc* c)
 	{
 		DestroyString((ATL.CStringT*)c);
 	}
@@ -223,7 +223,7 @@ internal partial class Module1
 	/// Returns 1 when the string equals the C string that pElement2 points to; either argument
 	/// being null raises an invalid-argument exception.
 	/// </summary>
-	internal static unsafe int ajv(ATL.CStringT* pElement1, sbyte** pElement2)
+	internal static unsafe int CompareElements(ATL.CStringT* pElement1, sbyte** pElement2)
 	{
 		if (pElement1 == null || pElement2 == null)
 		{
@@ -822,7 +822,7 @@ internal partial class Module1
 	/// Fills _Count pointer slots with *_Val and returns the slot just past them, e.g. 3 slots from
 	/// p end at p + 12 bytes.
 	/// </summary>
-	internal static unsafe CStoredProc.CParameter** amx(std.ParameterVector* c, CStoredProc.CParameter** _Ptr, uint _Count, CStoredProc.CParameter** _Val)
+	internal static unsafe CStoredProc.CParameter** FillPointers(std.ParameterVector* c, CStoredProc.CParameter** _Ptr, uint _Count, CStoredProc.CParameter** _Val)
 	{
 		CStoredProc.CParameter** pnext;
 		uint _Ncount = _Count;
@@ -840,7 +840,7 @@ internal partial class Module1
 		return pnext;
 	}
 
-	internal static unsafe void amz(std.ParameterAllocator* c, CStoredProc.CParameter** _Ptr, uint __unnamed001)
+	internal static unsafe void Deallocate(std.ParameterAllocator* c, CStoredProc.CParameter** _Ptr, uint __unnamed001)
 	{
 		delete((void*)_Ptr);
 	}
@@ -849,7 +849,7 @@ internal partial class Module1
 	/// Copies the 4-byte pointers in [_First, _Last) forward to _Ptr and returns the end of the
 	/// destination; memmove_s allows the ranges to overlap.
 	/// </summary>
-	internal static unsafe CStoredProc.CParameter** ang(std.ParameterVector* c, CStoredProc.CParameter** _First, CStoredProc.CParameter** _Last, CStoredProc.CParameter** _Ptr)
+	internal static unsafe CStoredProc.CParameter** CopyPointers(std.ParameterVector* c, CStoredProc.CParameter** _First, CStoredProc.CParameter** _Last, CStoredProc.CParameter** _Ptr)
 	{
 		var _N = (uint)(((int)_Last - (int)_First) >> 2);
 		var copySz = (int)(_N * 4u);
@@ -865,7 +865,7 @@ internal partial class Module1
 	/// Backward copy: the block ends at _Dest and its start is returned, e.g. 2 pointers with _Dest
 	/// at d give d - 8.
 	/// </summary>
-	internal static unsafe CStoredProc.CParameter** anh(CStoredProc.CParameter** _First, CStoredProc.CParameter** _Last, CStoredProc.CParameter** _Dest)
+	internal static unsafe CStoredProc.CParameter** CopyPointersBackward(CStoredProc.CParameter** _First, CStoredProc.CParameter** _Last, CStoredProc.CParameter** _Dest)
 	{
 		var _N = (int)(((int)_Last - (int)_First) >> 2);
 
@@ -887,7 +887,7 @@ internal partial class Module1
 	/// <summary>
 	/// A null argument pointer starts the program with no arguments; inPath must not be null.
 	/// </summary>
-	internal static unsafe void anj(sbyte* inPath, sbyte* inArguments)
+	internal static unsafe void StartProgram(sbyte* inPath, sbyte* inArguments)
 	{
 		if (inArguments != null)
 		{
@@ -899,7 +899,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void anl(COleVariant* c)
+	internal static unsafe void ClearVariant(COleVariant* c)
 	{
 		VariantClear((tagVARIANT*)c);
 	}
@@ -910,7 +910,7 @@ internal partial class Module1
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-	internal static unsafe bool aok(CZallenixRecordset* c, int Index)
+	internal static unsafe bool GetBoolField(CZallenixRecordset* c, int Index)
 	{
 		int tmp;
 		if (aoj(c, Index) == 0)
@@ -926,7 +926,7 @@ internal partial class Module1
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-	internal static unsafe bool aok(CZallenixRecordset* c, sbyte* pFieldName)
+	internal static unsafe bool GetBoolField(CZallenixRecordset* c, sbyte* pFieldName)
 	{
 		int tmp;
 		if (aoj(c, pFieldName) == 0)
@@ -942,7 +942,7 @@ internal partial class Module1
 		return p;
 	}
 
-	internal static unsafe uint ark(CZallenixRecordset* c, int nFieldIndex)
+	internal static unsafe uint GetUnsignedField(CZallenixRecordset* c, int nFieldIndex)
 	{
 		return (uint)(aon(c, nFieldIndex));
 	}
@@ -992,7 +992,7 @@ internal partial class Module1
 		}
 	}
 
-	internal static unsafe void ata(string inVal, double* ioDest, System.Type inType)
+	internal static unsafe void ConvertTextToDouble(string inVal, double* ioDest, System.Type inType)
 	{
 		if (inType == typeof(bool))
 		{
@@ -1092,26 +1092,26 @@ internal partial class Module1
 		*(int*)c = 0;
 	}
 
-	internal static unsafe CStoredProc.DirectionTypes atk(CStoredProc.CParameter* c)
+	internal static unsafe CStoredProc.DirectionTypes GetDirection(CStoredProc.CParameter* c)
 	{
 		return (CStoredProc.DirectionTypes)(*(int*)((nint)c + 16));
 	}
 
-	internal static unsafe CStoredProc.ServerTypes atl(CStoredProc.CParameter* c)
+	internal static unsafe CStoredProc.ServerTypes GetServerType(CStoredProc.CParameter* c)
 	{
 		return (CStoredProc.ServerTypes)(*(int*)((nint)c + 20));
 	}
 
-	internal static unsafe CStoredProc.CParameter* atm(CStoredProc.CParameterCollection* c, int index)
+	internal static unsafe CStoredProc.CParameter* GetParameter(CStoredProc.CParameterCollection* c, int index)
 	{
-		return (CStoredProc.CParameter*)(*(int*)amr((std.ParameterVector*)c, (uint)index));
+		return (CStoredProc.CParameter*)(*(int*)GetElementAt((std.ParameterVector*)c, (uint)index));
 	}
 
 	/// <summary>
 	/// Element count is the distance between the end and begin pointers divided by 4, the size of
 	/// one pointer slot.
 	/// </summary>
-	internal static unsafe uint atn(CStoredProc.CParameterCollection* c)
+	internal static unsafe uint GetParameterCount(CStoredProc.CParameterCollection* c)
 	{
 		return (uint)((*(int*)((nint)c + 16) - *(int*)((nint)c + 12)) >> 2);
 	}
@@ -1120,21 +1120,21 @@ internal partial class Module1
 	/// The shorter overloads pass null for the error string, the result recordset, or both.
 	/// </summary>
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-	internal static unsafe bool ato(CStoredProc* c)
+	internal static unsafe bool ExecuteProcedure(CStoredProc* c)
 	{
-		return ato(c, null, null);
+		return ExecuteProcedure(c, null, null);
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-	internal static unsafe bool ato(CStoredProc* c, CZallenixRecordset* pResult)
+	internal static unsafe bool ExecuteProcedure(CStoredProc* c, CZallenixRecordset* pResult)
 	{
-		return ato(c, null, pResult);
+		return ExecuteProcedure(c, null, pResult);
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-	internal static unsafe bool ato(CStoredProc* c, ATL.CStringT* ioError)
+	internal static unsafe bool ExecuteProcedure(CStoredProc* c, ATL.CStringT* ioError)
 	{
-		return ato(c, ioError, null);
+		return ExecuteProcedure(c, ioError, null);
 	}
 
 	internal static unsafe CStringEx* AssignString(CStringEx* c)

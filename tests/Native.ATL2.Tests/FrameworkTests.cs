@@ -18,8 +18,8 @@ public unsafe class FrameworkTests
 	[Fact]
 	public void HResultBecomesMemoryOrOleException()
 	{
-		Assert.Throws<CMemoryException>(() => Module1.agz(-2147024882));
-		var ole = Assert.Throws<COleException>(() => Module1.agz(-2147467259));
+		Assert.Throws<CMemoryException>(() => Module1.ThrowOnHResult(-2147024882));
+		var ole = Assert.Throws<COleException>(() => Module1.ThrowOnHResult(-2147467259));
 		Assert.Equal(-2147467259, ole.HResult);
 	}
 

@@ -10,7 +10,7 @@ using NativeHost;
 
 internal partial class Module1
 {
-	internal static bool abh;
+	internal static bool menuItemFound;
 	internal static unsafe CCSharpGOR* objectRegistry;
 
 	// C runtime and operator new/delete (one-argument forms; the two-argument placement delete
@@ -35,15 +35,15 @@ internal partial class Module1
 	internal static void AfxThrowInvalidArgException() => Afx.ThrowInvalidArgException();
 	internal static unsafe AFX_MODULE_STATE* AfxGetModuleState() => (AFX_MODULE_STATE*)Afx.ModuleState;
 	internal static unsafe CRuntimeClass* bgq() => (CRuntimeClass*)Afx.FixedBlock;
-	internal static void azl(int pBlocks) { }
-	internal static unsafe int bhn(CWnd* c, sbyte* lpszText, sbyte* lpszCaption, uint nType) => Windows.MessageBoxAnswer;
+	internal static void FreeDataChain(int pBlocks) { }
+	internal static unsafe int MessageBox(CWnd* c, sbyte* lpszText, sbyte* lpszCaption, uint nType) => Windows.MessageBoxAnswer;
 
 	// Win32 menus, OLE
 	internal static int GetMenuItemCount(int hMenu) => Menus.GetMenuItemCount(hMenu);
 	internal static uint GetMenuItemID(int hMenu, int nPos) => Menus.GetMenuItemID(hMenu, nPos);
 	internal static int GetSubMenu(int hMenu, int nPos) => Menus.GetSubMenu(hMenu, nPos);
 	internal static int EnableMenuItem(int hMenu, uint uIDEnableItem, uint uEnable) => Menus.EnableMenuItem(hMenu, uIDEnableItem, uEnable);
-	internal static unsafe CMenu* bhe(int hMenu) => (CMenu*)Menus.FromHandle(hMenu);
+	internal static unsafe CMenu* MenuFromHandle(int hMenu) => (CMenu*)Menus.FromHandle(hMenu);
 	internal static void SysFreeString(int bstr) { }
 
 	internal static unsafe int VariantClear(tagVARIANT* pvarg)
@@ -53,7 +53,7 @@ internal partial class Module1
 		return 0;
 	}
 
-	internal static unsafe COleVariant* bgz(COleVariant* c, COleVariant* src)
+	internal static unsafe COleVariant* AssignVariant(COleVariant* c, COleVariant* src)
 	{
 		Crt.memmove(c, src, 16);
 		return c;
@@ -101,11 +101,11 @@ internal partial class Module1
 	}
 
 	// STL vector of parameter pointers: begin at +12.
-	internal static unsafe CStoredProc.CParameter** amr(std.ParameterVector* c, uint index) => (CStoredProc.CParameter**)(*(int*)((nint)c + 12) + (int)index * 4);
+	internal static unsafe CStoredProc.CParameter** GetElementAt(std.ParameterVector* c, uint index) => (CStoredProc.CParameter**)(*(int*)((nint)c + 12) + (int)index * 4);
 
 	// Stored procedures, recordset fields and the zip test are the native library's; plain here.
 	[return: MarshalAs(UnmanagedType.U1)]
-	internal static unsafe bool ato(CStoredProc* c, ATL.CStringT* ioError, CZallenixRecordset* pResult) => false;
+	internal static unsafe bool ExecuteProcedure(CStoredProc* c, ATL.CStringT* ioError, CZallenixRecordset* pResult) => false;
 	internal static unsafe int aoj(CZallenixRecordset* c, int index) => 0;
 	internal static unsafe int aoj(CZallenixRecordset* c, sbyte* pFieldName) => 0;
 	internal static unsafe int aon(CZallenixRecordset* c, int nFieldIndex) => 0;

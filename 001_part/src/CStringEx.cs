@@ -14,7 +14,7 @@ internal struct CStringEx
 	[SpecialName]
 	public unsafe static void CopyFrom(CStringEx* target, CStringEx* source)
 	{
-		Module1.bxk(target, source);
+		Module1.AssignString(target, source);
 	}
 
 	/// <summary>
@@ -24,6 +24,6 @@ internal struct CStringEx
 	[SpecialName]
 	public unsafe static void Destroy(CStringEx* target)
 	{
-		Module1.bxl(target);
+		Module1.ReleaseString(target);
 	}
 }

@@ -15,12 +15,12 @@ internal struct CZallenixDatabaseVersionInfo
 	[SpecialName]
 	public unsafe static void CopyFrom(CZallenixDatabaseVersionInfo* target, CZallenixDatabaseVersionInfo* source)
 	{
-		Module1.bzm(target, source);
+		Module1.ConstructVersionInfo(target, source);
 	}
 
 	[SpecialName]
 	public unsafe static void Destroy(CZallenixDatabaseVersionInfo* target)
 	{
-		Module1.bzn(target);
+		Module1.DestroyVersionInfo(target);
 	}
 }

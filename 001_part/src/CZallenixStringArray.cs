@@ -15,12 +15,12 @@ internal struct CZallenixStringArray
 	[SpecialName]
 	public unsafe static void CopyFrom(CZallenixStringArray* target, CZallenixStringArray* source)
 	{
-		Module1.chb(target, source);
+		Module1.ConstructStringArray(target, source);
 	}
 
 	[SpecialName]
 	public unsafe static void Destroy(CZallenixStringArray* target)
 	{
-		Module1.chc(target);
+		Module1.DestroyStringArray(target);
 	}
 }

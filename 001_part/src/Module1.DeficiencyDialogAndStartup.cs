@@ -26,7 +26,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void DeleteTreeItemRecursive(CDeficiencyDlg* dialog, CTreeCtrl* Tree, _TREEITEM* Item)
 	{
-		if (cnn(Tree, Item) != 0)
+		if (ItemHasChildren(Tree, Item) != 0)
 		{
 			int* treeHandle = *(int**)((int)Tree + 32);
 			_TREEITEM* child = SendMessageA((HWND__*)treeHandle, 4362u, 4u, Item);
@@ -46,17 +46,17 @@ internal partial class Module1
 		}
 		// The data is freed before TVM_DELETEITEM. After that message the item handle, and the
 		// lookup through it, are no longer valid.
-		CDefData* itemData = cht(Tree, (_TREEITEM*)Item);
+		CDefData* itemData = GetTreeItemData(Tree, (_TREEITEM*)Item);
 		if (itemData != null)
 		{
-			if (byw((StringView*)((int)itemData + 16)))
+			if (IsEmpty((StringView*)((int)itemData + 16)))
 			{
-				brg(itemData);
+				DestroyDefData(itemData);
 				delete(itemData);
 				SendMessageA(*(int**)((int)Tree + 32), 4353u, 0u, Item);
 				return;
 			}
-			brg(itemData);
+			DestroyDefData(itemData);
 			delete(itemData);
 		}
 		SendMessageA(*(int**)((int)Tree + 32), 4353u, 0u, Item);
@@ -68,7 +68,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void ExchangeDeficiencyData(CDeficiencyDlg* dialog, CDataExchange* pDX)
 	{
-		bxw((CDialogEx*)dialog, pDX);
+		DoDataExchange((CDialogEx*)dialog, pDX);
 		DDX_Control(pDX, 2279, (CWnd*)((int)dialog + 208));
 		DDX_Control(pDX, 2224, (CWnd*)((int)dialog + 292));
 		DDX_Control(pDX, 2282, (CWnd*)((int)dialog + 404));
@@ -119,7 +119,7 @@ internal partial class Module1
 
 	internal unsafe static void ResetDeficiencyTree(CDeficiencyDlg* dialog)
 	{
-		CTreeCtrl* tree = (CTreeCtrl*)bxe((CWnd*)dialog, 2263);
+		CTreeCtrl* tree = (CTreeCtrl*)GetDlgItem((CWnd*)dialog, 2263);
 		_TREEITEM* item = SendMessageA(*(int**)((int)tree + 32), 4362u, 0u, null);
 		if (item != null)
 		{
@@ -127,10 +127,10 @@ internal partial class Module1
 			do
 			{
 				nextItem = SendMessageA(*(int**)((int)tree + 32), 4362u, 1u, item);
-				CDefData* itemData = cht(tree, item);
+				CDefData* itemData = GetTreeItemData(tree, item);
 				if (itemData != null)
 				{
-					brg(itemData);
+					DestroyDefData(itemData);
 					delete(itemData);
 				}
 				item = nextItem;
@@ -138,7 +138,7 @@ internal partial class Module1
 			while (nextItem != null);
 		}
 		ClearDeficiencyTree(dialog);
-		cbi((ZallenixSemaphore.CSemaphore*)((int)dialog + 1992));
+		DestroySemaphore((ZallenixSemaphore.CSemaphore*)((int)dialog + 1992));
 	}
 
 	internal unsafe static void DestroyDeficiencyDialog(CDeficiencyDlg* dialog)
@@ -158,56 +158,56 @@ internal partial class Module1
 		CDefData* record;
 		if (allocated != null)
 		{
-			record = brf(allocated);
+			record = ConstructDefData(allocated);
 		}
 		else
 		{
 			record = null;
 		}
-		ceq((StringView*)record);
-		ceq((StringView*)((int)record + 4));
-		ceq((StringView*)((int)record + 16));
-		ceq((StringView*)((int)record + 8));
-		ceq((StringView*)((int)record + 12));
+		Empty((StringView*)record);
+		Empty((StringView*)((int)record + 4));
+		Empty((StringView*)((int)record + 16));
+		Empty((StringView*)((int)record + 8));
+		Empty((StringView*)((int)record + 12));
 		if (Tag != null)
 		{
-			bws((StringValue*)record, Tag);
+			SetString((StringValue*)record, Tag);
 		}
 		if (RegSetID != null)
 		{
-			bws((StringValue*)((int)record + 4), RegSetID);
+			SetString((StringValue*)((int)record + 4), RegSetID);
 		}
 		if (UserID != null)
 		{
-			bws((StringValue*)((int)record + 16), UserID);
+			SetString((StringValue*)((int)record + 16), UserID);
 		}
 		if (RegClass != null)
 		{
-			bws((StringValue*)((int)record + 8), RegClass);
+			SetString((StringValue*)((int)record + 8), RegClass);
 		}
 		if (RegID != null)
 		{
-			bws((StringValue*)((int)record + 12), RegID);
+			SetString((StringValue*)((int)record + 12), RegID);
 		}
 		if (TagVers != null)
 		{
-			bws((StringValue*)((int)record + 20), TagVers);
+			SetString((StringValue*)((int)record + 20), TagVers);
 		}
 		if (BuildID != null)
 		{
-			bws((StringValue*)((int)record + 24), BuildID);
+			SetString((StringValue*)((int)record + 24), BuildID);
 		}
 		if (SS != null)
 		{
-			bws((StringValue*)((int)record + 28), SS);
+			SetString((StringValue*)((int)record + 28), SS);
 		}
 		if (IDRStat != null)
 		{
-			bws((StringValue*)((int)record + 32), IDRStat);
+			SetString((StringValue*)((int)record + 32), IDRStat);
 		}
 		if (SettleStat != null)
 		{
-			bws((StringValue*)((int)record + 36), SettleStat);
+			SetString((StringValue*)((int)record + 36), SettleStat);
 		}
 		return record;
 	}
@@ -241,16 +241,16 @@ internal partial class Module1
 					_TREEITEM* nextEntry;
 					do
 					{
-						CDefData* entryData = cht(tree, entry);
+						CDefData* entryData = GetTreeItemData(tree, entry);
 						// The next entry is read before a possible deletion invalidates the
 						// current handle.
 						nextEntry = SendMessageA(*(int**)((int)tree + 32), 4362u, 1u, entry);
-						if (bwx((StringValue*)((int)entryData + 16), StaffID) == 0)
+						if (CompareString((StringValue*)((int)entryData + 16), StaffID) == 0)
 						{
-							CDefData* deletedData = cht(tree, entry);
+							CDefData* deletedData = GetTreeItemData(tree, entry);
 							if (deletedData != null)
 							{
-								brg(deletedData);
+								DestroyDefData(deletedData);
 								delete(deletedData);
 							}
 							SendMessageA(*(int**)((int)tree + 32), 4353u, 0u, entry);
@@ -259,10 +259,10 @@ internal partial class Module1
 						// gone, the group is removed too.
 						if (SendMessageA(*(int**)((int)tree + 32), 4362u, 4u, group) == null)
 						{
-							CDefData* groupData = cht(tree, group);
+							CDefData* groupData = GetTreeItemData(tree, group);
 							if (groupData != null)
 							{
-								brg(groupData);
+								DestroyDefData(groupData);
 								delete(groupData);
 							}
 							SendMessageA(*(int**)((int)tree + 32), 4353u, 0u, group);
@@ -324,7 +324,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal unsafe static bool IsLessThan(StringValue* str1, StringValue* str2)
 	{
-		return bwx(str1, (sbyte*)bwp((StringView*)str2)) < 0;
+		return CompareString(str1, (sbyte*)GetString((StringView*)str2)) < 0;
 	}
 
 	/// <summary>

@@ -34,7 +34,7 @@ internal partial class Module1
 
     internal unsafe static void ExchangeAboutData(CAboutDlg* self, CDataExchange* pDX)
     {
-        bxw((CDialogEx*)self, pDX);
+        DoDataExchange((CDialogEx*)self, pDX);
     }
 
     internal unsafe static AFX_MSGMAP* GetAboutMessageMap(CAboutDlg* self)
@@ -45,7 +45,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal unsafe static bool StringEqualsText(StringValue* str1, sbyte* psz2)
     {
-        return (byte)(bwx(str1, psz2) == 0 ? 1 : 0) != 0;
+        return (byte)(CompareString(str1, psz2) == 0 ? 1 : 0) != 0;
     }
 
     internal unsafe static int MessageBox(HWND__* hWnd, sbyte* lpText, sbyte* lpCaption, uint uType)
@@ -126,7 +126,7 @@ internal partial class Module1
 
     internal unsafe static void SetEventId(CASPEN4WinApp* self, sbyte* inEventId)
     {
-        bws((StringValue*)((nint)self + 1012), inEventId);
+        SetString((StringValue*)((nint)self + 1012), inEventId);
     }
 
     internal unsafe static void SetAllowPrinting(CASPEN4WinApp* self, [MarshalAs(UnmanagedType.U1)] bool inAllow)
@@ -166,7 +166,7 @@ internal partial class Module1
 
     internal unsafe static void SetStaffId(CASPEN4WinApp* self, sbyte* ID)
     {
-        bws((StringValue*)((nint)self + 976), ID);
+        SetString((StringValue*)((nint)self + 976), ID);
         // The staff ID is stored both in the native string and in the managed AppData, and both
         // must be updated together to stay in step. A null ID is not checked here.
         Zallenix.Core.AppData.Instance.StaffID = new string(ID);
@@ -175,7 +175,7 @@ internal partial class Module1
     internal unsafe static void SetStaffName(CASPEN4WinApp* self, sbyte* Name)
     {
         // Like SetStaffId, this keeps the native and managed copies of the name in step.
-        bws((StringValue*)((nint)self + 980), Name);
+        SetString((StringValue*)((nint)self + 980), Name);
         Zallenix.Core.AppData.Instance.StaffName = new string(Name);
     }
 
@@ -219,19 +219,19 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal unsafe static bool StringEqualsString(StringValue* str1, StringValue* str2)
     {
-        return (byte)(bwx(str1, bwp((StringView*)str2)) == 0 ? 1 : 0) != 0;
+        return (byte)(CompareString(str1, GetString((StringView*)str2)) == 0 ? 1 : 0) != 0;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal unsafe static bool StringsDiffer(StringValue* str1, StringValue* str2)
     {
-        return (bwx(str1, bwp((StringView*)str2)) != 0 ? 1 : 0) != 0;
+        return (CompareString(str1, GetString((StringView*)str2)) != 0 ? 1 : 0) != 0;
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
     internal unsafe static bool StringDiffersText(StringValue* str1, sbyte* psz2)
     {
-        return (bwx(str1, psz2) != 0 ? 1 : 0) != 0;
+        return (CompareString(str1, psz2) != 0 ? 1 : 0) != 0;
     }
 
     internal unsafe static int AddUnsignedChecked(uint* ptResult, uint tLeft, uint tRight)
@@ -260,7 +260,7 @@ internal partial class Module1
         {
             if (memory != null)
             {
-                result = bhh(memory);
+                result = ConstructComboLocations(memory);
                 constructed = true;
             }
             else
@@ -293,17 +293,17 @@ internal partial class Module1
     internal unsafe static int CreateComboWindow(CComboBRAVILIOLocations* self, sbyte* lpszClassName, sbyte* lpszWindowName, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, uint nID, CCreateContext* pContext)
     {
         *(sbyte*)((nint)self + 124) = 1;
-        return ccy((CWnd*)self, lpszClassName, lpszWindowName, dwStyle, rect, pParentWnd, nID, pContext);
+        return CreateWindow((CWnd*)self, lpszClassName, lpszWindowName, dwStyle, rect, pParentWnd, nID, pContext);
     }
 
     internal unsafe static int CreateComboInRect(CComboBRAVILIOLocations* self, CRect* Rect, CWnd* pParent)
     {
-        return cdf((CComboBox*)self, 1344275235u, (tagRECT*)Rect, pParent, 33118u);
+        return CreateComboBox((CComboBox*)self, 1344275235u, (tagRECT*)Rect, pParent, 33118u);
     }
 
     internal unsafe static int ShowWindowMessage(CWnd* self, sbyte* lpszText, sbyte* lpszCaption, uint nType)
     {
-        return cdt(self, lpszText, lpszCaption, nType);
+        return MessageBox(self, lpszText, lpszCaption, nType);
     }
 
     internal unsafe static void SetCheck(CButton* self, int nCheck)
@@ -313,7 +313,7 @@ internal partial class Module1
 
     internal unsafe static void DoDefineDataExchange(CDefineDataLocation* self, CDataExchange* pDX)
     {
-        bxw((CDialogEx*)self, pDX);
+        DoDataExchange((CDialogEx*)self, pDX);
         DDX_Control(pDX, 2267, (CWnd*)((nint)self + 156));
         DDX_Control(pDX, 2262, (CWnd*)((nint)self + 240));
         DDX_Control(pDX, 2269, (CWnd*)((nint)self + 324));
@@ -385,7 +385,7 @@ internal partial class Module1
         // 0x147 is CB_GETCURSEL. Selection 2 disables the control at +240. Selection 0 enables
         // both the control at +240 and the control at +156. Any other selection, including -1 for
         // no selection, clears the check at +188 (0xF1 is BM_SETCHECK) and disables +156.
-        int selection = SendMessageA((HWND__*)*(int*)((nint)bxe((CWnd*)self, 2249) + 32), 0x147u, 0u, 0);
+        int selection = SendMessageA((HWND__*)*(int*)((nint)GetDlgItem((CWnd*)self, 2249) + 32), 0x147u, 0u, 0);
         if (selection == 2)
         {
             cdq((CWnd*)((nint)self + 240), 0);
@@ -419,7 +419,7 @@ internal partial class Module1
 
     internal unsafe static void DoImportExchange(CImportDlg* self, CDataExchange* pDX)
     {
-        bxw((CDialogEx*)self, pDX);
+        DoDataExchange((CDialogEx*)self, pDX);
         DDX_Control(pDX, 2176, (CWnd*)((nint)self + 156));
     }
 
@@ -434,31 +434,31 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void ShowImportStateA(CImportDlg* self)
     {
-        cdq(bxe((CWnd*)self, 2357), 0);
-        cdq(bxe((CWnd*)self, 2356), 0);
-        cdq(bxe((CWnd*)self, 2139), 0);
-        cdq(bxe((CWnd*)self, 2278), 0);
-        cdq(bxe((CWnd*)self, 2176), 1);
+        cdq(GetDlgItem((CWnd*)self, 2357), 0);
+        cdq(GetDlgItem((CWnd*)self, 2356), 0);
+        cdq(GetDlgItem((CWnd*)self, 2139), 0);
+        cdq(GetDlgItem((CWnd*)self, 2278), 0);
+        cdq(GetDlgItem((CWnd*)self, 2176), 1);
         bjk(self);
     }
 
     internal unsafe static void ShowImportStateB(CImportDlg* self)
     {
-        cdq(bxe((CWnd*)self, 2176), 0);
-        cdq(bxe((CWnd*)self, 2139), 0);
-        cdq(bxe((CWnd*)self, 2278), 0);
-        cdq(bxe((CWnd*)self, 2357), 1);
-        cdq(bxe((CWnd*)self, 2356), 1);
+        cdq(GetDlgItem((CWnd*)self, 2176), 0);
+        cdq(GetDlgItem((CWnd*)self, 2139), 0);
+        cdq(GetDlgItem((CWnd*)self, 2278), 0);
+        cdq(GetDlgItem((CWnd*)self, 2357), 1);
+        cdq(GetDlgItem((CWnd*)self, 2356), 1);
         bjk(self);
     }
 
     internal unsafe static void ShowImportStateC(CImportDlg* self)
     {
-        cdq(bxe((CWnd*)self, 2176), 0);
-        cdq(bxe((CWnd*)self, 2357), 0);
-        cdq(bxe((CWnd*)self, 2356), 0);
-        cdq(bxe((CWnd*)self, 2139), 1);
-        cdq(bxe((CWnd*)self, 2278), 1);
+        cdq(GetDlgItem((CWnd*)self, 2176), 0);
+        cdq(GetDlgItem((CWnd*)self, 2357), 0);
+        cdq(GetDlgItem((CWnd*)self, 2356), 0);
+        cdq(GetDlgItem((CWnd*)self, 2139), 1);
+        cdq(GetDlgItem((CWnd*)self, 2278), 1);
         bjk(self);
     }
 
@@ -481,7 +481,7 @@ internal partial class Module1
 
     internal unsafe static void DoTransferExchange(CTransferDlg* self, CDataExchange* pDX)
     {
-        bxw((CDialogEx*)self, pDX);
+        DoDataExchange((CDialogEx*)self, pDX);
         DDX_Control(pDX, 2180, (CWnd*)((nint)self + 156));
     }
 
@@ -501,31 +501,31 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void ShowTransferStateA(CTransferDlg* self)
     {
-        cdq(bxe((CWnd*)self, 2541), 0);
-        cdq(bxe((CWnd*)self, 2356), 0);
-        cdq(bxe((CWnd*)self, 2139), 0);
-        cdq(bxe((CWnd*)self, 2278), 0);
-        cdq(bxe((CWnd*)self, 2180), 1);
+        cdq(GetDlgItem((CWnd*)self, 2541), 0);
+        cdq(GetDlgItem((CWnd*)self, 2356), 0);
+        cdq(GetDlgItem((CWnd*)self, 2139), 0);
+        cdq(GetDlgItem((CWnd*)self, 2278), 0);
+        cdq(GetDlgItem((CWnd*)self, 2180), 1);
         bkr(self);
     }
 
     internal unsafe static void ShowTransferStateB(CTransferDlg* self)
     {
-        cdq(bxe((CWnd*)self, 2180), 0);
-        cdq(bxe((CWnd*)self, 2139), 0);
-        cdq(bxe((CWnd*)self, 2278), 0);
-        cdq(bxe((CWnd*)self, 2541), 1);
-        cdq(bxe((CWnd*)self, 2356), 1);
+        cdq(GetDlgItem((CWnd*)self, 2180), 0);
+        cdq(GetDlgItem((CWnd*)self, 2139), 0);
+        cdq(GetDlgItem((CWnd*)self, 2278), 0);
+        cdq(GetDlgItem((CWnd*)self, 2541), 1);
+        cdq(GetDlgItem((CWnd*)self, 2356), 1);
         bkr(self);
     }
 
     internal unsafe static void ShowTransferStateC(CTransferDlg* self)
     {
-        cdq(bxe((CWnd*)self, 2180), 0);
-        cdq(bxe((CWnd*)self, 2541), 0);
-        cdq(bxe((CWnd*)self, 2356), 0);
-        cdq(bxe((CWnd*)self, 2139), 1);
-        cdq(bxe((CWnd*)self, 2278), 1);
+        cdq(GetDlgItem((CWnd*)self, 2180), 0);
+        cdq(GetDlgItem((CWnd*)self, 2541), 0);
+        cdq(GetDlgItem((CWnd*)self, 2356), 0);
+        cdq(GetDlgItem((CWnd*)self, 2139), 1);
+        cdq(GetDlgItem((CWnd*)self, 2278), 1);
         bkr(self);
     }
 
@@ -539,7 +539,7 @@ internal partial class Module1
         {
             if (memory != null)
             {
-                result = bkz(memory, 0);
+                result = ConstructExpNodeResident(memory, 0);
                 constructed = true;
             }
             else
@@ -619,7 +619,7 @@ internal partial class Module1
     internal unsafe static int SetTreeItemText(CTreeCtrl* self, _TREEITEM* hItem, sbyte* lpszItem)
     {
         // Mask 1 is TVIF_TEXT, so only the item's text is changed.
-        return chu(self, hItem, 1u, lpszItem, 0, 0, 0u, 0u, 0);
+        return SetTreeItem(self, hItem, 1u, lpszItem, 0, 0, 0u, 0u, 0);
     }
 
     [return: MarshalAs(UnmanagedType.U1)]
@@ -630,17 +630,17 @@ internal partial class Module1
 
     internal unsafe static void SetSurveyEventId(CExpNodeSurvey* self, sbyte* EventID)
     {
-        bws((StringValue*)((nint)self + 96), EventID);
+        SetString((StringValue*)((nint)self + 96), EventID);
     }
 
     internal unsafe static void SetSurveyFacId(CExpNodeSurvey* self, sbyte* FacID)
     {
-        bws((StringValue*)((nint)self + 100), FacID);
+        SetString((StringValue*)((nint)self + 100), FacID);
     }
 
     internal unsafe static void SetSurveyFacIntId(CExpNodeSurvey* self, sbyte* inFacIntID)
     {
-        bws((StringValue*)((nint)self + 104), inFacIntID);
+        SetString((StringValue*)((nint)self + 104), inFacIntID);
     }
 
     internal unsafe static int GetHasForms(CExpNodeSurvey* self)
@@ -703,7 +703,7 @@ internal partial class Module1
         {
             if (memory != null)
             {
-                result = bmm(memory, 0);
+                result = ConstructSurveyNode(memory, 0);
                 constructed = true;
             }
             else
@@ -735,7 +735,7 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal unsafe static bool TextEqualsString(sbyte* psz1, StringValue* str2)
     {
-        return (byte)(bwx(str2, psz1) == 0 ? 1 : 0) != 0;
+        return (byte)(CompareString(str2, psz1) == 0 ? 1 : 0) != 0;
     }
 
     internal unsafe static int GetStringArraySize(CStringArray* self)
@@ -917,7 +917,7 @@ internal partial class Module1
         // The new element goes in at index equal to the current count, which appends it. The index
         // it was given is returned.
         int index = *(int*)((nint)self + 8);
-        clf(self, index, newElement);
+        SetAtGrow(self, index, newElement);
         return index;
     }
 
@@ -950,7 +950,7 @@ internal partial class Module1
 
     internal unsafe static CMenu* GetSubMenuByPosition(CMenu* self, int nPos)
     {
-        return cko(GetSubMenu((HMENU__*)*(int*)((nint)self + 4), nPos));
+        return MenuFromHandle(GetSubMenu((HMENU__*)*(int*)((nint)self + 4), nPos));
     }
 
     internal unsafe static int LoadMenuResource(CMenu* self, uint nIDResource)
@@ -958,12 +958,12 @@ internal partial class Module1
         ushort num = (ushort)nIDResource;
         // The resource ID is passed as an integer resource (MAKEINTRESOURCE), and 4 is RT_MENU, so
         // the module that holds the menu is located before it is loaded.
-        return ckp(self, LoadMenuA(AfxFindResourceHandle((sbyte*)num, (sbyte*)4), (sbyte*)num));
+        return AttachMenu(self, LoadMenuA(AfxFindResourceHandle((sbyte*)num, (sbyte*)4), (sbyte*)num));
     }
 
     internal unsafe static CWnd* GetDesktopWnd()
     {
-        return cfm(GetDesktopWindow());
+        return WindowFromHandle(GetDesktopWindow());
     }
 
     internal unsafe static void HandleMouseEvent(CWnd* self, uint nFlags, CPoint point)
@@ -1023,7 +1023,7 @@ internal partial class Module1
 
     internal unsafe static int InsertListItemText(CListCtrl* self, int nItem, sbyte* lpszItem)
     {
-        return bqc(self, 1u, nItem, lpszItem, 0u, 0u, 0, 0);
+        return InsertListItem(self, 1u, nItem, lpszItem, 0u, 0u, 0, 0);
     }
 
     internal unsafe static int DeleteListItem(CListCtrl* self, int nItem)
@@ -1055,7 +1055,7 @@ internal partial class Module1
             iL = (_IMAGELIST*)*(int*)((nint)pImageList + 4);
         }
 
-        return cmz(SendMessageA((HWND__*)*(int*)((nint)self + 32), 4361u, (uint)nImageList, (int)iL));
+        return ImageListFromHandle(SendMessageA((HWND__*)*(int*)((nint)self + 32), 4361u, (uint)nImageList, (int)iL));
     }
 
     internal unsafe static _TREEITEM* GetRootItem(CTreeCtrl* self)
@@ -1072,6 +1072,6 @@ internal partial class Module1
     {
         // Mask 34 is TVIF_IMAGE together with TVIF_SELECTEDIMAGE, so only the two image indexes
         // are set and the text is left as it is.
-        return chu(self, hItem, 34u, null, nImage, nSelectedImage, 0u, 0u, 0);
+        return SetTreeItem(self, hItem, 34u, null, nImage, nSelectedImage, 0u, 0u, 0);
     }
 }

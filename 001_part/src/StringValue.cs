@@ -15,12 +15,12 @@ internal struct StringValue
 	[SpecialName]
 	public unsafe static void AssignFrom(StringValue* target, StringValue* source)
 	{
-		Module1.bwq(target, source);
+		Module1.ConstructString(target, source);
 	}
 
 	[SpecialName]
 	public unsafe static void Destroy(StringValue* target)
 	{
-		Module1.bwr(target);
+		Module1.DestroyString(target);
 	}
 }

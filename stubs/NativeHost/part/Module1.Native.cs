@@ -70,7 +70,7 @@ internal partial class Module1
 	internal static unsafe void bxv(CDialogEx* c) { }
 	internal static unsafe void caw(CDialog* c) { }
 	internal static unsafe void cmy(CDialogEx* c) { }
-	internal static unsafe void bxw(CDialogEx* c, CDataExchange* pDX) { }
+	internal static unsafe void DoDataExchange(CDialogEx* c, CDataExchange* pDX) { }
 	internal static unsafe AFX_MSGMAP* bea() => (AFX_MSGMAP*)Afx.FixedBlock;
 	internal static unsafe AFX_MSGMAP* bfl() => (AFX_MSGMAP*)Afx.FixedBlock;
 	internal static unsafe AFX_MSGMAP* bhl() => (AFX_MSGMAP*)Afx.FixedBlock;
@@ -83,22 +83,22 @@ internal partial class Module1
 	internal static unsafe CRuntimeClass* cgs() => (CRuntimeClass*)Afx.FixedBlock;
 
 	// CWnd and controls
-	internal static unsafe CWnd* bxe(CWnd* c, int nID) => (CWnd*)Windows.DialogItem(*(int*)((nint)c + 32), nID);
+	internal static unsafe CWnd* GetDlgItem(CWnd* c, int nID) => (CWnd*)Windows.DialogItem(*(int*)((nint)c + 32), nID);
 	internal static unsafe int cdq(CWnd* c, int nCmd) => 0;
 	internal static unsafe void ccz(CWnd* c) { }
 	internal static unsafe void cda(CWnd* c) { }
-	internal static unsafe CWnd* cfm(HWND__* hWnd) => (CWnd*)Windows.FromHandle((int)hWnd);
-	internal static unsafe int cdt(CWnd* c, sbyte* lpszText, sbyte* lpszCaption, uint nType) => Windows.MessageBoxAnswer;
+	internal static unsafe CWnd* WindowFromHandle(HWND__* hWnd) => (CWnd*)Windows.FromHandle((int)hWnd);
+	internal static unsafe int MessageBox(CWnd* c, sbyte* lpszText, sbyte* lpszCaption, uint nType) => Windows.MessageBoxAnswer;
 	internal static unsafe int MessageBoxA(HWND__* hWnd, sbyte* lpText, sbyte* lpCaption, uint uType) => Windows.MessageBoxAnswer;
 	internal static unsafe HWND__* GetDesktopWindow() => (HWND__*)1;
 
-	internal static unsafe int ccy(CWnd* c, sbyte* lpszClassName, sbyte* lpszWindowName, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, uint nID, CCreateContext* pContext)
+	internal static unsafe int CreateWindow(CWnd* c, sbyte* lpszClassName, sbyte* lpszWindowName, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, uint nID, CCreateContext* pContext)
 	{
 		*(int*)((nint)c + 32) = Windows.NewHandle();
 		return 1;
 	}
 
-	internal static unsafe int cdf(CComboBox* c, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, uint nID) => ccy((CWnd*)c, null, null, dwStyle, rect, pParentWnd, nID, null);
+	internal static unsafe int CreateComboBox(CComboBox* c, uint dwStyle, tagRECT* rect, CWnd* pParentWnd, uint nID) => CreateWindow((CWnd*)c, null, null, dwStyle, rect, pParentWnd, nID, null);
 
 	internal static unsafe int SendMessageA(HWND__* hWnd, uint msg, uint wParam, int lParam) => Windows.SendMessage((int)hWnd, msg, wParam, lParam);
 	internal static unsafe _TREEITEM* SendMessageA(HWND__* hWnd, uint msg, uint wParam, _TREEITEM* lParam) => (_TREEITEM*)Windows.SendMessage((int)hWnd, msg, wParam, (int)lParam);
@@ -106,19 +106,19 @@ internal partial class Module1
 	internal static unsafe int PostMessageA(int* hWnd, uint msg, uint wParam, void* lParam) => Windows.PostMessage((int)hWnd, msg, wParam, (int)lParam);
 
 	// CTreeCtrl (window handle at +32), CListCtrl
-	internal static unsafe CDefData* cht(CTreeCtrl* c, _TREEITEM* hItem) => (CDefData*)Windows.GetTreeItemData(*(int*)((nint)c + 32), (int)hItem);
-	internal static unsafe int cnn(CTreeCtrl* c, _TREEITEM* hItem) => Windows.TreeItemHasChildren(*(int*)((nint)c + 32), (int)hItem) ? 1 : 0;
-	internal static unsafe int chu(CTreeCtrl* c, _TREEITEM* hItem, uint nMask, sbyte* lpszItem, int nImage, int nSelectedImage, uint nState, uint nStateMask, int lParam) => 1;
-	internal static unsafe int bqc(CListCtrl* c, uint nMask, int nItem, sbyte* lpszItem, uint nState, uint nStateMask, int nImage, int lParam) => 0;
-	internal static unsafe CImageList* cmz(int hImageList) => null;
+	internal static unsafe CDefData* GetTreeItemData(CTreeCtrl* c, _TREEITEM* hItem) => (CDefData*)Windows.GetTreeItemData(*(int*)((nint)c + 32), (int)hItem);
+	internal static unsafe int ItemHasChildren(CTreeCtrl* c, _TREEITEM* hItem) => Windows.TreeItemHasChildren(*(int*)((nint)c + 32), (int)hItem) ? 1 : 0;
+	internal static unsafe int SetTreeItem(CTreeCtrl* c, _TREEITEM* hItem, uint nMask, sbyte* lpszItem, int nImage, int nSelectedImage, uint nState, uint nStateMask, int lParam) => 1;
+	internal static unsafe int InsertListItem(CListCtrl* c, uint nMask, int nItem, sbyte* lpszItem, uint nState, uint nStateMask, int nImage, int lParam) => 0;
+	internal static unsafe CImageList* ImageListFromHandle(int hImageList) => null;
 
 	// Menus
 	internal static unsafe int EnableMenuItem(HMENU__* hMenu, uint uIDEnableItem, uint uEnable) => Menus.EnableMenuItem((int)hMenu, uIDEnableItem, uEnable);
 	internal static unsafe HMENU__* GetSubMenu(HMENU__* hMenu, int nPos) => (HMENU__*)Menus.GetSubMenu((int)hMenu, nPos);
 	internal static unsafe HMENU__* LoadMenuA(HINSTANCE__* hInstance, sbyte* lpMenuName) => null;
-	internal static unsafe CMenu* cko(HMENU__* hMenu) => (CMenu*)Menus.FromHandle((int)hMenu);
+	internal static unsafe CMenu* MenuFromHandle(HMENU__* hMenu) => (CMenu*)Menus.FromHandle((int)hMenu);
 
-	internal static unsafe int ckp(CMenu* c, HMENU__* hMenu)
+	internal static unsafe int AttachMenu(CMenu* c, HMENU__* hMenu)
 	{
 		*(int*)((nint)c + 4) = (int)hMenu;
 		return hMenu != null ? 1 : 0;
@@ -143,30 +143,30 @@ internal partial class Module1
 	}
 
 	// CString (StringValue, StringView and CStringEx share one slot layout)
-	internal static unsafe StringValue* bws(StringValue* c, sbyte* psz)
+	internal static unsafe StringValue* SetString(StringValue* c, sbyte* psz)
 	{
 		CString.Set(c, psz);
 		return c;
 	}
 
-	internal static unsafe StringValue* bws(StringValue* c, StringValue* src)
+	internal static unsafe StringValue* SetString(StringValue* c, StringValue* src)
 	{
 		CString.Set(c, CString.GetBytes(src));
 		return c;
 	}
 
-	internal static unsafe int bwx(StringValue* c, sbyte* psz) => CString.Compare(c, psz);
-	internal static unsafe sbyte* bwp(StringView* c) => CString.GetString(c);
+	internal static unsafe int CompareString(StringValue* c, sbyte* psz) => CString.Compare(c, psz);
+	internal static unsafe sbyte* GetString(StringView* c) => CString.GetString(c);
 	internal static unsafe sbyte* cjp(StringView* c) => CString.GetString(c);
-	internal static unsafe void bwq(StringValue* c, StringValue* src) => CString.Construct(c, CString.GetBytes(src));
-	internal static unsafe void bwr(StringValue* c) => CString.Release(c);
-	internal static unsafe bool byw(StringView* c) => CString.GetLength(c) == 0;
-	internal static unsafe void ceq(StringView* c) => CString.Set(c, new byte[0]);
-	internal static unsafe void bxk(CStringEx* c, CStringEx* src) => CString.Construct(c, CString.GetBytes(src));
-	internal static unsafe void bxl(CStringEx* c) => CString.Release(c);
+	internal static unsafe void ConstructString(StringValue* c, StringValue* src) => CString.Construct(c, CString.GetBytes(src));
+	internal static unsafe void DestroyString(StringValue* c) => CString.Release(c);
+	internal static unsafe bool IsEmpty(StringView* c) => CString.GetLength(c) == 0;
+	internal static unsafe void Empty(StringView* c) => CString.Set(c, new byte[0]);
+	internal static unsafe void AssignString(CStringEx* c, CStringEx* src) => CString.Construct(c, CString.GetBytes(src));
+	internal static unsafe void ReleaseString(CStringEx* c) => CString.Release(c);
 
 	/// <summary>CStringArray::SetAtGrow: elements (string slots) at +4, count at +8, capacity at +12.</summary>
-	internal static unsafe void clf(CStringArray* c, int nIndex, StringValue* newElement)
+	internal static unsafe void SetAtGrow(CStringArray* c, int nIndex, StringValue* newElement)
 	{
 		int* array = (int*)c;
 		if (nIndex >= array[3])
@@ -185,23 +185,23 @@ internal partial class Module1
 	}
 
 	// CDefData: ten strings
-	internal static unsafe CDefData* brf(CDefData* c)
+	internal static unsafe CDefData* ConstructDefData(CDefData* c)
 	{
 		for (int i = 0; i < 10; i++)
 			CString.Init((int*)c + i);
 		return c;
 	}
 
-	internal static unsafe void brg(CDefData* c)
+	internal static unsafe void DestroyDefData(CDefData* c)
 	{
 		for (int i = 0; i < 10; i++)
 			CString.Release((int*)c + i);
 	}
 
 	// Host program's own classes: plain
-	internal static unsafe CComboBRAVILIOLocations* bhh(CComboBRAVILIOLocations* c) => c;
-	internal static unsafe CExpNodeResidentMDS30* bkz(CExpNodeResidentMDS30* c, int p) => c;
-	internal static unsafe CExpNodeSurvey* bmm(CExpNodeSurvey* c, int p) => c;
+	internal static unsafe CComboBRAVILIOLocations* ConstructComboLocations(CComboBRAVILIOLocations* c) => c;
+	internal static unsafe CExpNodeResidentMDS30* ConstructExpNodeResident(CExpNodeResidentMDS30* c, int p) => c;
+	internal static unsafe CExpNodeSurvey* ConstructSurveyNode(CExpNodeSurvey* c, int p) => c;
 	internal static unsafe void bin(CDefineDataLocation* c, int index) { }
 	internal static unsafe void biq(CDefineDataLocation* c, int location) { }
 	internal static unsafe void bix(CDefineDataLocation* c) { }
@@ -212,10 +212,10 @@ internal partial class Module1
 	internal static unsafe void blf(CExpNodeResidentMDS30* c) { }
 	internal static unsafe void blg(CExpNodeResidentMDS30* c) { }
 	internal static unsafe void civ(CBrowseGridDataMgrMem* c) { }
-	internal static unsafe void chb(CZallenixStringArray* c, CZallenixStringArray* src) { }
-	internal static unsafe void chc(CZallenixStringArray* c) { }
-	internal static unsafe void bzm(CZallenixDatabaseVersionInfo* c, CZallenixDatabaseVersionInfo* src) { }
-	internal static unsafe void bzn(CZallenixDatabaseVersionInfo* c) { }
+	internal static unsafe void ConstructStringArray(CZallenixStringArray* c, CZallenixStringArray* src) { }
+	internal static unsafe void DestroyStringArray(CZallenixStringArray* c) { }
+	internal static unsafe void ConstructVersionInfo(CZallenixDatabaseVersionInfo* c, CZallenixDatabaseVersionInfo* src) { }
+	internal static unsafe void DestroyVersionInfo(CZallenixDatabaseVersionInfo* c) { }
 	internal static unsafe void cbg(ZallenixSemaphore.CSemaphore* c, int p) { }
-	internal static unsafe void cbi(ZallenixSemaphore.CSemaphore* c) { }
+	internal static unsafe void DestroySemaphore(ZallenixSemaphore.CSemaphore* c) { }
 }

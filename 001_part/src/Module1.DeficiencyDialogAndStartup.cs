@@ -400,12 +400,12 @@ internal partial class Module1
 
 	internal static void ResetExitFlag()
 	{
-		bbs = 0;
+		exitStarted = 0;
 	}
 
 	internal static void ClearUnloadPending()
 	{
-		bbx = false;
+		unloadPending = false;
 	}
 
 	internal static void ResetPrimaryProgressState()
@@ -438,7 +438,7 @@ internal partial class Module1
 	internal unsafe static void RegisterUnloadHandlers(LanguageSupport* languageSupport)
 	{
 		SetHandleMessage((NativeHandleSlot*)languageSupport, "The C++ module failed to load during registration for the unload events.\n");
-		cnw(OnAppDomainUnload);
+		AddDomainUnloadHandler(OnAppDomainUnload);
 	}
 
 	internal static void RunAppExitCallback()
@@ -465,18 +465,18 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// The exchange on bbs makes the body run at most once per domain, even if unload is raised
-	/// more than once.
+	/// The exchange on exitStarted makes the body run at most once per domain, even if unload is
+	/// raised more than once.
 	/// </summary>
 	[PrePrepareMethod]
 	[ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
 	internal static void OnAppDomainUnload(object source, EventArgs arguments)
 	{
-		if (bcc != 0 && Interlocked.Exchange(ref bbs, 1) == 0)
+		if (bcc != 0 && Interlocked.Exchange(ref exitStarted, 1) == 0)
 		{
 			// The count is taken before the callback, so only the caller that drops the last
 			// reference runs the final teardown.
-			bool isLastReference = Interlocked.Decrement(ref bcn) == 0;
+			bool isLastReference = Interlocked.Decrement(ref moduleReferenceCount) == 0;
 			_app_exit_callback();
 			if (isLastReference)
 			{
@@ -493,7 +493,7 @@ internal partial class Module1
 		// one is lost.
 		try
 		{
-			bool isLastReference = Interlocked.Decrement(ref bcn) == 0;
+			bool isLastReference = Interlocked.Decrement(ref moduleReferenceCount) == 0;
 			RunAppExitCallback();
 			if (isLastReference)
 			{
@@ -502,11 +502,11 @@ internal partial class Module1
 		}
 		catch (Exception ex)
 		{
-			cnv(innerException, ex);
+			ThrowNestedModuleLoadException(innerException, ex);
 		}
 		catch
 		{
-			cnv(innerException, null);
+			ThrowNestedModuleLoadException(innerException, null);
 		}
 	}
 
@@ -529,7 +529,7 @@ internal partial class Module1
 			}
 			finally
 			{
-				Interlocked.Increment(ref bcn);
+				Interlocked.Increment(ref moduleReferenceCount);
 				referenceTaken = true;
 			}
 			bvo(languageSupport);
@@ -540,7 +540,7 @@ internal partial class Module1
 			{
 				ReportUnloadException(languageSupport, ex);
 			}
-			cnt(GetHandleMessage((NativeHandleSlot*)languageSupport), ex);
+			ThrowModuleLoadException(GetHandleMessage((NativeHandleSlot*)languageSupport), ex);
 		}
 		catch
 		{
@@ -548,7 +548,7 @@ internal partial class Module1
 			{
 				ReportUnloadException(languageSupport, null);
 			}
-			cnt(GetHandleMessage((NativeHandleSlot*)languageSupport), null);
+			ThrowModuleLoadException(GetHandleMessage((NativeHandleSlot*)languageSupport), null);
 		}
 	}
 
@@ -604,9 +604,9 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal unsafe static ValueType GetCurrentHandleTarget()
 	{
-		if (bcz != null)
+		if (lockHandle != null)
 		{
-			IntPtr handlePointer = new IntPtr(bcz);
+			IntPtr handlePointer = new IntPtr(lockHandle);
 			return GCHandle.FromIntPtr(handlePointer);
 		}
 		return null;
@@ -616,7 +616,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool HasLockObject()
 	{
-		return bwe() != null;
+		return GetLockObject() != null;
 	}
 
 	/// <summary>
@@ -629,11 +629,11 @@ internal partial class Module1
 		if (!HasLockObject())
 		{
 			object lockObject = new object();
-			bcz = null;
-			bwd(lockObject);
-			bda = 0;
+			lockHandle = null;
+			SetLockObject(lockObject);
+			lockCount = 0;
 		}
-		bda = bda + 1;
+		lockCount = lockCount + 1;
 	}
 
 	[DebuggerStepThrough]
@@ -643,7 +643,7 @@ internal partial class Module1
 		bool entered = false;
 		if (HasLockObject())
 		{
-			Monitor.Enter(bwe());
+			Monitor.Enter(GetLockObject());
 			entered = true;
 		}
 		return entered;
@@ -656,7 +656,7 @@ internal partial class Module1
 		bool exited = false;
 		if (HasLockObject())
 		{
-			Monitor.Exit(bwe());
+			Monitor.Exit(GetLockObject());
 			exited = true;
 		}
 		return exited;
@@ -673,10 +673,10 @@ internal partial class Module1
 	[DebuggerStepThrough]
 	internal static void ReleaseLockCount()
 	{
-		bda = bda - 1;
-		if (bda == 0)
+		lockCount = lockCount - 1;
+		if (lockCount == 0)
 		{
-			bwf();
+			ClearLockObject();
 		}
 	}
 
@@ -687,12 +687,13 @@ internal partial class Module1
 		int initialized = 0;
 		if (EnsureLockExists() == expected)
 		{
-			// 128 bytes holds 32 four-byte entries, which is the capacity set in bcw. Begin equals
-			// end, so the list starts empty. Returns 0 when no lock object could be set up.
+			// 128 bytes holds 32 four-byte entries, which is the capacity set in exitListCapacity.
+			// Begin equals end, so the list starts empty. Returns 0 when no lock object could be set
+			// up.
 			IntPtr exitList = Marshal.AllocHGlobal(128);
-			bcx = (delegate*<void>*)_encode_pointer(exitList.ToPointer());
-			bcy = bcx;
-			bcw = 32u;
+			exitListBegin = (delegate*<void>*)_encode_pointer(exitList.ToPointer());
+			exitListEnd = exitListBegin;
+			exitListCapacity = 32u;
 			initialized = 1;
 		}
 		return initialized;

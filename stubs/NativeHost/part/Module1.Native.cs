@@ -10,22 +10,22 @@ using NativeInterop;
 internal partial class Module1
 {
 	// C++/CLI start-up state
-	internal static int bbs;
+	internal static int exitStarted;
 	internal static Progress.State bbv;
-	internal static bool bbx;
+	internal static bool unloadPending;
 	internal static Progress.State bca;
 	internal static int bcc;
 	internal static Progress.State bcf;
 	internal static Progress.State bci;
 	internal static bool bck;
 	internal static bool bcm;
-	internal static int bcn;
+	internal static int moduleReferenceCount;
 	internal static bool bcq;
-	internal static uint bcw;
-	internal static unsafe delegate*<void>* bcx;
-	internal static unsafe delegate*<void>* bcy;
-	internal static unsafe void* bcz;
-	internal static int bda;
+	internal static uint exitListCapacity;
+	internal static unsafe delegate*<void>* exitListBegin;
+	internal static unsafe delegate*<void>* exitListEnd;
+	internal static unsafe void* lockHandle;
+	internal static int lockCount;
 	internal static uint __native_dllmain_reason = uint.MaxValue;
 	internal static uint __native_vcclrit_reason = uint.MaxValue;
 	internal static __enative_startup_state __native_startup_state;
@@ -51,12 +51,12 @@ internal partial class Module1
 	internal static void bva() { }
 	internal static unsafe void bvo(LanguageSupport* languageSupport) { }
 	internal static void bvr() { }
-	internal static void bwd(object value) => lockObject = value;
-	internal static object bwe() => lockObject;
-	internal static void bwf() => lockObject = null;
-	internal static void cnt(string message, Exception inner) => throw new TypeInitializationException(message, inner);
-	internal static void cnv(Exception inner, Exception nested) => throw new AggregateException(inner, nested);
-	internal static void cnw(EventHandler handler) => AppDomain.CurrentDomain.DomainUnload += handler;
+	internal static void SetLockObject(object value) => lockObject = value;
+	internal static object GetLockObject() => lockObject;
+	internal static void ClearLockObject() => lockObject = null;
+	internal static void ThrowModuleLoadException(string message, Exception inner) => throw new TypeInitializationException(message, inner);
+	internal static void ThrowNestedModuleLoadException(Exception inner, Exception nested) => throw new AggregateException(inner, nested);
+	internal static void AddDomainUnloadHandler(EventHandler handler) => AppDomain.CurrentDomain.DomainUnload += handler;
 
 	// MFC
 	internal static void AfxThrowMemoryException() => Afx.ThrowMemoryException();

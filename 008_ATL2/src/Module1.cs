@@ -137,7 +137,7 @@ internal partial class Module1
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 	internal static unsafe bool StringEqualsText(ATL.CStringT* str1, sbyte* psz2)
 	{
-		return (byte)(CompareString(str1, psz2) == 0 ? 1 : 0) != 0;
+		return CompareString(str1, psz2) == 0;
 	}
 
 	/// <summary>
@@ -230,7 +230,7 @@ internal partial class Module1
 			AfxThrowInvalidArgException();
 		}
 		sbyte* rhs = (sbyte*)(*(int*)pElement2);
-		return (byte)((CompareString(pElement1, rhs) == 0) ? 1 : 0);
+		return CompareString(pElement1, rhs) == 0 ? 1 : 0;
 	}
 
 	/// <summary>
@@ -421,19 +421,19 @@ internal partial class Module1
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 	internal static unsafe bool IsDaoDatabase(CZallenixDatabase* c)
 	{
-		return (byte)((*(int*)((nint)c + 8) == 0) ? 1 : 0) != 0;
+		return *(int*)((nint)c + 8) == 0;
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 	internal static unsafe bool IsSybaseConnection(CZallenixDatabase* c)
 	{
-		return (byte)((*(int*)((nint)c + 12) == 2) ? 1 : 0) != 0;
+		return *(int*)((nint)c + 12) == 2;
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 	internal static unsafe bool IsOracleConnection(CZallenixDatabase* c)
 	{
-		return (byte)((*(int*)((nint)c + 12) == 1) ? 1 : 0) != 0;
+		return *(int*)((nint)c + 12) == 1;
 	}
 
 	/// <summary>
@@ -912,34 +912,13 @@ internal partial class Module1
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 	internal static unsafe bool GetBoolField(CZallenixRecordset* c, int Index)
 	{
-		int tmp;
-		if (aoj(c, Index) == 0)
-		{
-			tmp = 0;
-		}
-		else
-		{
-			tmp = 1;
-		}
-		var p = tmp != 0;
-		return p;
+		return aoj(c, Index) != 0;
 	}
 
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
 	internal static unsafe bool GetBoolField(CZallenixRecordset* c, sbyte* pFieldName)
 	{
-		int tmp;
-		if (aoj(c, pFieldName) == 0)
-		{
-			tmp = 0;
-		}
-		else
-		{
-			tmp = 1;
-		}
-
-		bool p = tmp != 0;
-		return p;
+		return aoj(c, pFieldName) != 0;
 	}
 
 	internal static unsafe uint GetUnsignedField(CZallenixRecordset* c, int nFieldIndex)

@@ -70,7 +70,7 @@ namespace Bravilio.NH.Server.Tests
             client.Close();
 
             // id,versionNum,minResidentCount,maxResidentCount,sampleSize: Finalize Sample looks up the survey's version and census.
-            string table = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(SurveyPortsTests).Assembly.Location), "../../../../../002_BravilioNH/NgsSampleSize.csv");
+            string table = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(SurveyPortsTests).Assembly.Location), "../../../../../Bravilio.NH/NgsSampleSize.csv");
             Assert.Contains(System.IO.File.ReadAllLines(table).Skip(1).Select(l => l.Split(',')),
                 r => float.Parse(r[1]) == survey.versionNum && long.Parse(r[2]) <= survey.facilityCensus && survey.facilityCensus <= long.Parse(r[3]));
         }

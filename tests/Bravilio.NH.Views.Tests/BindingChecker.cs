@@ -35,10 +35,10 @@ namespace Bravilio.NH.Views.Tests
             get
             {
                 var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory);
-                while (dir != null && !Directory.Exists(Path.Combine(dir.FullName, "002_BravilioNH")))
+                while (dir != null && !Directory.Exists(Path.Combine(dir.FullName, "Bravilio.NH")))
                     dir = dir.Parent;
                 if (dir == null)
-                    throw new DirectoryNotFoundException("002_BravilioNH not found above " + AppDomain.CurrentDomain.BaseDirectory);
+                    throw new DirectoryNotFoundException("Bravilio.NH not found above " + AppDomain.CurrentDomain.BaseDirectory);
                 return dir.FullName;
             }
         }
@@ -51,8 +51,8 @@ namespace Bravilio.NH.Views.Tests
                 {
                     // bin/<Configuration>/net48 of this test: the same configuration of Bravilio.NH.
                     var configuration = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory.TrimEnd(Path.DirectorySeparatorChar)).Parent.Name;
-                    var exe = Path.Combine(RepositoryRoot, "002_BravilioNH", "bin", configuration, "net48", "Bravilio.NH.exe");
-                    _shared = new BindingChecker(exe, Path.Combine(RepositoryRoot, "002_BravilioNH", "src"));
+                    var exe = Path.Combine(RepositoryRoot, "Bravilio.NH", "bin", configuration, "net48", "Bravilio.NH.exe");
+                    _shared = new BindingChecker(exe, Path.Combine(RepositoryRoot, "Bravilio.NH", "src"));
                 }
                 return _shared;
             }

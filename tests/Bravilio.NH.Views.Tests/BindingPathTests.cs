@@ -15,7 +15,7 @@ namespace Bravilio.NH.Views.Tests
     {
         public static IEnumerable<object[]> XamlFiles()
         {
-            var src = Path.Combine(BindingChecker.RepositoryRoot, "002_BravilioNH", "src");
+            var src = Path.Combine(BindingChecker.RepositoryRoot, "Bravilio.NH", "src");
             return Directory.GetFiles(Path.Combine(src, "View"), "*.xaml")
                 .Concat(Directory.GetFiles(Path.Combine(src, "Window"), "*.xaml"))
                 .Concat(new[] { Path.Combine(src, "MainWindow.xaml") })

@@ -1,4 +1,4 @@
-// Native host stand-in, functions called by 008_ATL2: the Win32, OLE, C runtime and MFC/ATL
+// Native host stand-in, functions called by ATL2: the Win32, OLE, C runtime and MFC/ATL
 // functions and the framework library's own short-named functions that this part's Module1
 // calls. CString, menus, memory, C runtime and exceptions do the real work in
 // stubs/NativeHost/Host; DAO, recordset and stored-procedure calls are plain (0 / false).

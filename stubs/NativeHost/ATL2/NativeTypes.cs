@@ -1,4 +1,4 @@
-// Native host stand-in, types called by 008_ATL2: the native MFC, ATL, STL, OLE and product
+// Native host stand-in, types called by ATL2: the native MFC, ATL, STL, OLE and product
 // classes this part reaches only through pointers. Empty structs; their layouts are the byte
 // offsets the code reads (stubs/NativeHost/Host keeps the objects' memory).
 internal struct CWnd { }

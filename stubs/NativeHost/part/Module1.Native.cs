@@ -1,4 +1,4 @@
-// Native host stand-in, functions called by 001_part: the Win32, C runtime and MFC functions and
+// Native host stand-in, functions called by part: the Win32, C runtime and MFC functions and
 // the host program's own short-named functions that this part's Module1 calls, and the C++/CLI
 // start-up fields. Memory, CString, windows (tree-view messages, dialog items, posted
 // messages), menus and exceptions do the real work in stubs/NativeHost/Host; dialog data

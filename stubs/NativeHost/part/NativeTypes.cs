@@ -1,4 +1,4 @@
-// Native host stand-in, types called by 001_part: the native MFC, ATL, Win32 and host-program
+// Native host stand-in, types called by part: the native MFC, ATL, Win32 and host-program
 // classes this part reaches only through pointers. Empty structs; their layouts are the byte
 // offsets the code reads (stubs/NativeHost/Host keeps the objects' memory). The C++/CLI start-up
 // types sit in NativeInterop.

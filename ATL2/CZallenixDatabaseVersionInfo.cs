@@ -4,7 +4,7 @@ using Microsoft.VisualC;
 
 /// <summary>
 /// Four-byte native version object holding a registry token of a BravilioVersion (this part's own
-/// copy; 001_part has one of its own). Copy and destroy only through these helpers.
+/// copy; part has one of its own). Copy and destroy only through these helpers.
 /// </summary>
 [StructLayout(LayoutKind.Sequential, Size = 4)]
 [MiscellaneousBits(64)]

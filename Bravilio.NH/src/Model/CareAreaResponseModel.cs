@@ -49,12 +49,7 @@ namespace Bravilio.NH.Model
                 // is created here.
                 _SOAPObject = new InterviewData();
                 _SOAPObject.careAreaId = inCA.CareAreaId;
-                InterviewDoc doc = new InterviewDoc();
-                doc.eventId = App.EventId;
-                doc.surveyorId = App.StaffId;
-                doc.careAreaId = inCA.CareAreaId;
-                doc.ngsResidentId = _resident.NgsResidentId;
-                _SOAPObject.interviewDoc = doc;
+                _SOAPObject.interviewDoc = NewInterviewDoc();
                 _SOAPObject.interviewResponse = new InterviewResponse[] {};
                 _SOAPObject.isComplaint = false;
                 _SOAPObject.isVisible = true;
@@ -115,12 +110,7 @@ namespace Bravilio.NH.Model
                 // stamped with the current event, staff, care area and resident is created here.
                 if (_SOAPObject.interviewDoc == null)
                 {
-                    InterviewDoc doc = new InterviewDoc();
-                    doc.eventId = App.EventId;
-                    doc.surveyorId = App.StaffId;
-                    doc.careAreaId = _SOAPObject.careAreaId;
-                    doc.ngsResidentId = _resident.NgsResidentId;
-                    _SOAPObject.interviewDoc = doc;
+                    _SOAPObject.interviewDoc = NewInterviewDoc();
                 }
 
                 // Announced last so bound views read the rebuilt probes and the document.
@@ -131,6 +121,19 @@ namespace Bravilio.NH.Model
                 RaisePropertyChanged("IsFurtherInvestigation");
             }
         }
+        /// <summary>
+        /// A document stamped with the current event, staff, care area and resident.
+        /// </summary>
+        private InterviewDoc NewInterviewDoc()
+        {
+            InterviewDoc doc = new InterviewDoc();
+            doc.eventId = App.EventId;
+            doc.surveyorId = App.StaffId;
+            doc.careAreaId = _SOAPObject.careAreaId;
+            doc.ngsResidentId = _resident.NgsResidentId;
+            return doc;
+        }
+
         public ObservableCollection<CareAreaProbeResponseModel> Probes
         {
             get

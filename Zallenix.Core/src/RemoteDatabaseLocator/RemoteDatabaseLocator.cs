@@ -62,6 +62,7 @@ namespace Zallenix.Core.RemoteDatabaseLocator
 		private void StartMessageReceive() {
 			byte[] bytes = new byte[8192];
 			int recv;
+			string pending = "";
 							
 			while (true) {
 				recv = 0;
@@ -81,7 +82,7 @@ namespace Zallenix.Core.RemoteDatabaseLocator
 					//Convert the data to string and process the string
 					
 					ASCIIEncoding encoding = new ASCIIEncoding();
-					string data = encoding.GetString(bytes, 0, recv);
+					string data = pending + encoding.GetString(bytes, 0, recv);
 
 					// Only a chunk that is exactly the raw "Close" text stops this thread.
 					if (data.Trim() == "Close") {
@@ -90,6 +91,11 @@ namespace Zallenix.Core.RemoteDatabaseLocator
 						return;
 					}
 					
+					// A message cut off by the end of a read is kept and completed by the next one.
+					int end = data.LastIndexOf("</BRAVILIO_Message>");
+					pending = data.Substring(end < 0 ? 0 : end + "</BRAVILIO_Message>".Length);
+					data = data.Substring(0, data.Length - pending.Length);
+
 					if (data != "") {
 						if (OnMessageReceived != null) {
 							try {

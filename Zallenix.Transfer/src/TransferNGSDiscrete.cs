@@ -529,17 +529,20 @@ namespace Zallenix.Transfer
 										string destStaffId = info.GetDestinationValue("STF_ID");
 
 										// One side has no owner and the other side's owner uses
-										// their own machine. The source value is taken, so an
-										// empty incoming owner can clear an owner the receiver
-										// already has.
+										// their own machine. That owner is kept.
 										if ((destStaffId.Length == 0 && sourceStaffId.Length > 0) && ((bool)hashOwners.ContainsKey(sourceStaffId)) ||
 											(sourceStaffId.Length == 0 && destStaffId.Length > 0) && ((bool)hashOwners.ContainsKey(destStaffId)))
 										{
-											info.UseSource("STF_ID");
 											if (destStaffId.Length == 0)
+											{
+												info.UseSource("STF_ID");
 												desStaffId = sourceStaffId;
+											}
 											else
+											{
+												info.UseDestination("STF_ID");
 												desStaffId = destStaffId;
+											}
 										}
 										else if ((sourceStaffId.Length == 0 && destStaffId.Length > 0 && (false == (bool)hashOwners.ContainsKey(destStaffId))) ||
 											(false == (bool)hashOwners.ContainsKey(sourceStaffId) && destStaffId.Length == 0))
@@ -1963,9 +1966,7 @@ namespace Zallenix.Transfer
 			}
 			catch(Exception ex)
 			{
-				// This call applies Substring again, so input that was too short throws once more
-				// from inside the catch.
-				MessageBox.Show("Error('" + inStaffId.Substring(0,5) + "', '" + inIsLeader.Substring(0,1) + "'): " + ex.Message + "\n\r\n\r" + qry );
+				MessageBox.Show("Error('" + inStaffId + "', '" + inIsLeader + "'): " + ex.Message + "\n\r\n\r" + qry );
 				return false;
 			}
 		}

@@ -53,6 +53,9 @@ namespace Zallenix.Transfer.Tests
                 Insert(member, "SURVTEAM", "EVENTID", EventID, "STAFFID", Member, "STAFFNM", "Mo Member", "LLEADER", 0, "SRVYR_NOTE_TXT", "");
                 Insert(member, "PERSONNEL", "STAFFID", Member, "STAFFNM", "Mo Member", "ASE_USER_LOGIN_TXT", "");
                 Insert(member, "NGS_RSDNT", "EVNT_ID", EventID, "NGS_RSDNT_ID", "R-1", "STF_ID", Member, "LAST_NAME", "Doe", "FIRST_NAME", "Jo");
+                // The leader gave R-2 to the member, whose own copy has no owner yet.
+                Insert(member, "NGS_RSDNT", "EVNT_ID", EventID, "NGS_RSDNT_ID", "R-2", "STF_ID", "", "LAST_NAME", "Roe", "FIRST_NAME", "Al");
+                Insert(leader, "NGS_RSDNT", "EVNT_ID", EventID, "NGS_RSDNT_ID", "R-2", "STF_ID", Member, "LAST_NAME", "Roe", "FIRST_NAME", "Al");
                 // A written document changed on both machines: the newer change wins.
                 Insert(member, "NGS_WRTN_DOC", "EVNT_ID", EventID, "STF_ID", Member, "NGS_RSDNT_ID", "R-1", "DOC_ID", "D1", "WRTN_TXT", "member's newer", "LAST_UPDT_DT", "2026-03-05 10:00:00");
                 Insert(leader, "NGS_WRTN_DOC", "EVNT_ID", EventID, "STF_ID", Member, "NGS_RSDNT_ID", "R-1", "DOC_ID", "D1", "WRTN_TXT", "leader's older", "LAST_UPDT_DT", "2026-03-04 10:00:00");
@@ -69,6 +72,7 @@ namespace Zallenix.Transfer.Tests
                     Assert.True(Share(src, dest, true, false, Member, Leader, true, true), "file to leader: " + string.Join("; ", dialogs.Unexpected));
 
                 Assert.Equal(Member, Value(leader, "select STF_ID from NGS_RSDNT where NGS_RSDNT_ID = 'R-1'"));
+                Assert.Equal(Member, Value(leader, "select STF_ID from NGS_RSDNT where NGS_RSDNT_ID = 'R-2'"));
                 Assert.Equal("Mo Member", Value(leader, "select STAFFNM from PERSONNEL where STAFFID = 'S0002'"));
                 Assert.Equal("member's newer", Value(leader, "select WRTN_TXT from NGS_WRTN_DOC where DOC_ID = 'D1'"));
                 Assert.Equal("leader's newer", Value(leader, "select WRTN_TXT from NGS_WRTN_DOC where DOC_ID = 'D2'"));
@@ -84,6 +88,18 @@ namespace Zallenix.Transfer.Tests
                 Assert.Equal("1", Value(member, "select CITE_SW from NGS_PTNTL_CITE where TAG_ID = 'F0880'"));
                 Assert.Equal(Member, Value(member, "select STF_ID from NGS_RSDNT where NGS_RSDNT_ID = 'R-1'"));
                 Assert.Empty(dialogs.Unexpected);
+            }
+        }
+
+        [Fact]
+        public void AStaffIdTooShortToStampIsReported()
+        {
+            using (var folder = new TransferFolder())
+            using (var dialogs = new Dialogs())
+            using (var dest = new TransferFileDatasource(folder.FileName("short.zip"), true))
+            {
+                Assert.False(TransferNGSDiscrete.StampTransferFile(dest, "S01", "1"));
+                Assert.Single(dialogs.Unexpected);
             }
         }
     }

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using System.Collections.Specialized;
 using Zallenix.Db;
 using Zallenix.Core;
@@ -194,25 +195,24 @@ namespace Zallenix.Transfer
             
             if (DatabaseTypes.ODBC == _source.Database.DatabaseType || _source.Database.DatabaseType == DatabaseTypes.Oracle)
             {
-                // Oracle-style sources take TO_DATE literals and Access takes #date# literals. The
-                // date text comes from the current culture's short-date format, which must match
-                // the MM/DD/YYYY mask.
-                sSourceWhere = "TO_DATE('" + StartDate.ToString("d") + "', 'MM/DD/YYYY') AND TO_DATE('" + EndDate.ToString("d") + "', 'MM/DD/YYYY')";
+                // Oracle-style sources take TO_DATE literals and Access takes #date# literals, both
+                // written month/day/year whatever the current culture.
+                sSourceWhere = "TO_DATE('" + StartDate.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "', 'MM/DD/YYYY') AND TO_DATE('" + EndDate.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "', 'MM/DD/YYYY')";
             }
             else
             {
-                sSourceWhere = "#" + StartDate.ToString("d") + "# AND #" + EndDate.ToString("d") + "#";
+                sSourceWhere = "#" + StartDate.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# AND #" + EndDate.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
             }
 
             // The destination literal is chosen separately because its database type can differ
             // from the source's.
             if (_destination.Database.DatabaseType == DatabaseTypes.Oracle)
             {
-                sDestinationWhere = "TO_DATE('" + StartDate.ToString("d") + "', 'MM/DD/YYYY') AND TO_DATE('" + EndDate.ToString("d") + "', 'MM/DD/YYYY')";
+                sDestinationWhere = "TO_DATE('" + StartDate.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "', 'MM/DD/YYYY') AND TO_DATE('" + EndDate.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "', 'MM/DD/YYYY')";
             }
             else
             {
-                sDestinationWhere = "#" + StartDate.ToString("d") + "# AND #" + EndDate.ToString("d") + "#";
+                sDestinationWhere = "#" + StartDate.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "# AND #" + EndDate.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture) + "#";
             }
 
             srtc = GetSingleRowTableContrast("RESIDENT", "", "");

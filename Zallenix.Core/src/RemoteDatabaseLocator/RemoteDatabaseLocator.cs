@@ -18,6 +18,7 @@ namespace Zallenix.Core.RemoteDatabaseLocator
 		public event MessageReceived OnMessageReceived;
 		
 		private const int _TcpPort = 910;
+		private const string _MessageEnd = "</BRAVILIO_Message>";
 		private bool _ReturnLocal = false;
 		
 		private System.Threading.Thread _ClientThread;
@@ -92,8 +93,8 @@ namespace Zallenix.Core.RemoteDatabaseLocator
 					}
 					
 					// A message cut off by the end of a read is kept and completed by the next one.
-					int end = data.LastIndexOf("</BRAVILIO_Message>");
-					pending = data.Substring(end < 0 ? 0 : end + "</BRAVILIO_Message>".Length);
+					int end = data.LastIndexOf(_MessageEnd);
+					pending = data.Substring(end < 0 ? 0 : end + _MessageEnd.Length);
 					data = data.Substring(0, data.Length - pending.Length);
 
 					if (data != "") {
